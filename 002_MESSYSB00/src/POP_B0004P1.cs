@@ -446,7 +446,7 @@ namespace MES_SYS_B00
             {
                 sSTATUS = lbl_STATUS_WK_ORD.Tag.ToString();
             }
-            if (lbl_STATUS_WK_ORD.Tag != null)
+            if (lbl_STATUS_PROD.Tag != null)
             {
                 sORDER_STATUS = lbl_STATUS_PROD.Tag.ToString();
             }
