@@ -531,6 +531,9 @@ namespace BranoVia
                         else this.labDay42.BackColor = System.Drawing.Color.White;
                         break;
                 }
+                // Each case's g_Day test paints every unmarked cell White, over today's OrangeRed,
+                // so today is painted again here unless it is the marked day.
+                if (datInit == DateTime.Today && datInit != g_Day) tableLayoutPanel3.Controls["labDay" + i].BackColor = Color.OrangeRed;
                 // Advances one day per cell, so cell i holds the 1st moved by i - 1 -
                 // iFirstPrevDay days. After cell 42 it steps once more past the grid; at the top
                 // of the DateTime range that step throws ArgumentOutOfRangeException.

@@ -179,6 +179,7 @@ namespace BranoVia {
 				else {
 					tmp.Left = 0;
 				}
+				this.tLabel1.Margin = tmp;
 				this.tLabel1.BorderLeft = value;
 			}
 		}

@@ -31,9 +31,8 @@ namespace BranoVia
             set
             {
                 this.sValueMax = value;
-                // A zero maximum throws DivideByZeroException. This path neither caps the rate at
-                // 1 nor repaints.
-                this.sValueRate = this.sValue / this.sValueMax;
+                // The rate is recomputed, capped and repainted as for Value.
+                this.Value = this.sValue;
             }
         }
 
@@ -46,8 +45,8 @@ namespace BranoVia
                 this.sValue = value;
 
                 // Example: 150 / 100 = 1.5, capped to 1 so the fill never exceeds the control.
-                // Values below zero are not raised.
-                this.sValueRate = this.sValue / this.sValueMax;
+                // Values below zero are not raised. A zero maximum gives an empty bar.
+                this.sValueRate = this.sValueMax == 0 ? 0 : this.sValue / this.sValueMax;
                 if (this.sValueRate > 1) this.sValueRate = 1;
                 this.Refresh();
             }

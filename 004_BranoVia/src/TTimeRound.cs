@@ -299,13 +299,12 @@ namespace BranoVia
 
         private void tNumericUpDown1_ValueChanged(object sender, EventArgs e)
         {
-            
+            if (valueChanged != null) valueChanged.Invoke(sender, e);
         }
 
-        private void tNumericUpDown2_VisibleChanged(object sender, EventArgs e)
+        private void tNumericUpDown2_ValueChanged(object sender, EventArgs e)
         {
-            // ValueChanged also fires whenever the second field's visibility changes, with that
-            // field as sender.
+            // A change typed in either field raises ValueChanged, with that field as sender.
             if (valueChanged != null) valueChanged.Invoke(sender, e);
         }
 
@@ -385,7 +384,7 @@ namespace BranoVia
             this.tNumericUpDown2.TabIndex = 2;
             this.tNumericUpDown2.TextAlign = HorizontalAlignment.Center;
             this.tNumericUpDown2.Value = "";
-            this.tNumericUpDown2.VisibleChanged += new EventHandler(this.tNumericUpDown2_VisibleChanged);
+            this.tNumericUpDown2.ValueChanged += new EventHandler(this.tNumericUpDown2_ValueChanged);
             this.tNumericUpDown2.Click += new EventHandler(this.tNumericUpDown2_Click);
             // 
             // tNumericRound1

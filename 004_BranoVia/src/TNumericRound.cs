@@ -1,0 +1,197 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+
+namespace BranoVia
+{
+    /// <summary>
+    /// A round dial from 0 to ValueMax, like a clock face with 0 at the top. Touching or dragging
+    /// on it picks the value under the finger and raises ValueChanged; a value set from code
+    /// raises nothing.
+    /// </summary>
+    [DefaultProperty("Value"), DefaultEvent("ValueChanged")]
+    public class TNumericRound : UserControl
+    {
+        private EventHandler valueChanged;
+        private int nValue = 0;
+        private int nValueMax = 60;
+        private bool bMouseDown = false;
+        private bool s_BorderBottom = false;
+        private bool s_BorderTop = false;
+        private bool s_BorderLeft = false;
+        private bool s_BorderRight = false;
+        private Color s_BorderColor = SystemColors.ActiveBorder;
+
+        public TNumericRound()
+        {
+            this.DoubleBuffered = true;
+            this.ResizeRedraw = true;
+            this.BackColor = Color.White;
+            this.Size = new Size(200, 200);
+        }
+
+        [Category("작업"), Description("Value 값이 수정 되면 발생합니다.")]
+        public event EventHandler ValueChanged
+        {
+            add { valueChanged += value; }
+            remove { valueChanged -= value; }
+        }
+
+        #region "Property"
+        /// <summary>
+        /// The value as text. Empty text, as an empty number field gives, is 0.
+        /// </summary>
+        public string Value
+        {
+            get { return nValue.ToString(); }
+            set { ValueInt = string.IsNullOrEmpty(value) || value.Trim() == "" ? 0 : Convert.ToInt32(value.Trim()); }
+        }
+        public int ValueInt
+        {
+            get { return nValue; }
+            set { nValue = value; this.Invalidate(); }
+        }
+        public string ValueMax
+        {
+            get { return nValueMax.ToString(); }
+            set { ValueMaxInt = Convert.ToInt32(value); }
+        }
+        public int ValueMaxInt
+        {
+            get { return nValueMax; }
+            set { nValueMax = value; this.Invalidate(); }
+        }
+        [Category("보드"), Description("보드영역 하단 표시 여부를 선택합니다.")]
+        public bool BorderBottom
+        {
+            get { return s_BorderBottom; }
+            set { s_BorderBottom = value; this.Invalidate(); }
+        }
+        [Category("보드"), Description("보드영역 왼쪽 표시 여부를 선택합니다.")]
+        public bool BorderLeft
+        {
+            get { return s_BorderLeft; }
+            set { s_BorderLeft = value; this.Invalidate(); }
+        }
+        [Category("보드"), Description("보드영역 오른쪽 표시 여부를 선택합니다.")]
+        public bool BorderRight
+        {
+            get { return s_BorderRight; }
+            set { s_BorderRight = value; this.Invalidate(); }
+        }
+        [Category("보드"), Description("보드영역 상단 표시 여부를 선택합니다.")]
+        public bool BorderTop
+        {
+            get { return s_BorderTop; }
+            set { s_BorderTop = value; this.Invalidate(); }
+        }
+        [Category("모양"), Description("Border를 표시하는 데 사용되는 색 입니다.")]
+        public Color BorderColor
+        {
+            get { return s_BorderColor; }
+            set { s_BorderColor = value; this.Invalidate(); }
+        }
+        [Category("모양"), Description("구성요소의 배경색 입니다.")]
+        public Color BorderBackColor
+        {
+            get { return this.BackColor; }
+            set { this.BackColor = value; }
+        }
+        public float FontSize
+        {
+            get { return this.Font.Size; }
+            set { this.Font = new Font(this.Font.FontFamily, value, this.Font.Style, this.Font.Unit, this.Font.GdiCharSet, this.Font.GdiVerticalFont); }
+        }
+        public FontStyle FontStyle
+        {
+            get { return this.Font.Style; }
+            set { this.Font = new Font(this.Font.FontFamily, this.Font.Size, value, this.Font.Unit, this.Font.GdiCharSet, this.Font.GdiVerticalFont); }
+        }
+        #endregion
+
+        #region "Mouse Event"
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            bMouseDown = true;
+            PickValue(e.X, e.Y);
+        }
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            if (bMouseDown) PickValue(e.X, e.Y);
+        }
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            bMouseDown = false;
+        }
+
+        /// <summary>
+        /// The angle from the dial's centre, clockwise from the top, gives the value: with ValueMax
+        /// 60 the right side is 15, the bottom 30. A full turn comes back to 0.
+        /// </summary>
+        private void PickValue(int pX, int pY)
+        {
+            if (nValueMax <= 0) return;
+            Rectangle pDial = DialRect();
+            double dX = pX - (pDial.X + pDial.Width / 2.0);
+            double dY = pY - (pDial.Y + pDial.Height / 2.0);
+            double dAngle = Math.Atan2(dX, -dY) * 180 / Math.PI;
+            if (dAngle < 0) dAngle += 360;
+            int nNew = (int)Math.Round(dAngle / 360 * nValueMax) % nValueMax;
+            if (nNew == nValue) return;
+            ValueInt = nNew;
+            if (valueChanged != null) valueChanged(this, EventArgs.Empty);
+        }
+        #endregion
+
+        #region "Draw"
+        private Rectangle DialRect()
+        {
+            int nSize = Math.Min(this.Width, this.Height) - 16;
+            return new Rectangle((this.Width - nSize) / 2, (this.Height - nSize) / 2, nSize, nSize);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Graphics g = e.Graphics;
+            using (Brush pBorder = new SolidBrush(s_BorderColor))
+            {
+                if (s_BorderLeft) g.FillRectangle(pBorder, 0, 0, 2, this.Height);
+                if (s_BorderTop) g.FillRectangle(pBorder, 0, 0, this.Width, 2);
+                if (s_BorderRight) g.FillRectangle(pBorder, this.Width - 2, 0, 2, this.Height);
+                if (s_BorderBottom) g.FillRectangle(pBorder, 0, this.Height - 2, this.Width, 2);
+            }
+            Rectangle pDial = DialRect();
+            if (pDial.Width <= 0 || nValueMax <= 0) return;
+            g.SmoothingMode = SmoothingMode.AntiAlias;
+            float fCX = pDial.X + pDial.Width / 2f;
+            float fCY = pDial.Y + pDial.Height / 2f;
+            float fR = pDial.Width / 2f;
+            g.DrawEllipse(new Pen(s_BorderColor, 2), pDial);
+            // Twelve marks with their values, as on a clock face.
+            using (StringFormat pFormat = new StringFormat())
+            {
+                pFormat.Alignment = StringAlignment.Center;
+                pFormat.LineAlignment = StringAlignment.Center;
+                for (int i = 0; i < 12; i++)
+                {
+                    double dRad = i * Math.PI / 6;
+                    float fX = fCX + (float)(Math.Sin(dRad) * fR * 0.8);
+                    float fY = fCY - (float)(Math.Cos(dRad) * fR * 0.8);
+                    g.DrawString((nValueMax * i / 12).ToString(), this.Font, Brushes.Gray, fX, fY, pFormat);
+                }
+                double dHand = nValue * 2 * Math.PI / nValueMax;
+                g.DrawLine(new Pen(Color.OrangeRed, 3), fCX, fCY, fCX + (float)(Math.Sin(dHand) * fR * 0.62), fCY - (float)(Math.Cos(dHand) * fR * 0.62));
+                g.FillEllipse(Brushes.OrangeRed, fCX - 4, fCY - 4, 8, 8);
+                using (Font pBig = new Font(this.Font.FontFamily, this.Font.Size * 2, FontStyle.Bold))
+                    g.DrawString(nValue.ToString(), pBig, new SolidBrush(this.ForeColor), fCX, fCY + fR * 0.35f, pFormat);
+            }
+        }
+        #endregion
+    }
+}
