@@ -114,15 +114,6 @@ namespace BranoVia
                 SelectIndex(nFound);
             }
         }
-        /// <summary>
-        /// The chosen row's DisplayMember, as shown in the box.
-        /// </summary>
-        public override string Text
-        {
-            get { return CellText(nSelectedIndex, s_DisplayMember); }
-            set { }
-        }
-
         [Category("보드"), Description("보드영역 하단 표시 여부를 선택합니다.")]
         public bool BorderBottom
         {

@@ -208,7 +208,7 @@ namespace Tests.BranoVia
 			Assert.Equal("셋", Touch.Find<TLabel>(oCombo, "tLabel1").Value);
 			oCombo.Value = "C2";
 			Assert.Equal(1, oCombo.SelectedIndex);
-			Assert.Equal("둘", oCombo.Text);
+			Assert.Equal("둘", Touch.Find<TLabel>(oCombo, "tLabel1").Value);
 		}
 
 		[Fact]
