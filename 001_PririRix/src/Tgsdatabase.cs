@@ -743,23 +743,20 @@ namespace PririRix
         }
 
         /// <summary>
-        /// Appends one line to Log\&lt;short date&gt;&lt;flag&gt;.log beside the executing module.
-        /// The short date follows the current culture, so if it contains '/', it becomes nested
-        /// folders in the path. Every exception is swallowed so that logging can never break a
-        /// database call.
+        /// Appends one line to Log\&lt;yyyy-MM-dd&gt;&lt;flag&gt;.log beside the executing module.
+        /// Every exception is swallowed so that logging can never break a database call.
         /// </summary>
         public static void LogWrite(string szFlg, string szStr)
         {
             try
             {
                 string szPath = System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName;
-                // Cuts the path back to the module's folder, keeping the trailing '\'. The extra
-                // '\' before "Log" then gives "\\", which Windows accepts.
-                szPath = szPath.Substring(0, szPath.LastIndexOf("\\") + 1);
-                string szFileName = szPath + @"\Log\" + System.DateTime.Now.ToShortDateString() + szFlg + @".log";
+                // The module's folder + Log + yyyy-MM-dd<flag>.log, on any system and culture.
+                szPath = Path.GetDirectoryName(szPath);
+                string szFileName = Path.Combine(Path.Combine(szPath, "Log"), System.DateTime.Now.ToString("yyyy-MM-dd") + szFlg + @".log");
 
                 // 폴더명만 빼옴 (log파일은 제외하고)
-                DirectoryInfo di = new DirectoryInfo(szFileName.Substring(0, szFileName.LastIndexOf("\\") + 1));
+                DirectoryInfo di = new DirectoryInfo(Path.GetDirectoryName(szFileName));
 
                 if (di.Exists == false)
                 {
@@ -794,11 +791,11 @@ namespace PririRix
             try
             {
                 string szPath = System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName;
-                szPath = szPath.Substring(0, szPath.LastIndexOf("\\") + 1);
-                string szFileName = szPath + @"\Log\" + System.DateTime.Now.ToShortDateString() + szFlg + @".log";
+                szPath = Path.GetDirectoryName(szPath);
+                string szFileName = Path.Combine(Path.Combine(szPath, "Log"), System.DateTime.Now.ToString("yyyy-MM-dd") + szFlg + @".log");
 
                 // 폴더명만 빼옴 (log파일은 제외하고)
-                DirectoryInfo di = new DirectoryInfo(szFileName.Substring(0, szFileName.LastIndexOf("\\") + 1));
+                DirectoryInfo di = new DirectoryInfo(Path.GetDirectoryName(szFileName));
 
                 if (di.Exists == false)
                 {
