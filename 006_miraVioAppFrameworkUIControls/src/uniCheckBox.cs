@@ -11,7 +11,7 @@ namespace miraVio.AppFramework.UI.Controls
     /// Check box that keeps required and locked styling, tracks changes against a saved value and
     /// registers itself with its view.
     /// </summary>
-    public class uniCheckBox : Infragistics.Win.UltraWinEditors.UltraCheckEditor, IUniInputControl
+    public class uniCheckBox : Infragistics.Win.UltraWinEditors.UltraCheckEditor, IUniInputControl, IValueEntry
     {
         //Variables (IUniControl default properties)
         #region Variables

@@ -279,6 +279,8 @@ namespace miraVio.AppFramework.UI.Controls
 
         #region IValueEntry Implementation
 
+        private enum ValueProperty { Value, Text }
+
         /// <summary>
         /// Order matters: index 0 is "Value" and 1 is "Text", matching the ValueProperty cases in
         /// SetValue and GetValue.

@@ -98,7 +98,7 @@ namespace miraVio.AppFramework.UI.Controls
 		#region public event declaration...
 		#region event declaration of ValueChanged...
 		[Category("uniControlEvent"), Description("ValueChanged")]
-		public event miraVio.AppFramework.UI.Controls.uniControls.ValueChangedEventHandler uniValueChanged
+		public event miraVio.AppFramework.UI.Controls.ValueChangedEventHandler uniValueChanged
 		{
 			add    { this.Events.AddHandler( EVENT_ValueChanged, value); }
 			remove { this.Events.RemoveHandler ( EVENT_ValueChanged, value); }

@@ -300,7 +300,7 @@ namespace miraVio.AppFramework.UI.Controls
 				this.Padding = new Padding(0, 5, 0, 10);
                 EasyBaseBatchType = EasyBaseTBType.NONE;
                 // 주의  - 무한 루프 방지
-				this.miraVioTableLayout = Variables.miraVioTableLayOutStyle.DefaultTableLayout;
+				this.miraVioTableLayout = miraVioTableLayOutStyle.DefaultTableLayout;
 				break;
 
 				// Two columns at double the TD widths give 28 and 72 percent by default.
@@ -324,7 +324,7 @@ namespace miraVio.AppFramework.UI.Controls
 				this.Padding = new Padding(0, 5, 0, 10);
                 EasyBaseBatchType = EasyBaseTBType.NONE;
                 // 주의  - 무한 루프 방지 
-                this.miraVioTableLayout = Variables.miraVioTableLayOutStyle.DefaultTableLayout;
+                this.miraVioTableLayout = miraVioTableLayOutStyle.DefaultTableLayout;
 
 				break;
 
@@ -354,7 +354,7 @@ namespace miraVio.AppFramework.UI.Controls
 				this.Padding = new Padding(0, 5, 0, 10);
                 EasyBaseBatchType = EasyBaseTBType.NONE;
                 // 주의  - 무한 루프 방지
-				this.miraVioTableLayout = Variables.miraVioTableLayOutStyle.DefaultTableLayout;
+				this.miraVioTableLayout = miraVioTableLayOutStyle.DefaultTableLayout;
 
 				break;
 
@@ -386,7 +386,7 @@ namespace miraVio.AppFramework.UI.Controls
                 this.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, _WIDTH_TYPE_02));
                 this.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, _WIDTH_TYPE_04_RIGHT));
                 this.EasyBaseBatchType = EasyBaseTBType.NONE;
-                this.miraVioTableLayout = Variables.miraVioTableLayOutStyle.DefaultTableLayout;
+                this.miraVioTableLayout = miraVioTableLayOutStyle.DefaultTableLayout;
                 break;
 
 				// Rows run reference, gap 01, condition area, gap 02, data (percent), gap 03,
@@ -425,7 +425,7 @@ namespace miraVio.AppFramework.UI.Controls
                     this.Height = (int)(_HEIGHT_TYPE_00_REFERENCE + _HEIGHT_TYPE_01 + CalcConditionAreaHeight() + _HEIGHT_TYPE_02 + getHEIGHT_DATA() + _HEIGHT_TYPE_03 + _HEIGHT_TYPE_03_BOTTOM + _HEIGHT_TYPE_04);
                 }
                 EasyBaseBatchType = EasyBaseTBType.NONE;
-                this.miraVioTableLayout = Variables.miraVioTableLayOutStyle.DefaultTableLayout;
+                this.miraVioTableLayout = miraVioTableLayOutStyle.DefaultTableLayout;
                 
                 break;
 
@@ -441,7 +441,7 @@ namespace miraVio.AppFramework.UI.Controls
                 this.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, _sizeReferencePopup));
                 this.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, _sizeReferencePopup));
                 this.EasyBaseBatchType = EasyBaseTBType.NONE;
-                this.miraVioTableLayout = Variables.miraVioTableLayOutStyle.DefaultTableLayout;
+                this.miraVioTableLayout = miraVioTableLayOutStyle.DefaultTableLayout;
 
                 break;
 
@@ -459,7 +459,7 @@ namespace miraVio.AppFramework.UI.Controls
                 this.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, _sizeJumpPage));
                 this.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, _sizeJumpPage));
                 this.EasyBaseBatchType = EasyBaseTBType.NONE;
-                this.miraVioTableLayout = Variables.miraVioTableLayOutStyle.DefaultTableLayout;
+                this.miraVioTableLayout = miraVioTableLayOutStyle.DefaultTableLayout;
 
                 break;
 
@@ -478,7 +478,7 @@ namespace miraVio.AppFramework.UI.Controls
                 this.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
 
                 this.EasyBaseBatchType = EasyBaseTBType.NONE;
-                this.miraVioTableLayout = Variables.miraVioTableLayOutStyle.DefaultTableLayout;
+                this.miraVioTableLayout = miraVioTableLayOutStyle.DefaultTableLayout;
 
                 break;
 
@@ -511,7 +511,7 @@ namespace miraVio.AppFramework.UI.Controls
                     this.Height = (int)(CalcConditionAreaHeight() + _HEIGHT_TYPE_02 + getHEIGHT_DATA() + _HEIGHT_TYPE_03 + _HEIGHT_TYPE_03_BOTTOM);
                 }
                 EasyBaseBatchType = EasyBaseTBType.NONE;
-                this.miraVioTableLayout = Variables.miraVioTableLayOutStyle.DefaultTableLayout;
+                this.miraVioTableLayout = miraVioTableLayOutStyle.DefaultTableLayout;
 
 				break;
 
