@@ -206,7 +206,7 @@ namespace miraVio.AppFramework.UI.Controls
                 ctrl = ctrl.Parent;
                 pnl = ctrl as IUniPanelControl;
 
-                if (pnl == null)
+                if (pnl == null && ctrl != null)
                 {
                     ctrl = ctrl.Parent;
                     pnl = ctrl as IUniPanelControl;

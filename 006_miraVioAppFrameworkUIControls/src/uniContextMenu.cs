@@ -97,19 +97,18 @@ namespace miraVio.AppFramework.UI.Controls
         }
 
         /// <summary>
-        /// The same index is applied to both lists, and the manager's list also holds the root
-        /// popup and the submenus. Out-of-range indexes are ignored.
+        /// The index is into the manager's list, which also holds the root popup and the submenus;
+        /// the tool of that key also leaves the root popup. Out-of-range indexes are ignored.
         /// </summary>
         public void RemoveButtonAt(int index)
         {
             if (this.Tools.Count > index)
             {
+                string key = this.Tools[index].Key;
                 this.Tools.RemoveAt(index);
-            }
 
-            if (this.popupMenuTool.Tools.Count > index)
-            {
-                this.popupMenuTool.Tools.RemoveAt(index);
+                if (this.popupMenuTool.Tools.Exists(key))
+                    this.popupMenuTool.Tools.Remove(this.popupMenuTool.Tools[key]);
             }
         }
 

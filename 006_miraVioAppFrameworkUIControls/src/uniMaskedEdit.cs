@@ -119,11 +119,10 @@ namespace miraVio.AppFramework.UI.Controls
                 c = c.Parent;
                 panel = c as IUniPanelControl;
 
-                if (panel == null)
+                if (panel == null && c != null)
                 {
-                    // Two steps per pass allow a panel wrapped in one intermediate container. If
-                    // the first step reaches the top (null parent), this second step throws
-                    // NullReferenceException, so the control must sit inside a panel hierarchy.
+                    // Two steps per pass allow a panel wrapped in one intermediate container; it
+                    // is skipped once the first step has reached the top (null parent).
                     c = c.Parent;
                     panel = c as IUniPanelControl;
                 }

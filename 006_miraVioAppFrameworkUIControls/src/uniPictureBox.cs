@@ -122,7 +122,7 @@ namespace miraVio.AppFramework.UI.Controls
                 currCntrl = currCntrl.Parent;
                 attachedUniPanelControl = currCntrl as IUniPanelControl;
 
-                if (attachedUniPanelControl == null)
+                if (attachedUniPanelControl == null && currCntrl != null)
                 {
                     // A second step up lets one plain container sit between nested panels without
                     // ending the walk.

@@ -174,7 +174,7 @@ namespace miraVio.AppFramework.UI.Controls
                 currCntrl = currCntrl.Parent;
                 attachedUniPanelControl = currCntrl as IUniPanelControl;
 
-                if (attachedUniPanelControl == null)
+                if (attachedUniPanelControl == null && currCntrl != null)
                 {
                     currCntrl = currCntrl.Parent;
                     attachedUniPanelControl = currCntrl as IUniPanelControl;

@@ -185,7 +185,7 @@ namespace miraVio.AppFramework.UI.Controls
 			{
 				parent=parent.Parent;
 				panelControl = parent as IUniPanelControl;
-				if(panelControl==null) 
+				if (panelControl == null && parent != null) 
 				{
 					parent=parent.Parent;
 					panelControl = parent as IUniPanelControl;

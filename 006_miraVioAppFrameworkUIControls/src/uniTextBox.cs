@@ -280,7 +280,7 @@ namespace miraVio.AppFramework.UI.Controls
 			{
 				parent = parent.Parent;
 				uniPanelControl = (parent as IUniPanelControl);
-				if (uniPanelControl == null)
+				if (uniPanelControl == null && parent != null)
 				{
 					parent = parent.Parent;
 					uniPanelControl = (parent as IUniPanelControl);

@@ -169,7 +169,7 @@ namespace miraVio.AppFramework.UI.Controls
             {
                 control = control.Parent;
                 uniPanel = control as miraVio.AppFramework.UI.Controls.uniControls.IUniPanelControl;
-                if (uniPanel == null)
+                if (uniPanel == null && control != null)
                 {
                     control = control.Parent;
                     uniPanel = control as miraVio.AppFramework.UI.Controls.uniControls.IUniPanelControl;

@@ -28,9 +28,8 @@ namespace miraVio.AppFramework.UI.Controls.uniControls
         {
             get
             {
-                // The getter overwrites the cached name on every read when gLang matches one of
-                // these codes; for any other language it returns the last stored value, which is
-                // the constructor argument if no match has ever happened.
+                // The getter takes the name of the session language when gLang matches one of
+                // these codes; for any other language it returns the last stored value.
                 if (CommonVariable.gLang == enumDef.LangCode.CN.ToString())
                 {
                     _DestProgramNm = DestProgramNmCN;
@@ -61,9 +60,9 @@ namespace miraVio.AppFramework.UI.Controls.uniControls
             BaseProgramID = baseProgramID;
             JumpControlID = jumpControlID;
             DestProgramID = destProgramID;
-            // With this constructor all per-language names stay null, so a matching gLang makes
-            // DestProgramNm return null.
+            // With this constructor the one name stands for every language.
             this._DestProgramNm = destProgramNm;
+            DestProgramNmEN = DestProgramNmKO = DestProgramNmCN = DestProgramNmJP = DestProgramNmVN = destProgramNm;
         }
 
 
@@ -115,8 +114,7 @@ namespace miraVio.AppFramework.UI.Controls.uniControls
 
         public JumpToEventArgs(string baseProgramID, string jumpControlID, string destProgramID, string destProgramNm)
         {
-            // Uses the single-name constructor, so DestProgramNm is null whenever gLang is CN, EN,
-            // KO, JP or VN.
+            // Uses the single-name constructor: the name stands for every language.
             _menuKeyInfo = new MenuKeyInfo(baseProgramID, jumpControlID, destProgramID, destProgramNm);
         }
     }

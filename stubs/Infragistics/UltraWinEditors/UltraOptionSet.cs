@@ -66,7 +66,13 @@ namespace Infragistics.Win.UltraWinEditors
 		public override string Text
 		{
 			get { return CheckedItem == null ? "" : CheckedItem.ToString(); }
-			set { }
+			set
+			{
+				for (int i = 0; i < _items.Count; i++)
+				{
+					if (_items[i].ToString() == value) { CheckedIndex = i; return; }
+				}
+			}
 		}
 
 		protected virtual void OnValueChanged(EventArgs e)
