@@ -83,14 +83,11 @@ namespace Infragistics.Win.UltraWinEditors
 		private Rectangle ItemBounds(int index)
 		{
 			int x = 2;
-			using (Graphics g = CreateGraphics())
+			for (int i = 0; i < index; i++)
 			{
-				for (int i = 0; i < index; i++)
-				{
-					x += 16 + (int)g.MeasureString(_items[i].ToString(), Font).Width + Math.Max(ItemSpacingHorizontal, 4);
-				}
-				return new Rectangle(x, 0, 16 + (int)g.MeasureString(_items[index].ToString(), Font).Width, Height);
+				x += 20 + TextRenderer.MeasureText(_items[i].ToString(), Font).Width + Math.Max(ItemSpacingHorizontal, 4);
 			}
+			return new Rectangle(x, 0, 20 + TextRenderer.MeasureText(_items[index].ToString(), Font).Width, Height);
 		}
 
 		protected override void OnMouseDown(MouseEventArgs e)
@@ -123,7 +120,7 @@ namespace Infragistics.Win.UltraWinEditors
 				Rectangle r = ItemBounds(i);
 				RadioButtonRenderer.DrawRadioButton(e.Graphics, new Point(r.X, (Height - 13) / 2),
 					i == _checkedIndex ? RadioButtonState.CheckedNormal : RadioButtonState.UncheckedNormal);
-				TextRenderer.DrawText(e.Graphics, _items[i].ToString(), Font, new Rectangle(r.X + 16, 0, r.Width - 16, Height), ForeColor, TextFormatFlags.VerticalCenter);
+				TextRenderer.DrawText(e.Graphics, _items[i].ToString(), Font, new Rectangle(r.X + 16, 0, r.Width - 16, Height), ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
 			}
 			if (BorderStyle == UIElementBorderStyle.Solid) ControlPaint.DrawBorder(e.Graphics, ClientRectangle, ForeColor, ButtonBorderStyle.Solid);
 		}
