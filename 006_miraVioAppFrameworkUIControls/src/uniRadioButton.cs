@@ -174,7 +174,7 @@ namespace miraVio.AppFramework.UI.Controls
                 currCntrl = currCntrl.Parent;
                 attachedUniPanelControl = currCntrl as IUniPanelControl;
 
-                if (attachedUniPanelControl == null)
+                if (attachedUniPanelControl == null && currCntrl != null)
                 {
                     currCntrl = currCntrl.Parent;
                     attachedUniPanelControl = currCntrl as IUniPanelControl;
@@ -278,6 +278,8 @@ namespace miraVio.AppFramework.UI.Controls
         #endregion
 
         #region IValueEntry Implementation
+
+        private enum ValueProperty { Value, Text }
 
         /// <summary>
         /// Order matters: index 0 is "Value" and 1 is "Text", matching the ValueProperty cases in
