@@ -130,7 +130,7 @@ namespace MES_SYS_B00
             this.grid1.BackgroundColor = System.Drawing.Color.White;
             this.grid1.ColumnHeadersHeight = 34;
             this.grid1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.grid1.Font = new System.Drawing.Font("맑은 고딕", 11F);
+            this.grid1.Font = new System.Drawing.Font("맑은 고딕", 10F);
             this.grid1.Name = "grid1";
             this.grid1.ReadOnly = true;
             this.grid1.RowHeadersVisible = false;

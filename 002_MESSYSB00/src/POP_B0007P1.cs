@@ -60,6 +60,7 @@ namespace MES_SYS_B00
         public void Start()
         {
             SetLocalDefaultValue();
+            InitSpreadSheet();
             DBQuery();
         }
         /// -------- DLL 호출시 파라메터 값 SETTING  ---------
@@ -75,6 +76,8 @@ namespace MES_SYS_B00
         /// --------------- Spread 초기화 ------------------
         private void InitSpreadSheet()
         {
+            grid1.AutoGenerateColumns = false;
+            grid1.Columns.Clear();
             SetColumn(grid1_COLUMN.OPR_NO, "공순", 60, "");
             SetColumn(grid1_COLUMN.WC_NM, "작업장", 120, "");
             SetColumn(grid1_COLUMN.WK_ORD_NO, "지시번호", 120, "");
@@ -88,16 +91,17 @@ namespace MES_SYS_B00
         }
         private void SetColumn(string pName, string pHeader, int pWidth, string pFormat)
         {
-            if (grid1.Columns.Contains(pName))
+            DataGridViewTextBoxColumn col = new DataGridViewTextBoxColumn();
+            col.Name = pName;
+            col.DataPropertyName = pName;
+            col.HeaderText = pHeader;
+            col.FillWeight = pWidth;
+            if (pFormat != "")
             {
-                grid1.Columns[pName].HeaderText = pHeader;
-                grid1.Columns[pName].FillWeight = pWidth;
-                if (pFormat != "")
-                {
-                    grid1.Columns[pName].DefaultCellStyle.Format = pFormat;
-                    grid1.Columns[pName].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                }
+                col.DefaultCellStyle.Format = pFormat;
+                col.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             }
+            grid1.Columns.Add(col);
         }
         #region DBQuery : 디비 조회시 사용
         private bool DBQuery()
@@ -120,7 +124,6 @@ namespace MES_SYS_B00
                     return false;
                 }
                 grid1.DataSource = dt;
-                InitSpreadSheet();
                 return true;
             }
             catch (System.Exception ex)

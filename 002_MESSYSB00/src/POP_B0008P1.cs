@@ -56,6 +56,7 @@ namespace MES_SYS_B00
         public void Start()
         {
             SetLocalDefaultValue();
+            InitSpreadSheet();
             DBQuery();
         }
         /// -------- DLL 호출시 파라메터 값 SETTING  ---------
@@ -71,6 +72,8 @@ namespace MES_SYS_B00
         /// --------------- Spread 초기화 ------------------
         private void InitSpreadSheet()
         {
+            grid1.AutoGenerateColumns = false;
+            grid1.Columns.Clear();
             SetColumn(grid1_COLUMN.OPR_NO, "공순", 60, "");
             SetColumn(grid1_COLUMN.WC_CD, "작업장코드", 90, "");
             SetColumn(grid1_COLUMN.WC_NM, "작업장", 130, "");
@@ -80,16 +83,17 @@ namespace MES_SYS_B00
         }
         private void SetColumn(string pName, string pHeader, int pWidth, string pFormat)
         {
-            if (grid1.Columns.Contains(pName))
+            DataGridViewTextBoxColumn col = new DataGridViewTextBoxColumn();
+            col.Name = pName;
+            col.DataPropertyName = pName;
+            col.HeaderText = pHeader;
+            col.FillWeight = pWidth;
+            if (pFormat != "")
             {
-                grid1.Columns[pName].HeaderText = pHeader;
-                grid1.Columns[pName].FillWeight = pWidth;
-                if (pFormat != "")
-                {
-                    grid1.Columns[pName].DefaultCellStyle.Format = pFormat;
-                    grid1.Columns[pName].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                }
+                col.DefaultCellStyle.Format = pFormat;
+                col.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             }
+            grid1.Columns.Add(col);
         }
         #region DBQuery : 디비 조회시 사용
         private bool DBQuery()
@@ -99,7 +103,7 @@ namespace MES_SYS_B00
             {
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                 string strSql = "";
-                strSql += "EXEC DBO.XUSP_MES_B0007P1_GET ";
+                strSql += "EXEC DBO.XUSP_MES_B0008P1_GET ";
                 strSql += "@PLANT_CD='" + sPLANT_CD.Replace("'", "''") + "',";
                 strSql += "@ITEM_CD='" + sITEM_CD.Replace("'", "''") + "'";
 
@@ -112,7 +116,6 @@ namespace MES_SYS_B00
                     return false;
                 }
                 grid1.DataSource = dt;
-                InitSpreadSheet();
                 return true;
             }
             catch (System.Exception ex)
