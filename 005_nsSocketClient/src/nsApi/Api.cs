@@ -13,6 +13,7 @@ namespace nsApi
 		/// Declared as a class, not a struct, so it is passed by reference to CreateProcess and the
 		/// callee can fill it in place.
 		/// </summary>
+		[StructLayout(LayoutKind.Sequential)]
 		public class     PROCESS_INFORMATION
 		{
 			public IntPtr hProcess   = IntPtr.Zero;

@@ -253,9 +253,9 @@ namespace nsSocketClient
 				
 				if(nLength <= 0) // 최종 ETX가 수신되면 읽기완료
 				{
-					// The non-short-circuit & fails the frame only when both STX and ETX are
-					// missing; an empty buffer throws here and is caught as a general Exception.
-					if(!(TempData[0] == STX) &
+					// A frame missing STX or ETX is refused; an empty buffer throws here and is
+					// caught as a general Exception.
+					if(!(TempData[0] == STX) |
 						!(TempData[TempData.Length-1] == ETX))
 					{
 						szSocketMgs = "Socket 수신 오류\n잘못된 수신 데이터입니다.";
@@ -321,7 +321,7 @@ namespace nsSocketClient
 						
 					}
 
-					if(!(TempData[0] == STX) &
+					if(!(TempData[0] == STX) |
 						!(TempData[TempData.Length-1] == ETX))
 					{
 						szRecvData    = "";
@@ -390,8 +390,8 @@ namespace nsSocketClient
 				
 				SocketClose();
 
-				// Replies shorter than 2 characters throw ArgumentOutOfRangeException here, and it
-				// is not caught.
+				// Replies shorter than 2 characters are padded, so they fail as an unknown code.
+				szRecvData = szRecvData.PadRight(2);
 				if(szRecvData.Substring(0,2) != "00") 
 				{
    				if(szRecvData.Substring(0,2) == "01") 
