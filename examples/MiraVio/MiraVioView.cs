@@ -33,7 +33,7 @@ namespace MiraVio
 		public uniTextBox txtItemCd, txtItemNm;
 		public uniCheckBox chkUse;
 		public uniRadioButton rdoKind;
-		public uniMaskedEdit mskDate;
+		public uniMaskedEdit mskDate, mskDate2;
 		public uniSmartTextBox.uniSmartTextBox smtItem;
 		public uniTabControl tabData;
 		public uniTableLayoutPanel tblData;
@@ -86,15 +86,17 @@ namespace MiraVio
 			TabPage page1 = new TabPage("기본정보"), page2 = new TabPage("상세");
 			tabData.TabPages.Add(page1);
 			tabData.TabPages.Add(page2);
-			tblData = new uniTableLayoutPanel { Name = "tblData" };
+			tblData = new uniTableLayoutPanel { Name = "tblData", RowCount = 2 };
 			tblData.miraVioTableLayout = miraVioTableLayOutStyle.TD5656TableLayout;
 			txtItemNm = new uniTextBox { Name = "txtItemNm", uniALT = "품목명", RequiredField = true };
 			grpRemark = new uniGroupBox { Name = "grpRemark", Text = "비고", Size = new Size(300, 120) };
 			rtfRemark = new uniRichTextBox { Name = "rtfRemark", Dock = DockStyle.Fill };
 			grpRemark.Controls.Add(rtfRemark);
 			picItem = new uniPictureBox { Name = "picItem", Size = new Size(120, 120) };
-			tblData.Controls.Add(new uniLabel { Name = "lblItemNm", Text = "품목명" }, 0, 0);
 			tblData.Controls.Add(txtItemNm, 1, 0);
+			tblData.Controls.Add(new uniLabel { Name = "lblItemNm", Text = "품목명" }, 0, 0);
+			tblData.Controls.Add(mskDate2 = new uniMaskedEdit { Name = "mskDate2", Mask = "0000-00-00" }, 1, 1);
+			tblData.Controls.Add(new uniLabel { Name = "lblDate2", Text = "등록일" }, 0, 1);
 			grpRemark.Location = new Point(8, 80);
 			picItem.Location = new Point(320, 88);
 			page1.Controls.AddRange(new Control[] { grpRemark, picItem, tblData });
@@ -125,7 +127,7 @@ namespace MiraVio
 		public void InitControls()
 		{
 			foreach (IUniControl ctl in new IUniControl[] { pnlCondition, pnlData, lblItem, txtItemCd, chkUse, rdoKind, mskDate,
-				tabData, tblData, txtItemNm, grpRemark, rtfRemark, picItem, splWeb, webEditor })
+				tabData, tblData, txtItemNm, mskDate2, grpRemark, rtfRemark, picItem, splWeb, webEditor })
 			{
 				ctl.uni_Init(this);
 			}
