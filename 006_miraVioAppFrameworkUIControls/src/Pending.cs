@@ -15,6 +15,3 @@ namespace miraVio.AppFramework.UI.Controls
 	public class IncompleteNewNodeEventArgs : EventArgs { }                                 // issue 10: uniTreeEvent.cs
 	public partial class uniOpenPopup : UserControl { public string uniALT; public uniTextBox uniTextBox_Name; } // issue 11: uniOpenPopup*.cs
 }
-
-// GeneralDataAccessControler (this namespace) is out of the build until stubs/MesDb exists; uniTabControl names the namespace.
-namespace miraVio.AppFramework.UI.Providers { }

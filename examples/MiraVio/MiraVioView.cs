@@ -42,6 +42,7 @@ namespace MiraVio
 		public uniPictureBox picItem;
 		public uniSplitContainer splWeb;
 		public uniWebEditor webEditor;
+		public uniEasyBase easyBase;
 		public uniContextMenu ctxItem;
 		public uniToolbar toolbar;
 		public Label lblStatus;
@@ -103,6 +104,9 @@ namespace MiraVio
 			splWeb = new uniSplitContainer { Name = "splWeb" };
 			webEditor = new uniWebEditor { Name = "webEditor", Dock = DockStyle.Fill };
 			splWeb.Panel1.Controls.Add(webEditor);
+			easyBase = new uniEasyBase { Name = "easyBase", EasyBaseID = "B1001RA1", EasyBaseDocType = enumDef.EasyBaseDocType.D };
+			uniEasyBase.PassEasyBaseEnvironment(easyBase, "B1001RA1.ebd", "");
+			splWeb.Panel2.Controls.Add(easyBase);
 			page2.Controls.Add(splWeb);
 			pnlData.Controls.Add(tabData);
 			lblStatus = new Label { Name = "lblStatus", Dock = DockStyle.Bottom, Height = 20 };

@@ -31,7 +31,8 @@ namespace Tests.MiraVio
 			{
 				var cases = new Dictionary<IUniInputControl, object>
 				{
-					{ s.View.txtItemCd, "A100" }, { s.View.mskDate, "2024-01-31" }, { s.View.chkUse, true }, { s.View.rdoKind, "M" }
+					{ s.View.txtItemCd, "A100" }, { s.View.mskDate, "2024-01-31" }, { s.View.chkUse, true }, { s.View.rdoKind, "M" },
+					{ s.View.webEditor, "<p>내용</p>" }
 				};
 				foreach (var c in cases)
 				{
