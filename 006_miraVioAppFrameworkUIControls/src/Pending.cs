@@ -13,5 +13,4 @@ namespace miraVio.AppFramework.UI.Controls
 	public class BeforeMenuShowEventArgs : EventArgs { }                                    // issue 10: uniTreeEvent.cs
 	public class DeleteNodeEventArgs : EventArgs { }                                        // issue 10: uniTreeEvent.cs
 	public class IncompleteNewNodeEventArgs : EventArgs { }                                 // issue 10: uniTreeEvent.cs
-	public partial class uniOpenPopup : UserControl { public string uniALT; public uniTextBox uniTextBox_Name; } // issue 11: uniOpenPopup*.cs
 }

@@ -11,7 +11,6 @@ using System.Data;
 using miraVio.AppFramework.UI.Common;
 using miraVio.AppFramework.UI.Providers;
 using miraVio.AppFramework.UI.Variables;
-using miraVio.AppFramework.UI.BusinessDirector;
 using miraVio.AppFramework.UI.Controls.Properties;
 using miraVio.AppFramework.UI.Controls.Popup;
 using miraVio.AppFramework.UI.Controls.uniControls;
@@ -208,6 +207,11 @@ namespace miraVio.AppFramework.UI.Controls
         public void uniButton_Click (object sender, System.EventArgs e)
         {
             NamePopup = false;
+            EventHandler click = (EventHandler)this.Events[EVENT_ButtonClick];
+            if (click != null)
+            {
+                click(this, e);
+            }
             BeforePopupOpenEventHandler  eve = (BeforePopupOpenEventHandler)this.Events [EVENT_BeforePopupOpen];
             if (eve != null)
             {

@@ -5,13 +5,10 @@ using System.ComponentModel.Design;
 using Infragistics.Win;
 using System.Drawing;
 
-using miraVio.AppFramework.UI.Controls.localdata;
 using miraVio.AppFramework.UI.Controls.Popup;
 using miraVio.AppFramework.UI.Controls.uniControls;
 using miraVio.AppFramework.UI.Providers;
 using miraVio.AppFramework.UI.Variables;
-using miraVio.Framework.DAOMGR;
-using miraVio.AppFramework.UI.Controls.Quicklyanalysis;
 
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;

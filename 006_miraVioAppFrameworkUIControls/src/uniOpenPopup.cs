@@ -6,13 +6,10 @@ using System.ComponentModel.Design;
 using Infragistics.Win;
 using System.Drawing;
 
-using miraVio.AppFramework.UI.Controls.localdata;
 using miraVio.AppFramework.UI.Controls.Popup;
 using miraVio.AppFramework.UI.Controls.uniControls;
 using miraVio.AppFramework.UI.Providers;
 using miraVio.AppFramework.UI.Variables;
-using miraVio.Framework.DAOMGR;
-using miraVio.AppFramework.UI.Controls.Quicklyanalysis;
 
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
@@ -188,10 +185,16 @@ namespace miraVio.AppFramework.UI.Controls
             // original value is put back after the dialog returns.
             this.NamePopup = false;
 
+            EventHandler click = (EventHandler)Events[EVENT_ButtonClick];
+            if (click != null)
+            {
+                click(this, e);
+            }
+
             //BeforePopupOff 이벤트가 등록됐을 경우에만 팝업창 실행.
             BeforePopupOpenEventHandler beforeForm = (BeforePopupOpenEventHandler)Events[EVENT_BeforePopupOpen];
             // The dialog opens only when a BeforePopupOpen handler is attached or an auto popup ID
-            // is set. Otherwise a click does nothing.
+            // is set. Otherwise a click only raises ButtonClick.
             if (beforeForm != null || !string.IsNullOrEmpty(AutoPopupID))
             {
                 PopupRunningInfo popupRunningInfo = CreateRunningInfo();

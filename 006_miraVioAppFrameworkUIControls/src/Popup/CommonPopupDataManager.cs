@@ -292,7 +292,7 @@ SELECT a.*
             if (nPageNumber == 1)
             {
                 checkCount = @"
-SELECT COUNT(*) / " + nRowsOfPage.ToString() + @" + 1
+SELECT (COUNT(*) + " + (nRowsOfPage - 1).ToString() + @") / " + nRowsOfPage.ToString() + @"
   FROM (" + SQL.ToString() + @") a";
 
                 // 화면 로딩시 한번만 touch 하도로 한다. (전체 갯수)
@@ -621,7 +621,7 @@ SELECT a.*
             if (nPageNumber == 1)
             {
                 checkCount = @"
-SELECT COUNT(*) / " + nRowsOfPage.ToString() + @" + 1
+SELECT (COUNT(*) + " + (nRowsOfPage - 1).ToString() + @") / " + nRowsOfPage.ToString() + @"
   FROM (" + SQL.ToString() + @") a";
 
                 // 화면 로딩시 한번만 touch 하도로 한다. (전체 갯수)
@@ -654,7 +654,6 @@ SELECT COUNT(*) / " + nRowsOfPage.ToString() + @" + 1
             string[] splitStr;
             for (int i = 0; i < colCounts; i++)
             {
-                ParentData.GridCellCode[i] = ParentData.GridCellCode[i].ToUpper();
                 if (ParentData.GridCellCodeAlias[i] == null || ParentData.GridCellCodeAlias[i].Trim() == "")
                 {
                     tmpStr = ParentData.GridCellCode[i];
@@ -700,7 +699,7 @@ SELECT COUNT(*) / " + nRowsOfPage.ToString() + @" + 1
                 }
                 if (pString.Length > 1)
                 {
-                    pString = pString.Substring(2);
+                    pString = pString.Substring(1);
                 }
                 else
                 {

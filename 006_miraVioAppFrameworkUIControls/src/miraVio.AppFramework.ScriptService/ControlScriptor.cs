@@ -9,6 +9,13 @@ namespace miraVio.AppFramework.ScriptService
 			return "SELECT form_width2, form_heigth2 FROM B_EASYBASE_REPORT_INFO (NOLOCK) WHERE eb_id = " + Quote(ebId, useUniCode);
 		}
 
+		/// <summary>SQL giving the popup master row (Z_POPUP_MASTER_INFO) of a control of a screen or popup.</summary>
+		public static string GetV27_BulkCopyPopupStatementsInfo(string menuId, string controlId, bool useUniCode)
+		{
+			return "SELECT AutoShowPopup, IgnoreSQLWhere, StatementId, AutoCommonPopupID, PopupPassWhere FROM Z_POPUP_MASTER_INFO (NOLOCK)"
+				+ " WHERE MenuId = " + Quote(menuId, useUniCode) + " AND ControlId = " + Quote(controlId, useUniCode);
+		}
+
 		/// <summary>A SQL string literal (N'...' when Unicode), quotes doubled.</summary>
 		internal static string Quote(string value, bool useUniCode)
 		{
