@@ -17,7 +17,7 @@ namespace MiraVio
 	/// A short screen of the miraVio framework: the host's part of IUniViewControl, with the controls
 	/// in a condition panel (top) and a data panel (below), registered through uni_Init.
 	/// </summary>
-	public class MiraVioView : UserControl, IUniViewControl
+	public partial class MiraVioView : UserControl, IUniViewControl
 	{
 		private readonly UniControlCollection _allControls = new UniControlCollection();
 		private readonly UniInputControlCollection _dataInputs = new UniInputControlCollection();
@@ -125,6 +125,7 @@ namespace MiraVio
 				if (e.Tool.Key == "CLEAR") txtItemNm.Text = "";
 				lblStatus.Text = e.Tool.Key;
 			};
+			BuildPopups();
 		}
 
 		/// <summary>Registers every control with this screen (uni_Init), then takes their first values.</summary>
@@ -135,6 +136,7 @@ namespace MiraVio
 			{
 				ctl.uni_Init(this);
 			}
+			InitPopups();
 			IJumpLabel jump = lblItem;
 			jump.IsJumpLabel = true;
 			jump.AddMenuButton(new MenuKeyInfo(GetMenuID(), lblItem.Name, "B1001MA1", "품목등록"), "품목등록");
@@ -168,10 +170,10 @@ namespace MiraVio
 			return true;
 		}
 
-		/// <summary>The popup screens come with the popup controls; here a popup closes with no result.</summary>
+		/// <summary>Shows the popup query's rows in a list (PopupView); the chosen row is the popup's result.</summary>
 		public PopupResultData OpenPopupView(PopupRunningInfo popupRunningInfo)
 		{
-			return popupRunningInfo.PopupResult;
+			return PopupView.Open(popupRunningInfo);
 		}
 
 		public PopupRunningInfo AddPopupPassWhere(PopupRunningInfo popupRunningInfo, bool ignoreSQLWhere, string addPopupPassWhere)

@@ -2,6 +2,7 @@ using System;
 using System.Reflection;
 using System.Windows.Forms;
 using MiraVio;
+using miraVio.AppFramework.UI.Providers;
 
 namespace Tests.MiraVio
 {
@@ -10,6 +11,12 @@ namespace Tests.MiraVio
 	{
 		public readonly Form Form = new Form();
 		public readonly MiraVioView View = new MiraVioView();
+
+		/// <summary>The screens of a test run read a database made afresh from the seed.</summary>
+		static Screen()
+		{
+			GeneralDataAccessControler.ConnectionString = "Data Source=" + System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".db");
+		}
 
 		public Screen()
 		{
