@@ -44,5 +44,149 @@ namespace Tests.MiraVio
 				Assert.Equal(new[] { "D4001", "와셔" }, new[] { pop.CodeValue, pop.CodeName });
 			}
 		}
+
+		[Fact]
+		public void TheButtonOpensThePopupAndFillsCodeAndNameFromTheChosenRow()
+		{
+			using (Screen s = new Screen())
+			{
+				uniOpenPopup pop = s.View.popItem;
+				List<string> seen = new List<string>();
+				pop.ButtonClick += delegate { seen.Add("ButtonClick"); };
+				pop.BeforePopupOpen += delegate { seen.Add("BeforePopupOpen"); };
+				pop.AfterPopupClosed += delegate { seen.Add("AfterPopupClosed"); };
+				OnPopup(delegate(PopupView view)
+				{
+					// Page 1 of the 10 valid items, 5 a page; the spec column keeps its literal ('n/a' for none).
+					Assert.Equal("1 / 2", view.lblPage.Text);
+					Assert.Equal(new[] { "A1003", "고무 호스 32A", "n/a" }, ItemTexts(view.lstRows.Items[2]));
+					view.btnNext.PerformClick();
+					view.btnNext.PerformClick();
+					Assert.Equal("2 / 2", view.lblPage.Text);
+					Assert.Equal(new[] { "C3001", "C3002", "C3003", "D4001", "E5001" }, Codes(view));
+					Choose(view, 3);
+				});
+				pop.uniButton_OpenPopup.PerformClick();
+				Assert.Equal(new[] { "D4001", "와셔" }, new[] { pop.CodeValue, pop.CodeName });
+				Assert.Equal(new[] { "ButtonClick", "BeforePopupOpen", "AfterPopupClosed" }, seen);
+			}
+		}
+
+		[Fact]
+		public void ACodeMatchingManyOrNoItemsOpensThePopupWhereCancelClearsIt()
+		{
+			using (Screen s = new Screen())
+			{
+				uniOpenPopup pop = s.View.popItem;
+				// Three codes hold "A100": the LIKE fallback takes none of them, the popup lists them.
+				OnPopup(delegate(PopupView view)
+				{
+					Assert.Equal(new[] { "A1001", "A1002", "A1003" }, Codes(view));
+					Choose(view, 1);
+				});
+				s.Edit(pop.uniTextBox_Code, "A100");
+				Assert.Equal(new[] { "A1002", "고무 호스 25A" }, new[] { pop.CodeValue, pop.CodeName });
+				// A discontinued item is left out by the popup master's pass-where: no row, and cancel clears both boxes.
+				OnPopup(delegate(PopupView view)
+				{
+					Assert.Empty(view.lstRows.Items);
+					view.btnCancel.PerformClick();
+				});
+				s.Edit(pop.uniTextBox_Code, "Z9001");
+				Assert.Equal(new[] { "", "" }, new[] { pop.CodeValue, pop.CodeName });
+			}
+		}
+
+		[Fact]
+		public void ACancelledBeforePopupOpenLeavesTheNameAndOpensNoWindow()
+		{
+			using (Screen s = new Screen())
+			{
+				uniOpenPopup pop = s.View.popItem;
+				s.Edit(pop.uniTextBox_Code, "A1001");
+				pop.BeforePopupOpen += delegate(object sender, BeforePopupOpenEventArgs e) { e.Cancel = true; };
+				bool opened = false;
+				EventHandler watch = delegate { opened = true; };
+				PopupView.Opened += watch;
+				s.Edit(pop.uniTextBox_Code, "X1");
+				pop.uniButton_OpenPopup.PerformClick();
+				PopupView.Opened -= watch;
+				Assert.False(opened);
+				Assert.Equal(new[] { "X1", "고무 호스 20A" }, new[] { pop.CodeValue, pop.CodeName });
+				// An empty code clears the name without any lookup.
+				s.Edit(pop.uniTextBox_Code, "");
+				Assert.Equal("", pop.CodeName);
+			}
+		}
+
+		[Fact]
+		public void TheNamedStatementGivesTheNameAndAnUnknownCodeClearsIt()
+		{
+			using (Screen s = new Screen())
+			{
+				uniOpenPopup pop = s.View.popUnit;
+				s.Edit(pop.uniTextBox_Code, "KG");
+				Assert.Equal("킬로그램", pop.CodeName);
+				// No popup for this control (AutoShowPopup N): the name is cleared; the quote reaches the statement doubled.
+				s.Edit(pop.uniTextBox_Code, "O'X");
+				Assert.Equal("", pop.CodeName);
+				// Its button is the screen's own: only ButtonClick.
+				s.Edit(pop.uniTextBox_Code, "SET");
+				pop.uniButton_OpenPopup.PerformClick();
+				Assert.Equal("단위: SET 세트", s.View.lblStatus.Text);
+			}
+		}
+
+		[Fact]
+		public void OnChangeSeesTheNewNameAndReplacesOnExitEditCodeInFillCodeName()
+		{
+			using (Screen s = new Screen())
+			{
+				uniOpenPopup pop = s.View.popItem;
+				List<string> seen = new List<string>();
+				pop.OnExitEditCode += delegate(object sender, EventArgs e) { seen.Add("Exit " + ((Control)sender).Name); };
+				pop.FillCodeName();
+				Assert.Equal(new[] { "Exit popItem" }, seen);
+				pop.OnChange += delegate(object sender, EventArgs e) { seen.Add("Change " + ((Control)sender).Name + " " + pop.CodeName); };
+				seen.Clear();
+				s.Edit(pop.uniTextBox_Code, "C3003");
+				Assert.Equal(new[] { "Change uniTextBox_Code 너트 M6", "Exit uniTextBox_Code" }, seen);
+				seen.Clear();
+				pop.FillCodeName();
+				Assert.Equal(new[] { "Change uniTextBox_Code 너트 M6" }, seen);
+			}
+		}
+
+		[Fact]
+		public void PagesCountUpToTheLastPartPage()
+		{
+			using (Screen s = new Screen())
+			{
+				foreach (int[] c in new[] { new[] { 5, 3, 1 }, new[] { 11, 1, 11 }, new[] { 4, 3, 3 } })
+				{
+					PopupPassData data = new PopupPassData { GridCellCode = new[] { "a.item_cd", "a.item_nm" }, SQLFromStatements = "B_ITEM a" };
+					string sql = "";
+					int maxPage = 0;
+					CommonPopupDataManager.CPQuery(data, "LIKE", "", "", true, ref sql, c[0], 1, ref maxPage, true);
+					DataSet last = CommonPopupDataManager.CPQuery(data, "LIKE", "", "", true, ref sql, c[0], maxPage, ref maxPage, true);
+					Assert.Equal(new[] { c[1], c[2] }, new[] { maxPage, last.Tables[0].Rows.Count });
+					Assert.Equal("Z9001", last.Tables[0].Rows[c[2] - 1]["ITEM_CD"]);
+				}
+			}
+		}
+
+		internal static string[] ItemTexts(ListViewItem item)
+		{
+			List<string> texts = new List<string>();
+			foreach (ListViewItem.ListViewSubItem sub in item.SubItems) texts.Add(sub.Text);
+			return texts.ToArray();
+		}
+
+		internal static string[] Codes(PopupView view)
+		{
+			List<string> codes = new List<string>();
+			foreach (ListViewItem item in view.lstRows.Items) codes.Add(item.SubItems[0].Text);
+			return codes.ToArray();
+		}
 	}
 }
