@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using global::MiraVio;
 using miraVio.AppFramework.UI.Controls;
 using miraVio.AppFramework.UI.Controls.Popup;
+using miraVio.AppFramework.UI.Controls.uniControls;
 using Xunit;
 
 namespace Tests.MiraVio
@@ -154,6 +155,38 @@ namespace Tests.MiraVio
 				seen.Clear();
 				pop.FillCodeName();
 				Assert.Equal(new[] { "Change uniTextBox_Code 너트 M6" }, seen);
+			}
+		}
+
+		[Fact]
+		public void ABlankAutoShowPopupIsReportedAndTheCodeIsNotLookedUp()
+		{
+			using (Screen s = new Screen())
+			{
+				DataTable master = new DataTable();
+				foreach (string col in new[] { "AutoShowPopup", "IgnoreSQLWhere", "StatementId", "AutoCommonPopupID", "PopupPassWhere" }) master.Columns.Add(col);
+				master.Rows.Add(" ", "0", "B_UNIT_NM", "", "");
+				uniOpenPopup pop = new uniOpenPopup { Name = "popBlank" };
+				s.View.pnlData.Controls.Add(pop);
+				((IOpenPopup)pop).SetPopupMasterInfo(master.Select());
+				List<string> shown = new List<string>();
+				Timer timer = new Timer { Interval = 50 };
+				timer.Tick += delegate
+				{
+					List<Form> forms = new List<Form>();
+					foreach (Form form in Application.OpenForms) forms.Add(form);
+					foreach (Form form in forms)
+					{
+						if (form != s.Form) { shown.Add(form.GetType().Name + ":" + form.Text); form.Close(); }
+					}
+				};
+				timer.Start();
+				((IUniControl)pop).uni_Init(s.View);
+				timer.Stop();
+				Assert.Equal(new[] { "MessageBoxForm:miraVio" }, shown);
+				// The row names a statement, yet the code is not looked up.
+				s.Edit(pop.uniTextBox_Code, "KG");
+				Assert.Equal("", pop.CodeName);
 			}
 		}
 
