@@ -53,6 +53,7 @@ namespace PririRix {
                      string lastLine = string.Empty;
                      int header = 0;
                      while ((line = st.ReadLine()) != null) {
+                         if (getData(line).Length == 0) continue; // 빈 줄은 건너뜀
                          
                          // When pFirstRowTitle is true, the first line after the title only sets
                          // the column count, with columns named "0", "1" and so on. Its text is
@@ -70,8 +71,9 @@ namespace PririRix {
                              dt.Rows.Add(); // DataRow가 추가되야 함
                              for (int j = 0; j < oneLine.Length; j++)
                              {
-                                 // The title row took header 0, so data line n goes to row n-1.
-                                 dt.Rows[header - 1][j] = oneLine[j].ToString();
+                                 // Without a title row the columns are added as the fields come.
+                                 if (!pFirstRowTitle && j >= dt.Columns.Count) dt.Columns.Add(j.ToString());
+                                 dt.Rows[dt.Rows.Count - 1][j] = oneLine[j].ToString();
                              }
                          }
                          header++;
@@ -106,7 +108,7 @@ namespace PririRix {
 
          string[] oneLine = getData(line);
 
-         // getData returns null for an empty line, so the table then stays with no columns.
+         // getData returns no fields for an empty line, so the table then stays with no columns.
          if (oneLine.Length > 0)
          {
             for (int j = 0; j < oneLine.Length; j++) {
@@ -130,7 +132,7 @@ namespace PririRix {
    /// last record.
    /// </summary>
    private string[] getData(string pLine) {
-       string[] oneLine = null;
+       string[] oneLine = new string[0];
 
        using (MemoryStream mStream = new MemoryStream()) {
            // The line is turned back into bytes with Encoding.Default because TextFieldParser

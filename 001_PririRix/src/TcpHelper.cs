@@ -23,8 +23,8 @@ namespace PririRix
                 // 연결성공
                 if (success)
                 {
-                    rtnVal = true;
                     tcpClient.EndConnect(ar);
+                    rtnVal = true;
                 }
                 else
                 {// 연결실패
