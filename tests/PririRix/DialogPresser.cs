@@ -2,16 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
-using Xunit;
 
 namespace Tests.PririRix
 {
-	// Tests that reach a modal dialog (save dialog, message box) or share Global's statics run one at a time.
-	[CollectionDefinition("PririRix dialogs")]
-	public class DialogCollection
-	{
-	}
-
 	/// <summary>
 	/// Presses the default button of each modal form this thread shows; a save dialog first gets
 	/// szSaveDir put before the file name it offers. lstPressed holds the forms' type names.

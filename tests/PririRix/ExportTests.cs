@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests.PririRix
 {
-	[Collection("PririRix dialogs")]
+	[Collection("PririRix")]
 	public class ExportTests
 	{
 		private static DataGridView MakeGrid()

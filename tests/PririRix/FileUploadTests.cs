@@ -47,7 +47,7 @@ namespace Tests.PririRix
 		}
 	}
 
-	[Collection("PririRix dialogs")]
+	[Collection("PririRix")]
 	public class FileUploadTests : IClassFixture<FtpServerFixture>
 	{
 		private readonly FtpServerFixture oFtp;
