@@ -122,8 +122,8 @@ namespace PririRix
             return pString;
         }
         /// <summary>
-        /// pProgram_ID is used only for the form caption. Controls and grid headers below are
-        /// looked up without it.
+        /// The caption, controls and grid headers are looked up for pProgram_ID first, then in the
+        /// public table.
         /// </summary>
         public static void PrgChange_Form(System.Windows.Forms.Form pForm, string pProgram_ID)
         {
@@ -139,11 +139,11 @@ namespace PririRix
 
                 if (type == typeof(System.Windows.Forms.Label))
                 {
-                    ctl.Text = DataBaseClient.getLANG_NM_PRG(ctl.Text);
+                    ctl.Text = DataBaseClient.getLANG_NM_PRG(ctl.Text, pProgram_ID);
                 }
                 else if (type == typeof(System.Windows.Forms.Button))
                 {
-                    ctl.Text = DataBaseClient.getLANG_NM_PRG(ctl.Text);
+                    ctl.Text = DataBaseClient.getLANG_NM_PRG(ctl.Text, pProgram_ID);
                 }
                 else if (type == typeof(System.Windows.Forms.DataGridView))
                 {
@@ -151,21 +151,20 @@ namespace PririRix
 
                     for (int cnt = 0; cnt < tmp.Columns.Count; cnt++)
                     {
-                        tmp.Columns[cnt].HeaderText = DataBaseClient.getLANG_NM_PRG(tmp.Columns[cnt].HeaderText);
+                        tmp.Columns[cnt].HeaderText = DataBaseClient.getLANG_NM_PRG(tmp.Columns[cnt].HeaderText, pProgram_ID);
                     }
                 }
             }
         }
 
         /// <summary>
-        /// pProgram_ID is not passed to the lookup, so headers are translated without a program
-        /// scope.
+        /// Headers are looked up for pProgram_ID first, then in the public table.
         /// </summary>
         public static void PrgChange_Grid(System.Windows.Forms.DataGridView pGrid, string pProgram_ID)
         {
             for (int cnt = 0; cnt < pGrid.Columns.Count; cnt++)
             {
-                pGrid.Columns[cnt].HeaderText = DataBaseClient.getLANG_NM_PRG(pGrid.Columns[cnt].HeaderText);
+                pGrid.Columns[cnt].HeaderText = DataBaseClient.getLANG_NM_PRG(pGrid.Columns[cnt].HeaderText, pProgram_ID);
             }
         }
 

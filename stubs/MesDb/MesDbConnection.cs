@@ -1,4 +1,4 @@
-// Stands in for the MES database (SQL Server): a connection to a SQLite file, created from seed.sql when missing.
+// Stands in for the MES database (SQL Server): a connection to a SQLite file, created from seed.sql (or the seed named after the file) when missing.
 using System;
 using System.Data;
 using System.Data.Common;
@@ -64,13 +64,24 @@ namespace MesDb
         public new MesDbTransaction BeginTransaction() { return new MesDbTransaction(this); }
         protected override DbCommand CreateDbCommand() { return new MesDbCommand("", this); }
 
-        /// <summary>Builds the file from the embedded seed.sql under a temporary name, then moves it in place.</summary>
+        /// <summary>Builds the file under a temporary name, then moves it in place: from the seed named
+        /// after the file (Client.mdb: Client.sql) beside it or beside the program, else from the embedded seed.sql.</summary>
         private static void Seed(string szFile)
         {
             string szSql;
+            string szOwn = Path.GetFileNameWithoutExtension(szFile) + ".sql";
+            foreach (string szPath in new[] { Path.Combine(Path.GetDirectoryName(Path.GetFullPath(szFile)), szOwn), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, szOwn) })
+            {
+                if (File.Exists(szPath)) { Build(szFile, File.ReadAllText(szPath, System.Text.Encoding.UTF8)); return; }
+            }
             using (Stream s = typeof(MesDbConnection).Assembly.GetManifestResourceStream("MesDb.seed.sql"))
             using (StreamReader r = new StreamReader(s, System.Text.Encoding.UTF8))
                 szSql = r.ReadToEnd();
+            Build(szFile, szSql);
+        }
+
+        private static void Build(string szFile, string szSql)
+        {
             string szDir = Path.GetDirectoryName(Path.GetFullPath(szFile));
             Directory.CreateDirectory(szDir);
             string szTmp = Path.Combine(szDir, Guid.NewGuid().ToString("N") + ".seed");
