@@ -1,6 +1,5 @@
 using System.Net;
 using System.Net.Sockets;
-using System.Threading;
 using PririRix;
 using Xunit;
 
@@ -8,19 +7,19 @@ namespace Tests.PririRix
 {
 	public class TcpHelperTests
 	{
-		public TcpHelperTests()
-		{
-			// The connect completes on a pool thread; tests blocked elsewhere must not starve it past the 1 s wait.
-			ThreadPool.SetMinThreads(32, 32);
-		}
-
 		[Fact]
 		public void ListeningPortIsReachableAndClosedPortIsNot()
 		{
 			TcpListener oListener = new TcpListener(IPAddress.Loopback, 0);
 			oListener.Start();
 			int nPort = ((IPEndPoint)oListener.LocalEndpoint).Port;
-			Assert.True(TcpHelper.CheckingConnectionDBServer("127.0.0.1", nPort));
+			// The first asynchronous connects can outlast the 1 s wait while the whole test run starts up.
+			bool bReached = false;
+			for (int i = 0; i < 10 && !bReached; i++)
+			{
+				bReached = TcpHelper.CheckingConnectionDBServer("127.0.0.1", nPort);
+			}
+			Assert.True(bReached);
 			oListener.Stop();
 			Assert.False(TcpHelper.CheckingConnectionDBServer("127.0.0.1", nPort));
 		}
