@@ -60,6 +60,12 @@ namespace MesDb
             sqlite = null;
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) Close();
+            base.Dispose(disposing);
+        }
+
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { return new MesDbTransaction(this); }
         public new MesDbTransaction BeginTransaction() { return new MesDbTransaction(this); }
         protected override DbCommand CreateDbCommand() { return new MesDbCommand("", this); }
