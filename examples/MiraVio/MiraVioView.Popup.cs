@@ -23,7 +23,7 @@ namespace MiraVio
 
 		private void BuildPopups()
 		{
-			popItem = new uniOpenPopup { Name = "popItem", uniALT = "품목", Location = new Point(250, 36) };
+			popItem = new uniOpenPopup { Name = "popItem", uniALT = "품목", Location = new Point(250, 36), Anchor = AnchorStyles.Top | AnchorStyles.Left };
 			popItem.BeforePopupOpen += ItemPopupOpen;
 			popItem.AfterPopupClosed += delegate(object sender, AfterPopupCloseEventArgs e)
 			{
@@ -33,9 +33,9 @@ namespace MiraVio
 			};
 			pnlCondition.Controls.Add(popItem);
 
-			popUnit = new uniOpenPopup { Name = "popUnit", uniALT = "단위", Location = new Point(440, 88) };
+			popUnit = new uniOpenPopup { Name = "popUnit", uniALT = "단위", Location = new Point(540, 88), Anchor = AnchorStyles.Top | AnchorStyles.Left };
 			popUnit.ButtonClick += delegate { lblStatus.Text = "단위: " + popUnit.CodeValue + " " + popUnit.CodeName; };
-			bcpItem = new uniBulkCopyPopup { Name = "bcpItem", uniALT = "품목", Location = new Point(440, 120) };
+			bcpItem = new uniBulkCopyPopup { Name = "bcpItem", uniALT = "품목", Location = new Point(540, 116), Anchor = AnchorStyles.Top | AnchorStyles.Left };
 			bcpItem.BeforePopupOpen += ItemPopupOpen;
 			bcpItem.BeforeBulkCopyPopupOpen += delegate(object sender, BeforePopupOpenEventArgs e)
 			{
@@ -56,7 +56,9 @@ namespace MiraVio
 					rtfRemark.AppendText(row[0] + " " + row[1] + Environment.NewLine);
 				}
 			};
-			tabData.TabPages[0].Controls.AddRange(new Control[] { popUnit, bcpItem });
+			tabData.TabPages[0].Controls.AddRange(new Control[] { popUnit, bcpItem,
+				new uniLabel { Name = "lblUnit", Text = "단위", Location = new Point(470, 88), Size = new Size(70, 21), Dock = DockStyle.None },
+				new uniLabel { Name = "lblCopyItem", Text = "복사 품목", Location = new Point(470, 116), Size = new Size(70, 21), Dock = DockStyle.None } });
 		}
 
 		/// <summary>Items: code, name and spec of B_ITEM.</summary>
