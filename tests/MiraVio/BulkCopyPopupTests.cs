@@ -15,12 +15,12 @@ namespace Tests.MiraVio
 		{
 			using (Screen s = new Screen())
 			{
-				uniBulkCopyPopup pop = s.View.bcpItem;
-				s.Edit(pop.uniTextBox_Code, "C3002");
-				Assert.Equal(new[] { "C3002", "볼트 M8" }, new[] { pop.CodeValue, pop.CodeName });
-				s.Edit(pop.uniTextBox_Code, "호스 클램프");
-				Assert.Equal(new[] { "E5001", "호스 클램프" }, new[] { pop.CodeValue, pop.CodeName });
-				// No item: the popup opens (AutoShowPopup Y) and cancel clears both boxes.
+				uniBulkCopyPopup pop = s.View.bcpSupplier;
+				s.Edit(pop.uniTextBox_Code, "S3002");
+				Assert.Equal(new[] { "S3002", "동양너트" }, new[] { pop.CodeValue, pop.CodeName });
+				s.Edit(pop.uniTextBox_Code, "클램프코리아");
+				Assert.Equal(new[] { "S5001", "클램프코리아" }, new[] { pop.CodeValue, pop.CodeName });
+				// No supplier: the popup opens (AutoShowPopup Y) and cancel clears both boxes.
 				PopupTests.OnPopup(delegate(PopupView view) { view.btnCancel.PerformClick(); });
 				s.Edit(pop.uniTextBox_Code, "Q1");
 				Assert.Equal(new[] { "", "" }, new[] { pop.CodeValue, pop.CodeName });
@@ -32,7 +32,7 @@ namespace Tests.MiraVio
 		{
 			using (Screen s = new Screen())
 			{
-				uniBulkCopyPopup pop = s.View.bcpItem;
+				uniBulkCopyPopup pop = s.View.bcpSupplier;
 				List<string> seen = new List<string>();
 				pop.ButtonClick += delegate { seen.Add("ButtonClick"); };
 				PopupTests.OnPopup(delegate(PopupView view)
@@ -41,23 +41,23 @@ namespace Tests.MiraVio
 					PopupTests.Choose(view, 4);
 				});
 				pop.uniButton_OpenPopup.PerformClick();
-				Assert.Equal(new[] { "B2002", "배합 고무 NBR-70" }, new[] { pop.CodeValue, pop.CodeName });
+				Assert.Equal(new[] { "S2002", "한일화학 울산" }, new[] { pop.CodeValue, pop.CodeName });
 				Assert.Equal(new[] { "ButtonClick" }, seen);
 
 				PopupTests.OnPopup(delegate(PopupView view)
 				{
 					Assert.True(view.lstRows.MultiSelect);
-					Assert.Equal(new[] { "B2002" }, PopupTests.Codes(view));
+					Assert.Equal(new[] { "S2002" }, PopupTests.Codes(view));
 					view.txtCondition.Text = "";
 					view.btnQuery.PerformClick();
 					PopupTests.Choose(view, 0, 2);
 				});
 				pop.uniButton_BulkCopy.PerformClick();
-				Assert.Equal("A1001 고무 호스 20A\nA1003 고무 호스 32A\n", s.View.rtfRemark.Text.Replace("\r", ""));
+				Assert.Equal("S1001 대한고무\nS1003 대한고무 광주\n", s.View.rtfRemark.Text.Replace("\r", ""));
 				// A cancelled bulk copy copies nothing and keeps the code.
 				PopupTests.OnPopup(delegate(PopupView view) { view.btnCancel.PerformClick(); });
 				pop.uniButton_BulkCopy.PerformClick();
-				Assert.Equal("B2002", pop.CodeValue);
+				Assert.Equal("S2002", pop.CodeValue);
 				Assert.Equal(2, s.View.rtfRemark.Lines.Length - 1);
 			}
 		}
@@ -72,7 +72,7 @@ namespace Tests.MiraVio
 				s.View.tabData.TabPages[0].Controls.Add(other);
 				((IUniControl)other).uni_Init(s.View);
 				other.CodeName = "이전 이름";
-				s.Edit(other.uniTextBox_Code, "A1001");
+				s.Edit(other.uniTextBox_Code, "S1001");
 				Assert.Equal("이전 이름", other.CodeName);
 			}
 		}

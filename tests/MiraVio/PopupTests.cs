@@ -36,13 +36,13 @@ namespace Tests.MiraVio
 		{
 			using (Screen s = new Screen())
 			{
-				uniOpenPopup pop = s.View.popItem;
-				s.Edit(pop.uniTextBox_Code, "A1002");
-				Assert.Equal(new[] { "A1002", "고무 호스 25A" }, new[] { pop.CodeValue, pop.CodeName });
+				uniOpenPopup pop = s.View.popSupplier;
+				s.Edit(pop.uniTextBox_Code, "S1002");
+				Assert.Equal(new[] { "S1002", "대한고무 부산" }, new[] { pop.CodeValue, pop.CodeName });
 				s.Edit(pop.uniTextBox_Code, "5001");
-				Assert.Equal(new[] { "E5001", "호스 클램프" }, new[] { pop.CodeValue, pop.CodeName });
-				s.Edit(pop.uniTextBox_Code, "와셔");
-				Assert.Equal(new[] { "D4001", "와셔" }, new[] { pop.CodeValue, pop.CodeName });
+				Assert.Equal(new[] { "S5001", "클램프코리아" }, new[] { pop.CodeValue, pop.CodeName });
+				s.Edit(pop.uniTextBox_Code, "와셔상사");
+				Assert.Equal(new[] { "S4001", "와셔상사" }, new[] { pop.CodeValue, pop.CodeName });
 			}
 		}
 
@@ -51,24 +51,24 @@ namespace Tests.MiraVio
 		{
 			using (Screen s = new Screen())
 			{
-				uniOpenPopup pop = s.View.popItem;
+				uniOpenPopup pop = s.View.popSupplier;
 				List<string> seen = new List<string>();
 				pop.ButtonClick += delegate { seen.Add("ButtonClick"); };
 				pop.BeforePopupOpen += delegate { seen.Add("BeforePopupOpen"); };
 				pop.AfterPopupClosed += delegate { seen.Add("AfterPopupClosed"); };
 				OnPopup(delegate(PopupView view)
 				{
-					// Page 1 of the 10 valid items, 5 a page; the spec column keeps its literal ('n/a' for none).
+					// Page 1 of the 10 valid suppliers, 5 a page; the telephone column keeps its literal ('n/a' for none).
 					Assert.Equal("1 / 2", view.lblPage.Text);
-					Assert.Equal(new[] { "A1003", "고무 호스 32A", "n/a" }, ItemTexts(view.lstRows.Items[2]));
+					Assert.Equal(new[] { "S1003", "대한고무 광주", "n/a" }, ItemTexts(view.lstRows.Items[2]));
 					view.btnNext.PerformClick();
 					view.btnNext.PerformClick();
 					Assert.Equal("2 / 2", view.lblPage.Text);
-					Assert.Equal(new[] { "C3001", "C3002", "C3003", "D4001", "E5001" }, Codes(view));
+					Assert.Equal(new[] { "S3001", "S3002", "S3003", "S4001", "S5001" }, Codes(view));
 					Choose(view, 3);
 				});
 				pop.uniButton_OpenPopup.PerformClick();
-				Assert.Equal(new[] { "D4001", "와셔" }, new[] { pop.CodeValue, pop.CodeName });
+				Assert.Equal(new[] { "S4001", "와셔상사" }, new[] { pop.CodeValue, pop.CodeName });
 				Assert.Equal(new[] { "ButtonClick", "BeforePopupOpen", "AfterPopupClosed" }, seen);
 			}
 		}
@@ -78,22 +78,22 @@ namespace Tests.MiraVio
 		{
 			using (Screen s = new Screen())
 			{
-				uniOpenPopup pop = s.View.popItem;
-				// Three codes hold "A100": the LIKE fallback takes none of them, the popup lists them.
+				uniOpenPopup pop = s.View.popSupplier;
+				// Three codes hold "S100": the LIKE fallback takes none of them, the popup lists them.
 				OnPopup(delegate(PopupView view)
 				{
-					Assert.Equal(new[] { "A1001", "A1002", "A1003" }, Codes(view));
+					Assert.Equal(new[] { "S1001", "S1002", "S1003" }, Codes(view));
 					Choose(view, 1);
 				});
-				s.Edit(pop.uniTextBox_Code, "A100");
-				Assert.Equal(new[] { "A1002", "고무 호스 25A" }, new[] { pop.CodeValue, pop.CodeName });
-				// A discontinued item is left out by the popup master's pass-where: no row, and cancel clears both boxes.
+				s.Edit(pop.uniTextBox_Code, "S100");
+				Assert.Equal(new[] { "S1002", "대한고무 부산" }, new[] { pop.CodeValue, pop.CodeName });
+				// A closed supplier is left out by the popup master's pass-where: no row, and cancel clears both boxes.
 				OnPopup(delegate(PopupView view)
 				{
 					Assert.Empty(view.lstRows.Items);
 					view.btnCancel.PerformClick();
 				});
-				s.Edit(pop.uniTextBox_Code, "Z9001");
+				s.Edit(pop.uniTextBox_Code, "S9001");
 				Assert.Equal(new[] { "", "" }, new[] { pop.CodeValue, pop.CodeName });
 			}
 		}
@@ -103,8 +103,8 @@ namespace Tests.MiraVio
 		{
 			using (Screen s = new Screen())
 			{
-				uniOpenPopup pop = s.View.popItem;
-				s.Edit(pop.uniTextBox_Code, "A1001");
+				uniOpenPopup pop = s.View.popSupplier;
+				s.Edit(pop.uniTextBox_Code, "S1001");
 				pop.BeforePopupOpen += delegate(object sender, BeforePopupOpenEventArgs e) { e.Cancel = true; };
 				bool opened = false;
 				EventHandler watch = delegate { opened = true; };
@@ -113,7 +113,7 @@ namespace Tests.MiraVio
 				pop.uniButton_OpenPopup.PerformClick();
 				PopupView.Opened -= watch;
 				Assert.False(opened);
-				Assert.Equal(new[] { "X1", "고무 호스 20A" }, new[] { pop.CodeValue, pop.CodeName });
+				Assert.Equal(new[] { "X1", "대한고무" }, new[] { pop.CodeValue, pop.CodeName });
 				// An empty code clears the name without any lookup.
 				s.Edit(pop.uniTextBox_Code, "");
 				Assert.Equal("", pop.CodeName);
@@ -143,18 +143,18 @@ namespace Tests.MiraVio
 		{
 			using (Screen s = new Screen())
 			{
-				uniOpenPopup pop = s.View.popItem;
+				uniOpenPopup pop = s.View.popSupplier;
 				List<string> seen = new List<string>();
 				pop.OnExitEditCode += delegate(object sender, EventArgs e) { seen.Add("Exit " + ((Control)sender).Name); };
 				pop.FillCodeName();
-				Assert.Equal(new[] { "Exit popItem" }, seen);
+				Assert.Equal(new[] { "Exit popSupplier" }, seen);
 				pop.OnChange += delegate(object sender, EventArgs e) { seen.Add("Change " + ((Control)sender).Name + " " + pop.CodeName); };
 				seen.Clear();
-				s.Edit(pop.uniTextBox_Code, "C3003");
-				Assert.Equal(new[] { "Change uniTextBox_Code 너트 M6", "Exit uniTextBox_Code" }, seen);
+				s.Edit(pop.uniTextBox_Code, "S3003");
+				Assert.Equal(new[] { "Change uniTextBox_Code 서해금속", "Exit uniTextBox_Code" }, seen);
 				seen.Clear();
 				pop.FillCodeName();
-				Assert.Equal(new[] { "Change uniTextBox_Code 너트 M6" }, seen);
+				Assert.Equal(new[] { "Change uniTextBox_Code 서해금속" }, seen);
 			}
 		}
 
@@ -197,13 +197,13 @@ namespace Tests.MiraVio
 			{
 				foreach (int[] c in new[] { new[] { 5, 3, 1 }, new[] { 11, 1, 11 }, new[] { 4, 3, 3 } })
 				{
-					PopupPassData data = new PopupPassData { GridCellCode = new[] { "a.item_cd", "a.item_nm" }, SQLFromStatements = "B_ITEM a" };
+					PopupPassData data = new PopupPassData { GridCellCode = new[] { "a.bp_cd", "a.bp_nm" }, SQLFromStatements = "B_BIZ_PARTNER a" };
 					string sql = "";
 					int maxPage = 0;
 					CommonPopupDataManager.CPQuery(data, "LIKE", "", "", true, ref sql, c[0], 1, ref maxPage, true);
 					DataSet last = CommonPopupDataManager.CPQuery(data, "LIKE", "", "", true, ref sql, c[0], maxPage, ref maxPage, true);
 					Assert.Equal(new[] { c[1], c[2] }, new[] { maxPage, last.Tables[0].Rows.Count });
-					Assert.Equal("Z9001", last.Tables[0].Rows[c[2] - 1]["ITEM_CD"]);
+					Assert.Equal("S9001", last.Tables[0].Rows[c[2] - 1]["BP_CD"]);
 				}
 			}
 		}
