@@ -16,8 +16,12 @@ namespace Tests.MiraVio
 			using (Screen s = new Screen())
 			{
 				uniBulkCopyPopup pop = s.View.bcpSupplier;
+				List<string> seen = new List<string>();
+				pop.OnChange += delegate { seen.Add("Change " + pop.CodeName); };
+				pop.OnExitEditCode += delegate { seen.Add("Exit"); };
 				s.Edit(pop.uniTextBox_Code, "S3002");
 				Assert.Equal(new[] { "S3002", "동양너트" }, new[] { pop.CodeValue, pop.CodeName });
+				Assert.Equal(new[] { "Change 동양너트", "Exit" }, seen);
 				s.Edit(pop.uniTextBox_Code, "클램프코리아");
 				Assert.Equal(new[] { "S5001", "클램프코리아" }, new[] { pop.CodeValue, pop.CodeName });
 				// No supplier: the popup opens (AutoShowPopup Y) and cancel clears both boxes.
