@@ -11,6 +11,12 @@ namespace miraVio.AppFramework.UI.Providers
 		/// <summary>Connection string of the MES database ("Data Source=&lt;file&gt;").</summary>
 		public static string ConnectionString = "Data Source=" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "miraVio.db");
 
+		/// <summary>Runs the SQL text on the database that the DB key names (MainDB, AdminDB): here every key is the one MES database.</summary>
+		public static DataSet CommonQuerySQLUsingDBHint(string sql, string dbKey)
+		{
+			return CommonQuerySQL(sql);
+		}
+
 		/// <summary>Runs the SQL text; one DataTable per result set.</summary>
 		public static DataSet CommonQuerySQL(string sql)
 		{
@@ -30,15 +36,9 @@ namespace miraVio.AppFramework.UI.Providers
 			return ds;
 		}
 
-		/// <summary>Runs the SQL text on the database that the DB key names (MainDB, AdminDB): here every key is the one MES database.</summary>
-		public static DataSet CommonQuerySQLUsingDBHint(string sql, string dbKey)
-		{
-			return CommonQuerySQL(sql);
-		}
-
 		/// <summary>
-		/// The DB agent: runs the named statements (SQL_TEXT of Z_DBAGENT_STATEMENT by STATEMENT_ID), the n-th
-		/// SQL fragment of each statement's parameters put in place of its {n}; the result sets of all, in order.
+		/// Runs server-side statements: each id names a row of Z_DBAGENT_STATEMENT whose SQL takes that statement's
+		/// parameters (SQL text) at {0}, {1} ...; the result sets of all of them, in order.
 		/// </summary>
 		public static DataSet DBAgentQryRS(string[] statementIds, string[][] parameters)
 		{
@@ -48,32 +48,25 @@ namespace miraVio.AppFramework.UI.Providers
 				conn.Open();
 				for (int i = 0; i < statementIds.Length; i++)
 				{
-					string szSql;
-					using (MesDbCommand cmd = new MesDbCommand())
+					using (MesDbCommand cmd = new MesDbCommand("SELECT SQL_TEXT FROM Z_DBAGENT_STATEMENT WHERE STATEMENT_ID = @ID", conn))
 					{
-						cmd.Connection = conn;
-						cmd.CommandText = "SELECT SQL_TEXT FROM Z_DBAGENT_STATEMENT WHERE STATEMENT_ID = @ID";
-						cmd.Parameters.Add(new MesDbParameter("@ID", statementIds[i]));
-						szSql = cmd.ExecuteScalar() as string;
-					}
-					if (szSql == null)
-					{
-						throw new MesDbException("Could not find statement '" + statementIds[i] + "'.");
-					}
-					using (MesDbCommand cmd = new MesDbCommand())
-					using (MesDbDataAdapter adapter = new MesDbDataAdapter())
-					{
-						cmd.Connection = conn;
-						cmd.CommandText = string.Format(szSql, parameters[i] ?? new string[0]);
-						adapter.SelectCommand = cmd;
-						DataSet part = new DataSet();
-						adapter.Fill(part);
-						while (part.Tables.Count > 0)
+						cmd.Parameters.Add("@ID", statementIds[i]);
+						object sql = cmd.ExecuteScalar();
+						if (sql == null) throw new InvalidOperationException("Statement not found: " + statementIds[i]);
+						cmd.Parameters.Clear();
+						cmd.CommandText = string.Format(sql.ToString(), parameters[i]);
+						using (MesDbDataAdapter adapter = new MesDbDataAdapter())
 						{
-							DataTable dt = part.Tables[0];
-							part.Tables.Remove(dt);
-							dt.TableName = "Table" + (ds.Tables.Count == 0 ? "" : ds.Tables.Count.ToString());
-							ds.Tables.Add(dt);
+							DataSet one = new DataSet();
+							adapter.SelectCommand = cmd;
+							adapter.Fill(one);
+							while (one.Tables.Count > 0)
+							{
+								DataTable t = one.Tables[0];
+								one.Tables.Remove(t);
+								t.TableName = "Table" + (ds.Tables.Count == 0 ? "" : ds.Tables.Count.ToString());
+								ds.Tables.Add(t);
+							}
 						}
 					}
 				}
