@@ -170,10 +170,11 @@ namespace MiraVio
 			return true;
 		}
 
-		/// <summary>Shows the popup query's rows in a list (PopupView); the chosen row is the popup's result.</summary>
+		/// <summary>A popup with a query shows its rows in a list (PopupView) and gives the chosen row; others close with no result.</summary>
 		public PopupResultData OpenPopupView(PopupRunningInfo popupRunningInfo)
 		{
-			return PopupView.Open(popupRunningInfo);
+			if (popupRunningInfo.ParentData.SQLFromStatements != null) PopupView.Open(popupRunningInfo);
+			return popupRunningInfo.PopupResult;
 		}
 
 		public PopupRunningInfo AddPopupPassWhere(PopupRunningInfo popupRunningInfo, bool ignoreSQLWhere, string addPopupPassWhere)

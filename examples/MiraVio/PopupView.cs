@@ -86,10 +86,6 @@ namespace MiraVio
 		public void Query()
 		{
 			lstRows.Clear();
-			if (_data.SQLFromStatements == null)
-			{
-				return;
-			}
 			string sql = "";
 			DataSet ds = CommonPopupDataManager.CPQuery(_data, "LIKE", txtCondition.Text.Trim(), string.Empty, true, ref sql,
 				RowsOfPage, PageNumber, ref MaxPage, CommonVariable.gUseUniCode);
