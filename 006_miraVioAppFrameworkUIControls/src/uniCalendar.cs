@@ -1124,10 +1124,6 @@ namespace miraVio.AppFramework.UI.Controls
                     return false;
 
                 DataSet ds = CalenderDataSet.GetChanges();
-                // Reading this property accepts all pending changes on the bound DataSet. A second
-                // read therefore returns false, and the edits can no longer be found through
-                // GetChanges.
-                CalenderDataSet.AcceptChanges();
 
                 if (ds == null)
                     return false;

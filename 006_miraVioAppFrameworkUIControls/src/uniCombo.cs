@@ -13,7 +13,7 @@ namespace miraVio.AppFramework.UI.Controls
     /// Drop-down list with required and locked styling, change tracking, and per-user filtering of
     /// its rows.
     /// </summary>
-    public class uniCombo : Infragistics.Win.UltraWinEditors.UltraComboEditor, IUniInputControl
+    public class uniCombo : Infragistics.Win.UltraWinEditors.UltraComboEditor, IUniInputControl, IValueEntry
     {
         //Variables (IUniControl default properties)
         #region Variables

@@ -1751,7 +1751,7 @@ namespace miraVio.AppFramework.UI.Controls
         }
         protected override void OnDragDrop(DragEventArgs drgevent)
         {
-            if (_AllowDragDrop)
+            if (_AllowDragDrop && drgevent.Data.GetDataPresent(typeof(SelectedNodesCollection)))
             {
                 UltraTreeNode overnode = this.GetNodeFromPoint(this.PointToClient(new Point(drgevent.X, drgevent.Y)));
                 SelectedNodesCollection snc = (SelectedNodesCollection)drgevent.Data.GetData(typeof(SelectedNodesCollection));
