@@ -17,7 +17,7 @@ namespace MiraVio
 	/// A short screen of the miraVio framework: the host's part of IUniViewControl, with the controls
 	/// in a condition panel (top) and a data panel (below), registered through uni_Init.
 	/// </summary>
-	public class MiraVioView : UserControl, IUniViewControl
+	public partial class MiraVioView : UserControl, IUniViewControl
 	{
 		private readonly UniControlCollection _allControls = new UniControlCollection();
 		private readonly UniInputControlCollection _dataInputs = new UniInputControlCollection();
@@ -108,6 +108,7 @@ namespace MiraVio
 			Controls.Add(pnlData);
 			Controls.Add(lblStatus);
 			Controls.Add(pnlCondition);
+			BuildDataControls();
 
 			toolbar = new uniToolbar();
 			ctxItem = new uniContextMenu();
@@ -135,6 +136,7 @@ namespace MiraVio
 			jump.AddMenuButton(new MenuKeyInfo(GetMenuID(), lblItem.Name, "B1002MA1", "품목조회"), "품목조회");
 			jump.SetJumpMenuControler(new JumpMenuControler(null, new List<string> { "B1001MA1", "B1002MA1" }, null, false));
 			jump.JumpTo += delegate(object sender, JumpToEventArgs e) { lblStatus.Text = e.DestProgramID + " " + e.DestProgramNm; };
+			InitDataControls();
 			foreach (IUniInputControl input in _conditionInputs) input.uni_TakeVirgin();
 			foreach (IUniInputControl input in _dataInputs) input.uni_TakeVirgin();
 		}
