@@ -9,6 +9,3 @@ namespace miraVio.AppFramework.UI.Controls
 	public class CheckEditorDataFilter { }                                                  // issue 9: CheckEditorDataFilter.cs
 	public partial class uniOpenPopup : UserControl { public string uniALT; public uniTextBox uniTextBox_Name; } // issue 11: uniOpenPopup*.cs
 }
-
-// GeneralDataAccessControler (this namespace) is out of the build until stubs/MesDb exists; uniTabControl names the namespace.
-namespace miraVio.AppFramework.UI.Providers { }
