@@ -50,7 +50,7 @@ namespace MiraVio
 			treeMenu.SetDeleteButton("메뉴 삭제", true, true);
 			// A menu that still holds menus is not deleted; an unsaved new menu is dropped when another is chosen.
 			treeMenu.uniDeleteNode += delegate(object sender, DeleteNodeEventArgs e) { e.Cancel = treeMenu.ActiveNode.Nodes.Count > 0; };
-			treeMenu.uniAfterDeleteNode += delegate { lblStatus.Text = "삭제: " + treeMenu.EditState; };
+			treeMenu.uniAfterDeleteNode += delegate { lblStatus.Text = "삭제: " + (treeMenu.ActiveNode == null ? "" : treeMenu.ActiveNode.Text); };
 			treeMenu.uniAddNewNode += delegate(object sender, AddNewNodeEventArgs e) { lblStatus.Text = "추가: " + e.Node.Parent.Text; };
 			treeMenu.uniIncompleteNewNode += delegate(object sender, IncompleteNewNodeEventArgs e) { e.Cancel = true; };
 			treeMenu.AfterActivate += delegate { lblStatus.Text = "화면: " + treeMenu.SelectedNodeKey(); };

@@ -15,8 +15,8 @@ namespace Tests.MiraVio
 		{
 			using (Screen s = new Screen())
 			{
-				Assert.Equal(new IUniInputControl[] { s.View.txtItemCd, s.View.chkUse, s.View.rdoKind, s.View.mskDate }, s.View.AllConditionInputControls);
-				Assert.Equal(new IUniInputControl[] { s.View.txtItemNm, s.View.mskDate2, s.View.rtfRemark, s.View.picItem, s.View.webEditor }, s.View.AllDataInputControls);
+				Assert.Equal(new IUniInputControl[] { s.View.txtItemCd, s.View.chkUse, s.View.rdoKind, s.View.mskDate, s.View.cboLine, s.View.dtTerm }, s.View.AllConditionInputControls);
+				Assert.Equal(new IUniInputControl[] { s.View.txtItemNm, s.View.mskDate2, s.View.rtfRemark, s.View.picItem, s.View.webEditor, s.View.cboUnit, s.View.treeMenu, s.View.calWork }, s.View.AllDataInputControls);
 				// A control in no panel at all counts as data.
 				uniTextBox loose = new uniTextBox { Name = "txtLoose" };
 				loose.uni_Init(s.View);

@@ -11,6 +11,13 @@ namespace Tests.MiraVio
 		public readonly Form Form = new Form();
 		public readonly MiraVioView View = new MiraVioView();
 
+		/// <summary>Each test run seeds its own MES database (the seed may have grown since the last run).</summary>
+		static Screen()
+		{
+			miraVio.AppFramework.UI.Providers.GeneralDataAccessControler.ConnectionString =
+				"Data Source=" + System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".db");
+		}
+
 		public Screen()
 		{
 			View.Dock = DockStyle.Fill;
