@@ -10,7 +10,7 @@ namespace miraVio.AppFramework.UI.Controls
     /// <summary>
     /// Date box of the framework (the two dates of uniDateTerm): the shown format follows Style,
     /// required and locked styling as the other input controls, and change tracking from the
-    /// value the screen started with.
+    /// value it held when it took the focus.
     /// </summary>
     public class uniDateTime : UltraDateTimeEditor
     {
@@ -150,17 +150,24 @@ namespace miraVio.AppFramework.UI.Controls
         private string _orgValue = null;
 
         /// <summary>
-        /// The control of the composite that holds it joins the same view, and its value from then
-        /// on counts as the one it started with.
+        /// The control of the composite that holds it joins the same view.
         /// </summary>
         internal void SetView(IUniViewControl view)
         {
             _view = view;
-            _orgValue = Convert.ToString(this.Value);
         }
 
         /// <summary>
-        /// True when the value differs from the one held when the view was set.
+        /// Each time the box takes the focus, its value counts as the one the user starts from.
+        /// </summary>
+        protected override void OnEnter(EventArgs e)
+        {
+            _orgValue = Convert.ToString(this.Value);
+            base.OnEnter(e);
+        }
+
+        /// <summary>
+        /// True when the value differs from the one held when the box last took the focus.
         /// </summary>
         public bool uni_IsDirty
         {

@@ -120,7 +120,13 @@ namespace MiraVio
 			calWork.CalYear = year;
 			calWork.CalMonth = month;
 			calWork.BidingTable();
-			calWork.SetDataSet(RunProc("USP_MV_WORK_CALENDAR_GET", new MesDbParameter("@YYYYMM", new DateTime(year, month, 1).ToString("yyyy-MM"))));
+			calWork.SetDataSet(CalendarMonth(year, month));
+		}
+
+		/// <summary>The days of a month of the work calendar: table "Table", columns CAL_DT, HOLI_TYPE, REMARK.</summary>
+		public DataSet CalendarMonth(int year, int month)
+		{
+			return RunProc("USP_MV_WORK_CALENDAR_GET", new MesDbParameter("@YYYYMM", new DateTime(year, month, 1).ToString("yyyy-MM")));
 		}
 
 		/// <summary>Runs a procedure of the MES database (the framework's connection) with its parameters.</summary>
