@@ -188,6 +188,10 @@ namespace miraVio.AppFramework.UI.Controls
         public uniChart()
             : base()
         {
+            // Builds the menu and the point tables as the designer constructor does.
+            InitialMenuItem();
+            InitializeData();
+            SetGalleryGroup(false, true, false, false);
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace MiraVio
 {
 	/// <summary>
 	/// The screen's controls over data of the MES database: the line and unit combos (with the user's
-	/// data authority), the date term, the menu tree and the work calendar.
+	/// data authority), the date term, the menu tree, the work calendar and the production charts.
 	/// </summary>
 	public partial class MiraVioView
 	{
@@ -22,7 +22,8 @@ namespace MiraVio
 		public uniDateTerm dtTerm;
 		public uniTreeView treeMenu;
 		public uniCalendar calWork;
-		public TabPage pageMenu;
+		public uniChart chartLine, chartDefect, chartCure, chartTrend;
+		public TabPage pageMenu, pageChart;
 
 		private void BuildDataControls()
 		{
@@ -67,6 +68,43 @@ namespace MiraVio
 			pageMenu.Controls.Add(calHost);
 			pageMenu.Controls.Add(treeMenu);
 			tabData.TabPages.Add(pageMenu);
+
+			pageChart = new TabPage("생산차트");
+			TableLayoutPanel charts = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, RowCount = 2 };
+			charts.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
+			charts.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
+			charts.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
+			charts.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
+			chartLine = NewChart("chartLine", uniChart.uniChartTypeEnum.ColumnChartGroup, Infragistics.UltraChart.Shared.Styles.ChartType.ColumnChart);
+			chartDefect = NewChart("chartDefect", uniChart.uniChartTypeEnum.PieChartGroup, Infragistics.UltraChart.Shared.Styles.ChartType.PieChart);
+			chartCure = NewChart("chartCure", uniChart.uniChartTypeEnum.ScatterChartGroup, Infragistics.UltraChart.Shared.Styles.ChartType.ScatterChart);
+			chartTrend = NewChart("chartTrend", uniChart.uniChartTypeEnum.ScatterChartGroup, Infragistics.UltraChart.Shared.Styles.ChartType.ScatterChart);
+			charts.Controls.AddRange(new Control[] { chartLine, chartDefect, chartCure, chartTrend });
+			pageChart.Controls.Add(charts);
+			tabData.TabPages.Add(pageChart);
+		}
+
+		private static uniChart NewChart(string name, uniChart.uniChartTypeEnum group, Infragistics.UltraChart.Shared.Styles.ChartType type)
+		{
+			uniChart chart = new uniChart { Name = name, Dock = DockStyle.Fill };
+			chart.uniChartType = group;
+			chart.SetuniChartType(group);
+			chart.ChartType = type;
+			return chart;
+		}
+
+		/// <summary>Charts the production of the date term: plan and result by line, defects by type, the cure measurements.</summary>
+		public void ShowProduction()
+		{
+			MesDbParameter from = new MesDbParameter("@FROM_DT", dtTerm.uniFromValue.ToString("yyyy-MM-dd"));
+			MesDbParameter to = new MesDbParameter("@TO_DT", dtTerm.uniToValue.ToString("yyyy-MM-dd"));
+			chartLine.DrawColumnGroupGraph(RunProc("USP_MV_PROD_BY_LINE", from, to).Tables[0], 0, "라인별 생산", "라인", "수량");
+			chartDefect.DrawPieGroupGraph(RunProc("USP_MV_DEFECT_BY_TYPE", new MesDbParameter("@FROM_DT", from.Value), new MesDbParameter("@TO_DT", to.Value)).Tables[0], "불량유형");
+			DataTable measures = GeneralDataAccessControler.CommonQuerySQL("SELECT SEQ, TEMP, HARDNESS FROM MV_CURE_MEASURE ORDER BY SEQ").Tables[0];
+			chartCure.DrawScatterGroupGraph(measures, 1, 2, false, "가류 온도와 경도", "온도", "경도");
+			chartTrend.SetuniChartType(uniChart.uniChartTypeEnum.ScatterChartGroup);
+			foreach (DataRow row in measures.Rows) chartTrend.AddPoint(Convert.ToDouble(row["SEQ"]), Convert.ToDouble(row["HARDNESS"]));
+			chartTrend.DrawPoints(false, true, "경도 추이", "순번", "경도");
 		}
 
 		/// <summary>Registers the data controls, loads their data and applies the user's data authority.</summary>
@@ -93,6 +131,7 @@ namespace MiraVio
 			treeMenu.Expanded = true;
 
 			ShowWorkCalendar(DateTime.Today.Year, DateTime.Today.Month);
+			ShowProduction();
 		}
 
 		/// <summary>The codes of a major code: columns minor_cd, minor_nm.</summary>

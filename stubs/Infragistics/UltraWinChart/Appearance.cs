@@ -5,12 +5,12 @@ using Infragistics.UltraChart.Shared.Styles;
 
 namespace Infragistics.UltraChart.Resources.Appearance
 {
-    public class AxisLabelAppearance
+    public partial class AxisLabelAppearance
     {
         public AxisItemLabelFormat ItemFormat { get; set; }
     }
 
-    public class AxisAppearance
+    public partial class AxisAppearance
     {
         private readonly AxisLabelAppearance labels = new AxisLabelAppearance();
 
@@ -29,7 +29,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
         public AxisTickStyle TickmarkStyle { get; set; }
     }
 
-    public class ChartGridAppearance
+    public partial class ChartGridAppearance
     {
         private readonly AxisAppearance x = new AxisAppearance();
         private readonly AxisAppearance y = new AxisAppearance();
@@ -46,7 +46,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
     /// Holds the chart's data source. After DataBind the chart reads the bound table when it
     /// draws, and any change to the table's rows raises DataChanged.
     /// </summary>
-    public class DataAppearance
+    public partial class DataAppearance
     {
         private DataTable boundTable;
 

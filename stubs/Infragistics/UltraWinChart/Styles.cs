@@ -4,13 +4,18 @@ namespace Infragistics.UltraChart.Shared.Styles
     public enum ChartType
     {
         ColumnChart,
-        LineChart
+        LineChart,
+        AreaChart, BarChart, BarChart3D, ColumnChart3D, ConeChart3D, CylinderColumnChart3D, DoughnutChart, DoughnutChart3D,
+        FunnelChart, FunnelChart3D, GanttChart, HeatMapChart, LineChart3D, ParetoChart, PieChart, PieChart3D, PyramidChart,
+        PyramidChart3D, RadarChart, ScatterChart, ScatterLineChart, SplineAreaChart, SplineAreaChart3D, SplineChart,
+        SplineChart3D, StackAreaChart, StackBarChart, StackColumnChart, StackLineChart, StackSplineAreaChart, StackSplineChart
     }
 
     public enum AxisItemLabelFormat
     {
         None,
-        Custom
+        Custom,
+        DateTime
     }
 
     public enum AxisTickStyle

@@ -15,7 +15,7 @@ namespace Infragistics.Win.UltraWinChart
     /// line chart one line per series. The Y axis follows RangeMin/RangeMax when its RangeType
     /// is Custom, otherwise the data.
     /// </summary>
-    public class UltraChart : Control
+    public partial class UltraChart : Control
     {
         private static readonly Color[] palette = { Color.SteelBlue, Color.Firebrick, Color.SeaGreen, Color.DarkOrange, Color.MediumPurple, Color.Goldenrod };
 
@@ -30,7 +30,13 @@ namespace Infragistics.Win.UltraWinChart
             data.DataChanged += delegate { Invalidate(); };
         }
 
-        public ChartType ChartType { get; set; }
+        /// <summary>Assigning it (even the same type) draws the chart again, in the next colours.</summary>
+        public ChartType ChartType
+        {
+            get { return chartType; }
+            set { chartType = value; colorShift++; Invalidate(); }
+        }
+        private ChartType chartType;
         public ChartGridAppearance Axis { get { return axis; } }
         public DataAppearance Data { get { return data; } }
 
@@ -62,6 +68,7 @@ namespace Infragistics.Win.UltraWinChart
             base.OnPaint(e);
             Graphics g = e.Graphics;
             g.Clear(BackColor);
+            if (PaintBoundChart(g)) return;
             DataTable dt = data.BoundTable;
             if (dt == null || dt.Rows.Count == 0) return;
 
