@@ -49,6 +49,7 @@ namespace MiraVio
 			treeMenu.SetAddButton("메뉴 추가", true, true);
 			treeMenu.SetRenameButton("이름 바꾸기", true, true);
 			treeMenu.SetDeleteButton("메뉴 삭제", true, true);
+			treeMenu.MenuAddVisible1 = false;
 			// A menu that still holds menus is not deleted; an unsaved new menu is dropped when another is chosen.
 			treeMenu.uniDeleteNode += delegate(object sender, DeleteNodeEventArgs e) { e.Cancel = treeMenu.ActiveNode.Nodes.Count > 0; };
 			treeMenu.uniAfterDeleteNode += delegate { lblStatus.Text = "삭제: " + (treeMenu.ActiveNode == null ? "" : treeMenu.ActiveNode.Text); };

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-	public class UltraDateTimeEditor : DateTimePicker, ISupportInitialize
+	public partial class UltraDateTimeEditor : DateTimePicker, ISupportInitialize
 	{
 		private readonly Appearance _appearance = new Appearance();
 		private object _value;
