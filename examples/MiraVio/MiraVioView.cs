@@ -114,6 +114,7 @@ namespace MiraVio
 			Controls.Add(pnlData);
 			Controls.Add(lblStatus);
 			Controls.Add(pnlCondition);
+			BuildDataControls();
 
 			toolbar = new uniToolbar();
 			ctxItem = new uniContextMenu();
@@ -136,13 +137,14 @@ namespace MiraVio
 			{
 				ctl.uni_Init(this);
 			}
-			InitPopups();
 			IJumpLabel jump = lblItem;
 			jump.IsJumpLabel = true;
 			jump.AddMenuButton(new MenuKeyInfo(GetMenuID(), lblItem.Name, "B1001MA1", "품목등록"), "품목등록");
 			jump.AddMenuButton(new MenuKeyInfo(GetMenuID(), lblItem.Name, "B1002MA1", "품목조회"), "품목조회");
 			jump.SetJumpMenuControler(new JumpMenuControler(null, new List<string> { "B1001MA1", "B1002MA1" }, null, false));
 			jump.JumpTo += delegate(object sender, JumpToEventArgs e) { lblStatus.Text = e.DestProgramID + " " + e.DestProgramNm; };
+			InitDataControls();
+			InitPopups();
 			foreach (IUniInputControl input in _conditionInputs) input.uni_TakeVirgin();
 			foreach (IUniInputControl input in _dataInputs) input.uni_TakeVirgin();
 		}

@@ -2,7 +2,6 @@ using System;
 using System.Reflection;
 using System.Windows.Forms;
 using MiraVio;
-using miraVio.AppFramework.UI.Providers;
 
 namespace Tests.MiraVio
 {
@@ -12,10 +11,11 @@ namespace Tests.MiraVio
 		public readonly Form Form = new Form();
 		public readonly MiraVioView View = new MiraVioView();
 
-		/// <summary>The screens of a test run read a database made afresh from the seed.</summary>
+		/// <summary>Each test run seeds its own MES database (the seed may have grown since the last run).</summary>
 		static Screen()
 		{
-			GeneralDataAccessControler.ConnectionString = "Data Source=" + System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".db");
+			miraVio.AppFramework.UI.Providers.GeneralDataAccessControler.ConnectionString =
+				"Data Source=" + System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".db");
 		}
 
 		public Screen()
