@@ -23,7 +23,7 @@ namespace MiraVio
 
 		private void BuildPopups()
 		{
-			popSupplier = new uniOpenPopup { Name = "popSupplier", uniALT = "거래처", Location = new Point(250, 36), Anchor = AnchorStyles.Top | AnchorStyles.Left };
+			popSupplier = new uniOpenPopup { Name = "popSupplier", uniALT = "거래처", Location = new Point(600, 8), Anchor = AnchorStyles.Top | AnchorStyles.Left };
 			popSupplier.BeforePopupOpen += SupplierPopupOpen;
 			popSupplier.AfterPopupClosed += delegate(object sender, AfterPopupCloseEventArgs e)
 			{

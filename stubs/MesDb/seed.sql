@@ -116,7 +116,7 @@ INSERT INTO B_EASYBASE_REPORT_INFO VALUES ('B1002RA1', 0, 0);
 
 -- miraVio popups (uniOpenPopup, uniBulkCopyPopup): popup master rows by screen and control, the DB agent's
 -- named statements ({n} takes the n-th SQL fragment the caller passes), and the code tables the example reads
--- (suppliers, units)
+-- (suppliers; the units are issue 10's MV_COMM_CODE)
 CREATE TABLE Z_POPUP_MASTER_INFO (MenuId TEXT, ControlId TEXT, AutoShowPopup TEXT, IgnoreSQLWhere TEXT,
     StatementId TEXT, AutoCommonPopupID TEXT, PopupPassWhere TEXT, PRIMARY KEY (MenuId, ControlId));
 INSERT INTO Z_POPUP_MASTER_INFO VALUES ('miraVio.App.UI.B1001MA1', 'popSupplier', 'Y', '0', '', '', 'a.valid_flg = ''Y''');
@@ -125,12 +125,7 @@ INSERT INTO Z_POPUP_MASTER_INFO VALUES ('miraVio.App.UI.B1001MA1', 'bcpSupplier'
 CREATE TABLE IF NOT EXISTS Z_DBAGENT_STATEMENT (
     STATEMENT_ID   NVARCHAR(50)  NOT NULL PRIMARY KEY,
     SQL_TEXT       NTEXT         NOT NULL);
-INSERT INTO Z_DBAGENT_STATEMENT VALUES ('B_UNIT_NM', 'SELECT minor_nm FROM B_MINOR (NOLOCK) WHERE major_cd = N''B005'' AND minor_cd = {0}');
-CREATE TABLE B_MINOR (MAJOR_CD TEXT, MINOR_CD TEXT, MINOR_NM TEXT, PRIMARY KEY (MAJOR_CD, MINOR_CD));
-INSERT INTO B_MINOR VALUES ('B005', 'EA', '개');
-INSERT INTO B_MINOR VALUES ('B005', 'KG', '킬로그램');
-INSERT INTO B_MINOR VALUES ('B005', 'M', '미터');
-INSERT INTO B_MINOR VALUES ('B005', 'SET', '세트');
+INSERT INTO Z_DBAGENT_STATEMENT VALUES ('B_UNIT_NM', 'SELECT minor_nm FROM MV_COMM_CODE (NOLOCK) WHERE major_cd = N''B005'' AND minor_cd = {0}');
 CREATE TABLE B_BIZ_PARTNER (BP_CD TEXT PRIMARY KEY, BP_NM TEXT NOT NULL, TEL_NO TEXT, VALID_FLG TEXT NOT NULL DEFAULT 'Y');
 INSERT INTO B_BIZ_PARTNER VALUES ('S1001', '대한고무', '02-111-1001', 'Y');
 INSERT INTO B_BIZ_PARTNER VALUES ('S1002', '대한고무 부산', '051-222-1002', 'Y');

@@ -132,9 +132,9 @@ namespace Tests.MiraVio
 				s.Edit(pop.uniTextBox_Code, "O'X");
 				Assert.Equal("", pop.CodeName);
 				// Its button is the screen's own: only ButtonClick.
-				s.Edit(pop.uniTextBox_Code, "SET");
+				s.Edit(pop.uniTextBox_Code, "BOX");
 				pop.uniButton_OpenPopup.PerformClick();
-				Assert.Equal("단위: SET 세트", s.View.lblStatus.Text);
+				Assert.Equal("단위: BOX 박스", s.View.lblStatus.Text);
 			}
 		}
 
