@@ -7,7 +7,6 @@ using System.Collections;
 
 using System.Linq;
 using System.Windows.Forms;
-using System.Windows.Automation.Peers;
 using System.Drawing;
 
 using Infragistics.Win.UltraWinGrid;
@@ -20,7 +19,6 @@ using miraVio.AppFramework.UI.Providers.DataProviders;
 using miraVio.AppFramework.UI.Controls.uniControls;
 
 using String = System.String;
-using CommonCodeAop = miraVio.AppFramework.UI.Controls.uniControls.IApplyCommonCodeInterceptor;
 using ColumnHeader = Infragistics.Win.UltraWinGrid.ColumnHeader;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
@@ -48,7 +46,7 @@ namespace miraVio.AppFramework.UI.Controls
             Infragistics.Win.UltraWinGrid.UltraGridColumn column = this.DisplayLayout.Bands[0].Columns[columnName];
 
               //셀의 텍스트 수직 정렬 속성
-            column.MergedCellAppearance.TextVAlign = valign;
+            column.MergedCellAppearance.TextVAlign = (Infragistics.Win.VAlign)valign;
 
               //병합 대상 셀 표시 방법 설정
             column.MergedCellStyle = Infragistics.Win.UltraWinGrid.MergedCellStyle.Always;
@@ -86,7 +84,7 @@ namespace miraVio.AppFramework.UI.Controls
                 _dtMergeColumns.Rows.Add(dr);
 
                 //셀의 텍스트 수직 정렬 속성
-                this.DisplayLayout.Bands[0].Columns[s].MergedCellAppearance.TextVAlign = valign;
+                this.DisplayLayout.Bands[0].Columns[s].MergedCellAppearance.TextVAlign = (Infragistics.Win.VAlign)valign;
             }
 
             _dtMergeColumns.AcceptChanges();

@@ -1,6 +1,7 @@
 #region "IMPORTS"
 using System;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinMaskedEdit;
@@ -85,7 +86,7 @@ namespace miraVio.AppFramework.UI.Controls
                 ugColumn.Header.VisiblePosition = iplus - 1;
                 ugColumn.Header.Caption = htColumn._Caption;
                 ugColumn.Width = htColumn._Width;
-                ugColumn.CellAppearance.TextHAlign = htColumn._HAlign;
+                ugColumn.CellAppearance.TextHAlign = (Infragistics.Win.HAlign)htColumn._HAlign;
 
 
                 switch (htColumn._Style)
@@ -111,7 +112,7 @@ namespace miraVio.AppFramework.UI.Controls
                             ugColumn.Style = ColumnStyle.EditButton;
                             ugColumn.ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle.Always;
                         }
-                        ugColumn.CharacterCasing = htColumn._CharCase;
+                        ugColumn.CharacterCasing = (CharacterCasing)htColumn._CharCase;
                         ugColumn.MaxLength = (int)htColumn._MaxLength;
                         ugColumn.CellActivation = htColumn._Activation;
                         break;
@@ -141,17 +142,17 @@ namespace miraVio.AppFramework.UI.Controls
                         {
                             check.CheckAlign = ContentAlignment.MiddleCenter;
                             ugColumn.CellAppearance.TextHAlign = Infragistics.Win.HAlign.Left;
-                            ugColumn.CellAppearance.TextHAlign = htColumn._HAlign;
+                            ugColumn.CellAppearance.TextHAlign = (Infragistics.Win.HAlign)htColumn._HAlign;
                         }
                         else if (htColumn._CheckBoxHAlign == miraVio.AppFramework.UI.Variables.enumDef.HAlign.Left)
                         {
                             check.CheckAlign = ContentAlignment.MiddleLeft;
-                            ugColumn.CellAppearance.TextHAlign = htColumn._HAlign;
+                            ugColumn.CellAppearance.TextHAlign = (Infragistics.Win.HAlign)htColumn._HAlign;
                         }
                         else
                         {
                             check.CheckAlign = ContentAlignment.MiddleRight;
-                            ugColumn.CellAppearance.TextHAlign = htColumn._HAlign;
+                            ugColumn.CellAppearance.TextHAlign = (Infragistics.Win.HAlign)htColumn._HAlign;
                         }
 
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using miraVio.AppFramework.UI.Variables;
@@ -296,13 +297,13 @@ namespace miraVio.AppFramework.UI.Controls
             switch (flagCRD)
             {
                 case "C":
-                    img = Resources.insert;
+                    img = Properties.Resources.insert;
                     break;
                 case "U":
-                    img = Resources.update;
+                    img = Properties.Resources.update;
                     break;
                 case "D":
-                    img = Resources.delete;
+                    img = Properties.Resources.delete;
                     break;
             }
 

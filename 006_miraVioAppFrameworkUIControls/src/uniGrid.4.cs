@@ -9,6 +9,7 @@ using System.Drawing;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Excel;
 
@@ -542,7 +543,7 @@ namespace miraVio.AppFramework.UI.Controls {
             }
         }
 
-        protected override void OnBeforeExitEditMode(BeforeExitEditModeEventArgs e) {
+        protected override void OnBeforeExitEditMode(Infragistics.Win.UltraWinGrid.BeforeExitEditModeEventArgs e) {
             base.OnBeforeExitEditMode(e);
             //z여기에 타임쳌을 한다. 
             if (this.ActiveCell == null) return;

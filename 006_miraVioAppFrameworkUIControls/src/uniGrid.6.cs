@@ -14,7 +14,6 @@ using Infragistics.Win.UltraWinEditors;
 
 
 using miraVio.AppFramework.UI.Variables;
-using miraVio.AppFramework.UI.Controls.Variables;
 using miraVio.AppFramework.UI.Controls.uniControls;
 using miraVio.AppFramework.UI.Common;
 using miraVio.AppFramework.UI.DataAuthentication;

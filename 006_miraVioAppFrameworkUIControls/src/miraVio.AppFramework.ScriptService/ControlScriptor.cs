@@ -9,6 +9,13 @@ namespace miraVio.AppFramework.ScriptService
 			return "SELECT form_width2, form_heigth2 FROM B_EASYBASE_REPORT_INFO (NOLOCK) WHERE eb_id = " + Quote(ebId, useUniCode);
 		}
 
+		/// <summary>SQL putting a grid back to its default layout: the layouts the user kept for that screen and grid are deleted.</summary>
+		public static string GetBiz_RestoreGridLayoutInfo(string menuID, string gridName, string userID, bool useUniCode)
+		{
+			return "DELETE FROM Z_GRID_LAYOUT_INFO WHERE MENU_ID = " + Quote(menuID, useUniCode) + " AND GRID_NM = " + Quote(gridName, useUniCode)
+				+ " AND USR_ID = " + Quote(userID, useUniCode);
+		}
+
 		/// <summary>A SQL string literal (N'...' when Unicode), quotes doubled.</summary>
 		internal static string Quote(string value, bool useUniCode)
 		{

@@ -6,7 +6,7 @@ using System.Windows.Forms.VisualStyles;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-	public class UltraCheckEditor : Control
+	public partial class UltraCheckEditor : Control
 	{
 		private bool _checked;
 

@@ -93,7 +93,7 @@ namespace Infragistics.Win
 		}
 	}
 
-	public class ValueList
+	public partial class ValueList
 	{
 		private readonly ValueListItemsCollection _items;
 

@@ -1,0 +1,25 @@
+using miraVio.AppFramework.UI.Providers;
+using MesDb;
+
+namespace miraVio.AppFramework.DataBridge
+{
+	/// <summary>
+	/// An open connection to the framework database named by its key (gDBKeyMainDB, gDBKeyAdminDB ...); every key
+	/// reaches the MES database of GeneralDataAccessControler.
+	/// </summary>
+	public class uniConnection : MesDbConnection
+	{
+		public uniConnection(string dbKey) : base(GeneralDataAccessControler.ConnectionString)
+		{
+			DBKey = dbKey;
+			Open();
+		}
+
+		public string DBKey { get; private set; }
+	}
+
+	/// <summary>A command run on a uniConnection.</summary>
+	public class uniCommand : MesDbCommand
+	{
+	}
+}

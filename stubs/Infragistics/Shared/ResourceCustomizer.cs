@@ -1,0 +1,22 @@
+// Stand-in for Infragistics.Shared.ResourceCustomizer: the texts a control shows, replaced by name.
+using System.Collections.Generic;
+
+namespace Infragistics.Shared
+{
+	public class ResourceCustomizer
+	{
+		private readonly Dictionary<string, string> _strings = new Dictionary<string, string>();
+
+		public void SetCustomizedString(string name, string value)
+		{
+			_strings[name] = value;
+		}
+
+		/// <summary>The text set for that name, or null.</summary>
+		public string GetCustomizedString(string name)
+		{
+			string value;
+			return _strings.TryGetValue(name, out value) ? value : null;
+		}
+	}
+}
