@@ -389,23 +389,23 @@ namespace miraVio.AppFramework.UI.Controls
                     sKey = dr["STRING_NAME"].ToString();
                     // The current language picks the text column. Any unlisted code falls back to
                     // the English column DD_EN.
-                    if (sCode == enumDef.LangCode.Chn.ToString())
+                    if (sCode == enumDef.LangCode.CN.ToString())
                     {
                         sVal = dr["DD_CN"].ToString();
                     }
-                    else if (sCode == enumDef.LangCode.Eng.ToString())
+                    else if (sCode == enumDef.LangCode.EN.ToString())
                     {
                         sVal = dr["DD_EN"].ToString();
                     }
-                    else if (sCode == enumDef.LangCode.Kor.ToString())
+                    else if (sCode == enumDef.LangCode.KO.ToString())
                     {
                         sVal = dr["DD_KO"].ToString();
                     }
-                    else if (sCode == enumDef.LangCode.Jap.ToString())
+                    else if (sCode == enumDef.LangCode.JP.ToString())
                     {
                         sVal = dr["DD_JP"].ToString();
                     }
-                    else if (sCode == enumDef.LangCode.Vn.ToString())
+                    else if (sCode == enumDef.LangCode.VN.ToString())
                     {
                         sVal = dr["DD_VN"].ToString();
                     }

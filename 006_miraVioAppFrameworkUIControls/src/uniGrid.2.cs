@@ -134,9 +134,7 @@ namespace miraVio.AppFramework.UI.Controls
                         UltraCheckEditor check = new UltraCheckEditor();
                         check.ThreeState = false;
                         check.Text = htColumn._CheckText;
-                        // The cast needs the helper's filter to be a uniCheckBoxOnCellDataFilter,
-                        // or an InvalidCastException is thrown.
-                        check.DataFilter = (uniCheckBoxOnCellDataFilter)htColumn._CheckDataFilter;
+                        check.DataFilter = htColumn._CheckDataFilter;
 
                         if (htColumn._CheckBoxHAlign == miraVio.AppFramework.UI.Variables.enumDef.HAlign.Center)
                         {
@@ -370,6 +368,14 @@ namespace miraVio.AppFramework.UI.Controls
 
                     case enumDef.Styles.TextStyleMulti:
                         ugColumn.Style = ColumnStyle.MultiLineText;
+                        break;
+
+                    case enumDef.Styles.Button:
+                        ugColumn.Style = ColumnStyle.Button;
+                        break;
+
+                    case enumDef.Styles.Image:
+                        ugColumn.Style = ColumnStyle.Image;
                         break;
                 }
 

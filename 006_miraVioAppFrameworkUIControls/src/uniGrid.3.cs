@@ -618,27 +618,27 @@ namespace miraVio.AppFramework.UI.Controls
                         {
                             if (this._view.GetToolbarState(enumDef.ToolBitMulti.Insert.ToString()))
                             {
-                                _menu.SetVisible(enumDef.GridMenu.iSert.ToString(), true); //추가
+                                _menu.SetVisible(enumDef.GridMenu.INSERT.ToString(), true); //추가
                             }
                             else
                             {
-                                _menu.SetVisible(enumDef.GridMenu.iSert.ToString(), false); //추가
+                                _menu.SetVisible(enumDef.GridMenu.INSERT.ToString(), false); //추가
                             }
                             if (this._view.GetToolbarState(enumDef.ToolBitMulti.Delete.ToString()))
                             {
-                                _menu.SetVisible(enumDef.GridMenu.Delete.ToString(), true); //삭제
+                                _menu.SetVisible(enumDef.GridMenu.DELETE.ToString(), true); //삭제
                             }
                             else
                             {
-                                _menu.SetVisible(enumDef.GridMenu.Delete.ToString(), false); //삭제
+                                _menu.SetVisible(enumDef.GridMenu.DELETE.ToString(), false); //삭제
                             }
                             if (this._view.GetToolbarState(enumDef.ToolBitMulti.Undo.ToString()))
                             {
-                                _menu.SetVisible(enumDef.GridMenu.Initialize.ToString(), true); //초기화
+                                _menu.SetVisible(enumDef.GridMenu.UNDO.ToString(), true); //초기화
                             }
                             else
                             {
-                                _menu.SetVisible(enumDef.GridMenu.Initialize.ToString(), false); //초기화
+                                _menu.SetVisible(enumDef.GridMenu.UNDO.ToString(), false); //초기화
                             }
                         }
                         else
@@ -647,34 +647,34 @@ namespace miraVio.AppFramework.UI.Controls
                             {
                                 if (PopupInsertMenuVisible)
                                 {
-                                    _menu.SetVisible(enumDef.GridMenu.iSert.ToString(), true); //추가
+                                    _menu.SetVisible(enumDef.GridMenu.INSERT.ToString(), true); //추가
                                 }
                                 else
                                 {
-                                    _menu.SetVisible(enumDef.GridMenu.iSert.ToString(), false); //추가
+                                    _menu.SetVisible(enumDef.GridMenu.INSERT.ToString(), false); //추가
                                 }
                                 if (PopupDeleteMenuVisible)
                                 {
-                                    _menu.SetVisible(enumDef.GridMenu.Delete.ToString(), true); //삭제
+                                    _menu.SetVisible(enumDef.GridMenu.DELETE.ToString(), true); //삭제
                                 }
                                 else
                                 {
-                                    _menu.SetVisible(enumDef.GridMenu.Delete.ToString(), false); //삭제
+                                    _menu.SetVisible(enumDef.GridMenu.DELETE.ToString(), false); //삭제
                                 }
                                 if (PopupUndoMenuVisible)
                                 {
-                                    _menu.SetVisible(enumDef.GridMenu.Initialize.ToString(), true); //초기화
+                                    _menu.SetVisible(enumDef.GridMenu.UNDO.ToString(), true); //초기화
                                 }
                                 else
                                 {
-                                    _menu.SetVisible(enumDef.GridMenu.Initialize.ToString(), false); //초기화
+                                    _menu.SetVisible(enumDef.GridMenu.UNDO.ToString(), false); //초기화
                                 }
                             }
                             else
                             {
-                                _menu.SetVisible(enumDef.GridMenu.iSert.ToString(), false); //추가
-                                _menu.SetVisible(enumDef.GridMenu.Delete.ToString(), false); //삭제
-                                _menu.SetVisible(enumDef.GridMenu.Initialize.ToString(), false); //초기화
+                                _menu.SetVisible(enumDef.GridMenu.INSERT.ToString(), false); //추가
+                                _menu.SetVisible(enumDef.GridMenu.DELETE.ToString(), false); //삭제
+                                _menu.SetVisible(enumDef.GridMenu.UNDO.ToString(), false); //초기화
                             }
                         }
 
@@ -686,13 +686,14 @@ namespace miraVio.AppFramework.UI.Controls
                     }
                     else
                     {
-                        _menu.SetVisible(enumDef.GridMenu.iSert.ToString(), false);        //추가
-                        _menu.SetVisible(enumDef.GridMenu.Delete.ToString(), false);       //삭제
-                        _menu.SetVisible(enumDef.GridMenu.Initialize.ToString(), false);   //초기화
+                        _menu.SetVisible(enumDef.GridMenu.INSERT.ToString(), false);        //추가
+                        _menu.SetVisible(enumDef.GridMenu.DELETE.ToString(), false);       //삭제
+                        _menu.SetVisible(enumDef.GridMenu.UNDO.ToString(), false);   //초기화
                     }
 
                     // Paste is shown only for double columns, and paste-with-option only in search
-                    // mode.
+                    // mode; each only when the menu holds it.
+                    if (_menu.Tools.Exists(enumDef.GridMenu.Paste.ToString()))
                     if (base.ActiveCell != null && base.ActiveCell.Column.Style.Equals(ColumnStyle.Double))
                     {
                         _menu.SetVisible(enumDef.GridMenu.Paste.ToString(), true);        //붙여넣기
@@ -701,6 +702,7 @@ namespace miraVio.AppFramework.UI.Controls
                     {
                         _menu.SetVisible(enumDef.GridMenu.Paste.ToString(), false);       //붙여넣기
                     }
+                    if (_menu.Tools.Exists(enumDef.GridMenu.PasteAddWithOption.ToString()))
                     if (Search.Equals(enumDef.IsSearch.Search))
                     {
                         _menu.SetVisible(enumDef.GridMenu.PasteAddWithOption.ToString(), true);       //옵션 붙여넣기

@@ -33,9 +33,9 @@ namespace miraVio.AppFramework.UI.Controls {
             // items carry extra parts used further down.
             string[] subMenuInfo = e.Tool.Key.Split(':');
 
-            if (subMenuInfo[0] == ((int)enumDef.GridMenu.Row_Insert).ToString()) {
+            if (subMenuInfo[0] == enumDef.GridMenu.INSERT.ToString()) {
                 CommonVariable.CommonDictionary commDD = CommonVariable.gCommDD[subMenuInfo[0]];
-                CommonVariable.CommonDictionary commDD2 = CommonVariable.gCommDD[((int)enumDef.GridMenu.RowCnfmInsert).ToString()];
+                CommonVariable.CommonDictionary commDD2 = CommonVariable.gCommDD[enumDef.GridMenu.RowCnfmInsert.ToString()];
                 // The insert dialog is captioned from two dictionary entries, one for the confirm
                 // prompt and one for the menu text; both keys must exist in gCommDD or the lookup
                 // throws before the dialog opens.
@@ -48,12 +48,12 @@ namespace miraVio.AppFramework.UI.Controls {
 
                     _view.uniGrid_InsertRow(this, obj.InsertRowCount);
                 }
-            } else if (subMenuInfo[0] == ((int)enumDef.GridMenu.Row_Delete).ToString()) {
+            } else if (subMenuInfo[0] == enumDef.GridMenu.DELETE.ToString()) {
                 _view.Commands("DeleteRow");
-            } else if (subMenuInfo[0] == ((int)enumDef.GridMenu.Row_Cancle).ToString()) {
+            } else if (subMenuInfo[0] == enumDef.GridMenu.UNDO.ToString()) {
                 _view.Commands("Cancel");
-            } else if (subMenuInfo[0] == ((int)enumDef.GridMenu.Grid_Save).ToString()
-                    || subMenuInfo[0] == ((int)enumDef.GridMenu.Grid_Open).ToString()) {
+            } else if (subMenuInfo[0] == enumDef.GridMenu.LAYOUTSAVE.ToString()
+                    || subMenuInfo[0] == enumDef.GridMenu.LAYOUTLOAD.ToString()) {
                 // 그리드 레이아웃 저장/열기
                 string menuID = _view.GetMenuID();
                 // The local layout file is named from the base directory, menu ID and grid name,
@@ -63,7 +63,7 @@ namespace miraVio.AppFramework.UI.Controls {
                 // The layout stream is filled only on save; on open it stays empty and is not
                 // read.
                 MemoryStream saveGridXmlLayout = new MemoryStream();
-                if (subMenuInfo[0] == ((int)enumDef.GridMenu.Grid_Save).ToString()) {
+                if (subMenuInfo[0] == enumDef.GridMenu.LAYOUTSAVE.ToString()) {
                     // Only these categories are saved, so row data and other layout parts are not
                     // written to the layout XML.
                     DisplayLayout.SaveAsXml(saveGridXmlLayout
@@ -94,7 +94,7 @@ namespace miraVio.AppFramework.UI.Controls {
                 popupRunningInfo.ParentData.UserParameters[(int)PopupParmIndex.GridName] = this.Name;
                 popupRunningInfo.ParentData.UserParameters[(int)PopupParmIndex.GridLayoutName] = m_UserDefindNm;
 
-                if (subMenuInfo[0] == ((int)enumDef.GridMenu.Grid_Save).ToString()) {
+                if (subMenuInfo[0] == enumDef.GridMenu.LAYOUTSAVE.ToString()) {
 
                     popupRunningInfo.ParentData.UserParameters[(int)PopupParmIndex.GridPosition] = "S";
                     // The stream is rewound before reading, otherwise ReadToEnd starts at the end
@@ -113,7 +113,7 @@ namespace miraVio.AppFramework.UI.Controls {
                 // When the popup is not confirmed after a save, the local layout file for this
                 // screen and grid is deleted; File.Delete does not throw when the file is absent.
                 if (!popupRunningInfo.PopupOK) {
-                    if (subMenuInfo[0] == ((int)enumDef.GridMenu.Grid_Save).ToString()) {
+                    if (subMenuInfo[0] == enumDef.GridMenu.LAYOUTSAVE.ToString()) {
                         File.Delete(localSaveGridFilePath);
                     }
                     return;
@@ -130,13 +130,13 @@ namespace miraVio.AppFramework.UI.Controls {
                     // The returned name is kept so the next save or open popup is preset with it.
                     m_UserDefindNm = returnDsdata.Tables[0].Rows[0]["user_define_nm"].ToString();
 
-                    if (subMenuInfo[0] == ((int)enumDef.GridMenu.Grid_Open).ToString()) {
+                    if (subMenuInfo[0] == enumDef.GridMenu.LAYOUTLOAD.ToString()) {
                         // Only the open action reloads the layout; a confirmed save only records
                         // the name.
                         LoadGridLayoutXMLFromdb();
                     }
                 }
-            } else if (subMenuInfo[0] == ((int)enumDef.GridMenu.Grid_Init).ToString()) {
+            } else if (subMenuInfo[0] == enumDef.GridMenu.Grid_Init.ToString()) {
                 // 해당 화면의 그리드 레이아웃 초기화
                 try {
                     string menuID = _view.GetMenuID();
@@ -163,7 +163,7 @@ namespace miraVio.AppFramework.UI.Controls {
                 // every exception.
                 _view.DisplayMsgBox("999901", MessageBoxButtons.OK);
 
-            } else if (subMenuInfo[0] == ((int)enumDef.GridMenu.Excel_Export).ToString()) {
+            } else if (subMenuInfo[0] == enumDef.GridMenu.Excel_Export.ToString()) {
                 // 엑셀로 출력
                 // GridExcelExporter 방법
 
@@ -303,10 +303,10 @@ namespace miraVio.AppFramework.UI.Controls {
                     _view.Presenter_HideProgressBar();
                 }
 
-            } else if (subMenuInfo[0] == ((int)enumDef.GridMenu.Copy).ToString()) {
+            } else if (subMenuInfo[0] == enumDef.GridMenu.Copy.ToString()) {
                 // Copy puts the tool's resolved tooltip text on the clipboard.
                 Clipboard.SetText(e.Tool.ToolTipTextResolved);
-            } else if (subMenuInfo[0] == ((int)enumDef.GridMenu.Outlook_GroipBy).ToString()) {
+            } else if (subMenuInfo[0] == enumDef.GridMenu.Outlook_GroipBy.ToString()) {
                 if ( OutlookGroupBy == enumDef.IsOutlookGroupBy.Yes ) {
                     OutlookGroupBy = enumDef.IsOutlookGroupBy.No;
                 } else {
@@ -318,7 +318,7 @@ namespace miraVio.AppFramework.UI.Controls {
             }
             #region Summaries
 
-            else if (subMenuInfo[0] == ((int)enumDef.GridColumnSummary.Clear).ToString()) {
+            else if (subMenuInfo[0] == enumDef.GridColumnSummary.Clear.ToString()) {
                 if (this.ActiveCell == null) return;
 
                 if (this.DisplayLayout.Bands[0].Summaries.Exists(this.ActiveCell.Column.Key)) {
@@ -326,15 +326,15 @@ namespace miraVio.AppFramework.UI.Controls {
                     // any change.
                     this.DisplayLayout.Bands[0].Summaries.Remove(this.DisplayLayout.Bands[0].Summaries[this.ActiveCell.Column.Key]);
                 }
-            } else if (subMenuInfo[0] == ((int)enumDef.GridColumnSummary.Sum).ToString()) {
+            } else if (subMenuInfo[0] == enumDef.GridColumnSummary.SUM.ToString()) {
                 GridContextSummary(enumSummaryTypes.Sum);
-            } else if (subMenuInfo[0] == ((int)enumDef.GridColumnSummary.Count).ToString()) {
+            } else if (subMenuInfo[0] == enumDef.GridColumnSummary.COUNT.ToString()) {
                 GridContextSummary(enumSummaryTypes.Count);
-            } else if (subMenuInfo[0] == ((int)enumDef.GridColumnSummary.Average).ToString()) {
+            } else if (subMenuInfo[0] == enumDef.GridColumnSummary.AVG.ToString()) {
                 GridContextSummary(enumSummaryTypes.Average);
-            } else if (subMenuInfo[0] == ((int)enumDef.GridColumnSummary.MAX).ToString()) {
+            } else if (subMenuInfo[0] == enumDef.GridColumnSummary.MAX.ToString()) {
                 GridContextSummary(enumSummaryTypes.Maximum);
-            } else if (subMenuInfo[0] == ((int)enumDef.GridColumnSummary.Min).ToString()) {
+            } else if (subMenuInfo[0] == enumDef.GridColumnSummary.MIN.ToString()) {
                 GridContextSummary(enumSummaryTypes.Minimum);
             } else {
 

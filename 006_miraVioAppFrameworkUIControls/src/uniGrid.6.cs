@@ -49,10 +49,8 @@ namespace miraVio.AppFramework.UI.Controls
                 string spopup_ID;
                 foreach (DataRow row in rows)
                 {
-                    // The key is only trimmed, not upper-cased, although lookups elsewhere use the
-                    // upper-cased column key; entries match only when the CodeField value is
-                    // already stored in upper case.
-                    sColumnKeyUpperCase = row["CodeField"].ToString().Trim();
+                    // The key is upper-cased, as every lookup uses the upper-cased column key.
+                    sColumnKeyUpperCase = row["CodeField"].ToString().Trim().ToUpper();
                     spopup_ID = string.Empty;
                     if (_CodeNamePair.ContainsKey(sColumnKeyUpperCase))
                     {

@@ -92,8 +92,8 @@ namespace miraVio.AppFramework.UI.Controls
           */
         public int GetRowIndexByRowNum(int pRowNum)
 		{
-			// The scan starts at index 1, and the method returns 0 when no row matches.
-			for(int idx = 1; idx < this.Rows.Count; idx++)
+			// The method returns 0 when no row matches.
+			for(int idx = 0; idx < this.Rows.Count; idx++)
 			{
 				if (Int32.Parse(this.Rows[idx].Cells[this._Row_Num].Value.ToString()) == pRowNum)
 				{
@@ -392,9 +392,10 @@ namespace miraVio.AppFramework.UI.Controls
                 dtSource.Columns[_Row_Num].AutoIncrement = true; // 그리드 btn이 새로 만들어지는지 클릭시 취약함
             }
 
-            // The cached table is cleared so that lookups resolve the new source instead of the
-            // previous one.
+            // The cached table and view are cleared so that lookups resolve the new source instead
+            // of the previous one.
             _internalDataTable = null;
+            _internalDataView = null;
 
             SyncDataSourceColumnName(dtSource);
 
@@ -463,6 +464,7 @@ namespace miraVio.AppFramework.UI.Controls
         public void uniGridSetDataBindingWithObject(object dataSource)
         {
             _internalDataTable = null;
+            _internalDataView = null;
             DataTable dtSource = GetDataSourceAsDataTable(dataSource);
             SyncDataSourceColumnName(dtSource);
             this.SetDataBinding(dataSource, "", true);

@@ -92,7 +92,7 @@ namespace miraVio.AppFramework.UI.Variables
 			DropDownListByArray, OptionSetReadOnly, DateDefault, TimeDefault, NumericDefault, TextStyleMulti,
 			Edit = TextStyleWithLength, Mask = TextStyleWithFormat, Check = CheckBoxStyle, Combo = DropDownListByArray,
 			Radio = OptionSetReadOnly, Date = DateDefault, Time = TimeDefault, Float = NumericDefault, Numeric = NumericDefault,
-			Button, Image
+			Button = 12, Image = 13
 		}
 
 		public enum TabMode { Normal, Reference }
