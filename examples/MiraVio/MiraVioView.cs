@@ -17,7 +17,7 @@ namespace MiraVio
 	/// A short screen of the miraVio framework: the host's part of IUniViewControl, with the controls
 	/// in a condition panel (top) and a data panel (below), registered through uni_Init.
 	/// </summary>
-	public class MiraVioView : UserControl, IUniViewControl
+	public partial class MiraVioView : UserControl, IUniViewControl
 	{
 		private readonly UniControlCollection _allControls = new UniControlCollection();
 		private readonly UniInputControlCollection _dataInputs = new UniInputControlCollection();
@@ -102,6 +102,7 @@ namespace MiraVio
 			webEditor = new uniWebEditor { Name = "webEditor", Dock = DockStyle.Fill };
 			splWeb.Panel1.Controls.Add(webEditor);
 			page2.Controls.Add(splWeb);
+			BuildGrid();
 			pnlData.Controls.Add(tabData);
 			lblStatus = new Label { Name = "lblStatus", Dock = DockStyle.Bottom, Height = 20 };
 
@@ -135,6 +136,7 @@ namespace MiraVio
 			jump.AddMenuButton(new MenuKeyInfo(GetMenuID(), lblItem.Name, "B1002MA1", "품목조회"), "품목조회");
 			jump.SetJumpMenuControler(new JumpMenuControler(null, new List<string> { "B1001MA1", "B1002MA1" }, null, false));
 			jump.JumpTo += delegate(object sender, JumpToEventArgs e) { lblStatus.Text = e.DestProgramID + " " + e.DestProgramNm; };
+			InitGrid();
 			foreach (IUniInputControl input in _conditionInputs) input.uni_TakeVirgin();
 			foreach (IUniInputControl input in _dataInputs) input.uni_TakeVirgin();
 		}
@@ -158,6 +160,7 @@ namespace MiraVio
 			{
 				lblStatus.Text = "조회: " + txtItemCd.Text;
 			}
+			RunGridCommand(cType);
 			_activeCommand = "";
 			return true;
 		}
@@ -165,6 +168,7 @@ namespace MiraVio
 		/// <summary>The popup screens come with the popup controls; here a popup closes with no result.</summary>
 		public PopupResultData OpenPopupView(PopupRunningInfo popupRunningInfo)
 		{
+			if (popupRunningInfo.ParentData.CalledPopupID == GridSavePopupID) OpenGridSavePopup(popupRunningInfo);
 			return popupRunningInfo.PopupResult;
 		}
 
@@ -232,7 +236,7 @@ namespace MiraVio
 		}
 
 		public void Presenter_ProcessMaskColunm(uniGrid grid, bool isHidden) { }
-		public void uniGrid_InsertRow(uniGrid grid, int rowCount) { }
+		public void uniGrid_InsertRow(uniGrid grid, int rowCount) { grid.insertRow(rowCount); }
 		public void Presenter_DisplayProgressBar() { Cursor = Cursors.WaitCursor; }
 		public void Presenter_HideProgressBar() { Cursor = Cursors.Default; }
 
