@@ -1,0 +1,217 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinEditors;
+using miraVio.AppFramework.UI.Controls;
+using miraVio.AppFramework.UI.Providers;
+using miraVio.AppFramework.UI.Variables;
+using MiniExcelLibs;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using Xunit;
+
+namespace Tests.MiraVio
+{
+	/// <summary>The example screen's item grid (SSSet* columns, B_ITEM rows of a fresh MES database).</summary>
+	public class GridTests
+	{
+		static GridTests()
+		{
+			GeneralDataAccessControler.ConnectionString = "Data Source=" + Path.Combine(Path.GetTempPath(), "grid-" + Guid.NewGuid().ToString("N") + ".db");
+		}
+
+		private static uniGrid Grid(Screen s)
+		{
+			s.View.tabData.SelectedIndex = 0;
+			Application.DoEvents();
+			return s.View.grdItem;
+		}
+
+		private static UltraGridRow Row(uniGrid g, string itemCd)
+		{
+			return g.Rows.Cast<UltraGridRow>().First(r => (string)r.Cells["ITEM_CD"].Value == itemCd);
+		}
+
+		/// <summary>Makes the row the active and only selected one, as a click on it does.</summary>
+		private static UltraGridRow Pick(uniGrid g, string itemCd)
+		{
+			UltraGridRow row = Row(g, itemCd);
+			g.Selected.Rows.Clear();
+			row.Activate();
+			row.Selected = true;
+			return row;
+		}
+
+		private static Dictionary<string, string> Changes(uniGrid g)
+		{
+			DataTable changes = g.uniGridGetDataChanges();
+			return changes == null ? new Dictionary<string, string>()
+				: changes.Rows.Cast<DataRow>().ToDictionary(r => r.RowState == DataRowState.Deleted ? "(deleted)" : r["ITEM_CD"].ToString(), r => r.RowState == DataRowState.Deleted ? "" : r["cud_char"].ToString());
+		}
+
+		[Fact]
+		public void SSSetColumnsAreBuiltByInitializeGridAndBoundToTheSeedRows()
+		{
+			using (Screen s = new Screen())
+			{
+				uniGrid g = Grid(s);
+				ColumnsCollection cols = g.DisplayLayout.Bands[0].Columns;
+				Assert.Equal(ColumnStyle.DropDownList, cols["ITEM_KIND"].Style);
+				Assert.Equal(ColumnStyle.CheckBox, cols["USE_YN"].Style);
+				Assert.Equal(ColumnStyle.Double, cols["STD_PRICE"].Style);
+				Assert.Equal(ColumnStyle.DateWithSpin, cols["REG_DT"].Style);
+				Assert.Equal("###,###,###,##0.00", ((UltraNumericEditor)cols["STD_PRICE"].EditorControl).FormatString);
+				Assert.Equal("품목명", cols["ITEM_NM"].Header.Caption);
+				Assert.True(cols["cud_char"].Hidden && cols["row_num"].Hidden);
+				Assert.IsType<uniGrid.CheckBoxOnHeader_CreationFilter>(g.CreationFilter);
+
+				Assert.Equal(new[] { "A1001", "A1002", "B2001", "B2002", "C3001" }, g.Rows.Cast<UltraGridRow>().Select(r => (string)r.Cells["ITEM_CD"].Value));
+				UltraGridRow b2001 = Row(g, "B2001");
+				Assert.Equal("원자재", b2001.Cells["ITEM_KIND"].Text);
+				Assert.Equal("6,200.50", b2001.Cells["STD_PRICE"].Text);
+				Assert.Equal("2026-11-15", b2001.Cells["REG_DT"].Text);
+				Assert.Null(g.uniGridGetDataChanges());
+				// Saved rows keep their code locked (ftNullDiffer), the name required (ftEssential).
+				Assert.False(b2001.Cells["ITEM_CD"].CanEnterEditMode);
+				Assert.Equal(uniControlConst.requiredColor, b2001.Cells["ITEM_NM"].Appearance.BackColor);
+			}
+		}
+
+		[Fact]
+		public void RowEditsComeBackAsExactlyTheCreatedUpdatedAndDeletedRows()
+		{
+			using (Screen s = new Screen())
+			{
+				uniGrid g = Grid(s);
+				Row(g, "A1002").Cells["ITEM_NM"].Value = "고무 호스 25A (신)";
+				Pick(g, "B2001");
+				Assert.True(g.deleteRow());
+				Row(g, "B2002").Cells["UNIT"].Value = "TON";
+				Pick(g, "B2002");
+				Assert.True(g.editUndo());
+				Assert.Equal("KG", Row(g, "B2002").Cells["UNIT"].Value);
+
+				Pick(g, "C3001");
+				Assert.True(g.insertRow());
+				UltraGridRow added = g.ActiveRow;
+				Assert.Equal(Row(g, "C3001").Index + 1, added.Index);
+				added.Cells["ITEM_CD"].Value = "D4001";
+				added.Cells["ITEM_NM"].Value = "신규 품목";
+
+				Pick(g, "A1001");
+				g.CopyRow();
+				UltraGridRow copy = g.ActiveRow;
+				Assert.Equal("고무 호스 20A", copy.Cells["ITEM_NM"].Value);
+				copy.Cells["ITEM_CD"].Value = "A1003";
+
+				Assert.Equal(new Dictionary<string, string> { { "A1002", "U" }, { "B2001", "D" }, { "D4001", "C" }, { "A1003", "C" } }, Changes(g));
+
+				// Undoing a new row removes it; deleting one does too, leaving no change behind.
+				Pick(g, "A1003");
+				g.editUndo();
+				Pick(g, "D4001");
+				g.deleteRow();
+				Assert.Equal(new Dictionary<string, string> { { "A1002", "U" }, { "B2001", "D" } }, Changes(g));
+				Assert.Equal(5, g.Rows.Count);
+			}
+		}
+
+		[Fact]
+		public void RebindingInsertsIntoTheNewTable()
+		{
+			using (Screen s = new Screen())
+			{
+				uniGrid g = Grid(s);
+				s.View.QueryItems();
+				g.insertRow();
+				Assert.Equal(new Dictionary<string, string> { { "", "C" } }, Changes(g));
+				Assert.Equal(6, g.Rows.Count);
+			}
+		}
+
+		[Fact]
+		public void ARequiredCellLeftEmptyFailsSSDefaultCheck()
+		{
+			using (Screen s = new Screen())
+			{
+				uniGrid g = Grid(s);
+				int row = -1, col = -1;
+				Assert.True(g.SSDefaultCheck(false, ref row, ref col));
+				Pick(g, "A1001");
+				g.insertRow();
+				UltraGridRow added = g.ActiveRow;
+				added.Cells["ITEM_CD"].Value = "E5001";
+				Assert.False(g.SSDefaultCheck(false, ref row, ref col));
+				Assert.Equal(added.Index, row);
+				Assert.Equal(g.DisplayLayout.Bands[0].Columns["ITEM_NM"].Index, col);
+				added.Cells["ITEM_NM"].Value = "이름";
+				Assert.True(g.SSDefaultCheck(false, ref row, ref col));
+				// A deleted row is checked only when asked.
+				Row(g, "A1002").Cells["ITEM_NM"].Value = DBNull.Value;
+				Pick(g, "A1002");
+				g.deleteRow();
+				Assert.True(g.SSDefaultCheck(false, ref row, ref col));
+				Assert.False(g.SSDefaultCheck(true, ref row, ref col));
+			}
+		}
+
+		[Fact]
+		public void SpreadLockStopsEditingAndSpreadUnLockAllowsItAgain()
+		{
+			using (Screen s = new Screen())
+			{
+				uniGrid g = Grid(s);
+				UltraGridRow row = Row(g, "A1002");
+				row.Cells["UNIT"].Activate();
+				Assert.True(g.PerformAction(UltraGridAction.EnterEditMode));
+				g.PerformAction(UltraGridAction.ExitEditMode);
+
+				g.SpreadLock("UNIT", row.Index, row.Index);
+				row.Cells["UNIT"].Activate();
+				Assert.False(g.PerformAction(UltraGridAction.EnterEditMode));
+				Assert.False(row.Cells["UNIT"].IsInEditMode);
+				Screen.Raise(g, "OnKeyPress", new KeyPressEventArgs('X'));
+				Assert.Equal("EA", row.Cells["UNIT"].Value);
+
+				g.SpreadUnLock("UNIT", row.Index, row.Index);
+				Screen.Raise(g, "OnKeyPress", new KeyPressEventArgs('X'));
+				Assert.True(row.Cells["UNIT"].IsInEditMode);
+				g.PerformAction(UltraGridAction.ExitEditMode);
+				Assert.Equal("X", row.Cells["UNIT"].Value);
+				Assert.Equal("U", row.Cells["cud_char"].Value);
+			}
+		}
+
+		[Fact]
+		public void SummariesSkipDeletedRowsAndEmptyCells()
+		{
+			using (Screen s = new Screen())
+			{
+				uniGrid g = Grid(s);
+				Pick(g, "A1001");
+				g.deleteRow();
+				SummarySettingsCollection summaries = g.DisplayLayout.Bands[0].Summaries;
+				summaries.Remove(summaries["SAFETY_QTY"]);
+				// SAFETY_QTY of the rows left: 80, 500, (empty), 300.
+				var expected = new Dictionary<enumSummaryTypes, object>
+				{
+					{ enumSummaryTypes.Sum, 880m }, { enumSummaryTypes.Average, 880m / 3 }, { enumSummaryTypes.Count, 4m },
+					{ enumSummaryTypes.Maximum, 500m }, { enumSummaryTypes.Minimum, 80m }
+				};
+				foreach (var e in expected)
+				{
+					g.SetSummary("SAFETY_QTY", e.Key);
+					Assert.Equal(e.Value, g.Rows.SummaryValues["SAFETY_QTY"].Value);
+					summaries.Remove(summaries["SAFETY_QTY"]);
+				}
+				Assert.Equal("22,850.50", g.Rows.SummaryValues["STD_PRICE"].SummaryText);
+			}
+		}
+	}
+}
