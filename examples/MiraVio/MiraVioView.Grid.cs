@@ -32,10 +32,10 @@ namespace MiraVio
 
 		private void BuildGrid()
 		{
-			TabPage page = new TabPage("품목목록");
 			grdItem = new uniGrid { Name = "grdItem" };
-			page.Controls.Add(grdItem);
-			tabData.TabPages.Insert(0, page);
+			grdItem.Dock = DockStyle.Bottom;
+			grdItem.Height = 190;
+			pnlData.Controls.Add(grdItem);
 		}
 
 		/// <summary>Registers the grid, defines and lays out its columns, then shows the items.</summary>

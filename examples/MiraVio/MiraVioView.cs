@@ -102,8 +102,8 @@ namespace MiraVio
 			webEditor = new uniWebEditor { Name = "webEditor", Dock = DockStyle.Fill };
 			splWeb.Panel1.Controls.Add(webEditor);
 			page2.Controls.Add(splWeb);
-			BuildGrid();
 			pnlData.Controls.Add(tabData);
+			BuildGrid();
 			lblStatus = new Label { Name = "lblStatus", Dock = DockStyle.Bottom, Height = 20 };
 
 			Controls.Add(pnlData);

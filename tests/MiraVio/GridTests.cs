@@ -19,6 +19,7 @@ using Xunit;
 namespace Tests.MiraVio
 {
 	/// <summary>The example screen's item grid (SSSet* columns, B_ITEM rows of a fresh MES database).</summary>
+	[Collection("MiraVio")]
 	public class GridTests
 	{
 		static GridTests()
@@ -28,8 +29,6 @@ namespace Tests.MiraVio
 
 		private static uniGrid Grid(Screen s)
 		{
-			s.View.tabData.SelectedIndex = 0;
-			Application.DoEvents();
 			return s.View.grdItem;
 		}
 
@@ -211,6 +210,109 @@ namespace Tests.MiraVio
 					summaries.Remove(summaries["SAFETY_QTY"]);
 				}
 				Assert.Equal("22,850.50", g.Rows.SummaryValues["STD_PRICE"].SummaryText);
+			}
+		}
+
+		/// <summary>Clicks the grid at the middle of the element (left button: down, then up).</summary>
+		private static void Click(uniGrid g, UIElement element, MouseButtons button)
+		{
+			Point p = new Point(element.Rect.X + element.Rect.Width / 2, element.Rect.Y + element.Rect.Height / 2);
+			Screen.Raise(g, "OnMouseDown", new MouseEventArgs(button, 1, p.X, p.Y, 0));
+			Screen.Raise(g, "OnMouseUp", new MouseEventArgs(button, 1, p.X, p.Y, 0));
+		}
+
+		/// <summary>Right-clicks the cell, then clicks the context menu's item of that key.</summary>
+		private static void Menu(uniGrid g, UltraGridCell cell, string key)
+		{
+			Click(g, cell.GetUIElement(), MouseButtons.Right);
+			uniContextMenu menu = (uniContextMenu)typeof(uniGrid).GetField("_menu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(g);
+			menu.ActivePopupMenu.Items.Find(key, true).Single().PerformClick();
+			menu.ActivePopupMenu.Close();
+			Application.DoEvents();
+		}
+
+		[Fact]
+		public void TheHeaderCheckBoxChecksAndUnchecksEveryRow()
+		{
+			using (Screen s = new Screen())
+			{
+				uniGrid g = Grid(s);
+				int clicks = 0;
+				g.HeaderCheckBoxClick += delegate { clicks++; };
+				Click(g, g.DisplayLayout.UIElement.GetDescendant(typeof(CheckBoxUIElement)), MouseButtons.Left);
+				Assert.All(g.Rows.Cast<UltraGridRow>(), r => Assert.Equal("Y", r.Cells["USE_YN"].Value));
+				Assert.True(g.HeaderChecked);
+				Assert.Equal("U", Row(g, "C3001").Cells["cud_char"].Value);
+				Click(g, g.DisplayLayout.UIElement.GetDescendant(typeof(CheckBoxUIElement)), MouseButtons.Left);
+				Assert.All(g.Rows.Cast<UltraGridRow>(), r => Assert.Equal("N", r.Cells["USE_YN"].Value));
+				Assert.False(g.HeaderChecked);
+				Assert.Equal(2, clicks);
+			}
+		}
+
+		[Fact]
+		public void TheContextMenuDeletesUndoesAndSumsTheClickedRowAndColumn()
+		{
+			using (Screen s = new Screen())
+			{
+				uniGrid g = Grid(s);
+				UltraGridRow row = Row(g, "B2002");
+				Menu(g, row.Cells["ITEM_NM"], "DELETE");
+				Assert.Equal("D", row.Cells["cud_char"].Value);
+				Assert.Contains("DeleteRow", s.View.CommandLog);
+				Menu(g, row.Cells["ITEM_NM"], "UNDO");
+				Assert.Equal("", row.Cells["cud_char"].Text);
+				Assert.Null(g.uniGridGetDataChanges());
+
+				g.DisplayLayout.Bands[0].Summaries.Remove(g.DisplayLayout.Bands[0].Summaries["SAFETY_QTY"]);
+				Menu(g, row.Cells["SAFETY_QTY"], "MAX");
+				Assert.Equal(500m, g.Rows.SummaryValues["SAFETY_QTY"].Value);
+				Assert.Equal("500", g.Rows.SummaryValues["SAFETY_QTY"].SummaryText);
+			}
+		}
+
+		[Fact]
+		public void ALayoutSavedThroughTheMenuIsKeptInTheDatabaseAndLoadedBack()
+		{
+			using (Screen s = new Screen())
+			{
+				uniGrid g = Grid(s);
+				ColumnsCollection cols = g.DisplayLayout.Bands[0].Columns;
+				cols["ITEM_NM"].Width = 222;
+				cols["UNIT"].Hidden = true;
+				cols["REG_DT"].Header.Caption = "등록일자";
+				Menu(g, Row(g, "A1001").Cells["ITEM_CD"], "LAYOUTSAVE");
+				DataTable kept = GeneralDataAccessControler.CommonQuerySQL("SELECT USER_DEFINE_NM, LAYOUT_XML FROM Z_GRID_LAYOUT_INFO WHERE GRID_NM = 'grdItem'").Tables[0];
+				Assert.Equal("기본", kept.Rows.Cast<DataRow>().Single()["USER_DEFINE_NM"]);
+
+				cols["ITEM_NM"].Width = 60;
+				cols["UNIT"].Hidden = false;
+				cols["REG_DT"].Header.Caption = "등록일";
+				Menu(g, Row(g, "A1001").Cells["ITEM_CD"], "LAYOUTLOAD");
+				Assert.Equal(222, cols["ITEM_NM"].Width);
+				Assert.True(cols["UNIT"].Hidden);
+				Assert.Equal("등록일자", cols["REG_DT"].Header.Caption);
+				// The summaries and editors are kept over the load.
+				Assert.Equal(980m, g.Rows.SummaryValues["SAFETY_QTY"].Value);
+				Assert.IsType<UltraNumericEditor>(cols["STD_PRICE"].EditorControl);
+			}
+		}
+
+		[Fact]
+		public void TheExcelExportWritesTheShownColumnsAndRows()
+		{
+			using (Screen s = new Screen())
+			{
+				uniGrid g = Grid(s);
+				g.DisplayLayout.Bands[0].Columns["UNIT"].Hidden = true;
+				string path = Path.Combine(Path.GetTempPath(), "grid-" + Guid.NewGuid().ToString("N") + ".xlsx");
+				g.ExportToExcel(path);
+				List<IDictionary<string, object>> rows = MiniExcel.Query(path).Cast<IDictionary<string, object>>().ToList();
+				File.Delete(path);
+				Assert.Equal(new object[] { "품목코드", "품목명", "구분", "표준단가", "안전재고", "사용", "등록일" }, rows[0].Values.ToArray());
+				Assert.Equal(6, rows.Count);
+				Assert.Equal(new object[] { "B2001", "배합 고무 CR-60", "원자재", 6200.5, 500.0, "Y", new DateTime(2026, 11, 15) }, rows[3].Values.ToArray());
+				Assert.Null(rows[4]["E"]);
 			}
 		}
 	}

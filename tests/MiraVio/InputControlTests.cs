@@ -15,7 +15,7 @@ namespace Tests.MiraVio
 			using (Screen s = new Screen())
 			{
 				Assert.Equal(new IUniInputControl[] { s.View.txtItemCd, s.View.chkUse, s.View.rdoKind, s.View.mskDate }, s.View.AllConditionInputControls);
-				Assert.Equal(new IUniInputControl[] { s.View.txtItemNm, s.View.rtfRemark, s.View.picItem, s.View.webEditor }, s.View.AllDataInputControls);
+				Assert.Equal(new IUniInputControl[] { s.View.txtItemNm, s.View.rtfRemark, s.View.picItem, s.View.webEditor, s.View.grdItem }, s.View.AllDataInputControls);
 				// A control in no panel at all counts as data.
 				uniTextBox loose = new uniTextBox { Name = "txtLoose" };
 				loose.uni_Init(s.View);
