@@ -41,7 +41,6 @@ namespace MiraVio
 		/// <summary>Registers the grid, defines and lays out its columns, then shows the items.</summary>
 		private void InitGrid()
 		{
-			CommonVariable.gUsrID = "MIRAVIO";
 			grdItem.SetGridCommonDD(CommonDD());
 			grdItem.uni_Init(this);
 			grdItem.uni_Load();

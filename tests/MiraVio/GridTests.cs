@@ -221,12 +221,24 @@ namespace Tests.MiraVio
 			Screen.Raise(g, "OnMouseUp", new MouseEventArgs(button, 1, p.X, p.Y, 0));
 		}
 
+		private static ToolStripItem Find(ToolStripItemCollection items, string key)
+		{
+			foreach (ToolStripItem item in items)
+			{
+				if (item.Name == key) return item;
+				ToolStripMenuItem sub = item as ToolStripMenuItem;
+				ToolStripItem found = sub == null ? null : Find(sub.DropDownItems, key);
+				if (found != null) return found;
+			}
+			return null;
+		}
+
 		/// <summary>Right-clicks the cell, then clicks the context menu's item of that key.</summary>
 		private static void Menu(uniGrid g, UltraGridCell cell, string key)
 		{
 			Click(g, cell.GetUIElement(), MouseButtons.Right);
 			uniContextMenu menu = (uniContextMenu)typeof(uniGrid).GetField("_menu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(g);
-			menu.ActivePopupMenu.Items.Find(key, true).Single().PerformClick();
+			Find(menu.ActivePopupMenu.Items, key).PerformClick();
 			menu.ActivePopupMenu.Close();
 			Application.DoEvents();
 		}

@@ -1,4 +1,4 @@
-// Stand-in for the Infragistics.Win.UltraWinEditors editors a grid column uses: number and date/time editors, and the check editor's settings.
+// Stand-in for the Infragistics.Win.UltraWinEditors editors a grid column uses: the number editor, and the settings of the date/time and check editors.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -33,13 +33,10 @@ namespace Infragistics.Win.UltraWinEditors
 		}
 	}
 
-	/// <summary>A date/time editor: display format, input mask and the buttons it shows.</summary>
-	public class UltraDateTimeEditor : TextBox
+	/// <summary>The date/time editor's settings a grid column gives it: input mask and data filter.</summary>
+	public partial class UltraDateTimeEditor
 	{
-		public string FormatString { get; set; }
 		public string MaskInput { get; set; }
-		public ButtonDisplayStyle DropDownButtonDisplayStyle { get; set; }
-		public ButtonDisplayStyle SpinButtonDisplayStyle { get; set; }
 		public IEditorDataFilter DataFilter { get; set; }
 	}
 }
