@@ -34,7 +34,7 @@ namespace MiraVio
 		{
 			grdItem = new uniGrid { Name = "grdItem" };
 			grdItem.Dock = DockStyle.Bottom;
-			grdItem.Height = 190;
+			grdItem.Height = 160;
 			pnlData.Controls.Add(grdItem);
 		}
 
