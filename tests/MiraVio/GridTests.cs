@@ -327,5 +327,31 @@ namespace Tests.MiraVio
 				Assert.Null(rows[4]["E"]);
 			}
 		}
+
+		private static UIElement Header(uniGrid g, string key)
+		{
+			return g.DisplayLayout.UIElement.ChildElements.OfType<HeaderUIElement>().Single(h => h.Header.Column.Key == key);
+		}
+
+		[Fact]
+		public void AHeaderClickSortsAndADraggedColumnTakesItsPairAlong()
+		{
+			using (Screen s = new Screen())
+			{
+				uniGrid g = Grid(s);
+				Click(g, Header(g, "STD_PRICE"), MouseButtons.Left);
+				Assert.Equal(new[] { "C3001", "B2002", "B2001", "A1001", "A1002" }, g.Rows.Cast<UltraGridRow>().Select(r => (string)r.Cells["ITEM_CD"].Value));
+				Click(g, Header(g, "STD_PRICE"), MouseButtons.Left);
+				Assert.Equal("A1002", g.Rows[0].Cells["ITEM_CD"].Value);
+
+				ColumnsCollection cols = g.DisplayLayout.Bands[0].Columns;
+				g.MakePairsColumn(cols["ITEM_CD"].Index, cols["ITEM_NM"].Index);
+				UIElement from = Header(g, "ITEM_CD"), to = Header(g, "REG_DT");
+				Screen.Raise(g, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, from.Rect.X + 5, from.Rect.Y + 5, 0));
+				Screen.Raise(g, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, to.Rect.X + 5, to.Rect.Y + 5, 0));
+				Assert.Equal(new[] { "ITEM_KIND", "UNIT", "STD_PRICE", "SAFETY_QTY", "USE_YN", "REG_DT", "ITEM_CD", "ITEM_NM" },
+					cols.Cast<UltraGridColumn>().Where(c => !c.Hidden).OrderBy(c => c.Header.VisiblePosition).Select(c => c.Key));
+			}
+		}
 	}
 }

@@ -88,7 +88,32 @@ namespace Infragistics.Win.UltraWinGrid
 		public UltraGridColumn Column { get; internal set; }
 		public bool Fixed { get; set; }
 		public object Tag { get; set; }
-		public int VisiblePosition { get; set; }
+
+		private int _visiblePosition;
+
+		/// <summary>The column's slot among its band's columns: setting it moves the column there, the others making room.</summary>
+		public int VisiblePosition
+		{
+			get { return _visiblePosition; }
+			set
+			{
+				UltraGridBand band = Column == null ? null : Column.Band;
+				if (band == null)
+				{
+					_visiblePosition = value;
+					return;
+				}
+				List<UltraGridColumn> order = new List<UltraGridColumn>();
+				foreach (UltraGridColumn c in band.Columns) if (c != Column) order.Add(c);
+				order.Sort(delegate(UltraGridColumn a, UltraGridColumn b)
+				{
+					int d = a.Header._visiblePosition.CompareTo(b.Header._visiblePosition);
+					return d != 0 ? d : a.Index.CompareTo(b.Index);
+				});
+				order.Insert(Math.Max(0, Math.Min(value, order.Count)), Column);
+				for (int i = 0; i < order.Count; i++) order[i].Header._visiblePosition = i;
+			}
+		}
 	}
 
 	public class ColumnHeader : HeaderBase
@@ -539,7 +564,10 @@ namespace Infragistics.Win.UltraWinGrid
 				UltraGridBand band = _bands[bandIndex++];
 				if ((categories & PropertyCategories.Columns) != 0)
 				{
-					foreach (XmlElement x in b.SelectNodes("Column"))
+					List<XmlElement> saved = new List<XmlElement>();
+					foreach (XmlElement x in b.SelectNodes("Column")) saved.Add(x);
+					saved.Sort(delegate(XmlElement x1, XmlElement x2) { return int.Parse(x1.GetAttribute("VisiblePosition")).CompareTo(int.Parse(x2.GetAttribute("VisiblePosition"))); });
+					foreach (XmlElement x in saved)
 					{
 						UltraGridColumn c = band.Columns.Find(x.GetAttribute("Key"));
 						if (c == null)
