@@ -184,6 +184,14 @@ namespace Tests.MiraVio
 				g.PerformAction(UltraGridAction.ExitEditMode);
 				Assert.Equal("X", row.Cells["UNIT"].Value);
 				Assert.Equal("U", row.Cells["cud_char"].Value);
+
+				// A list column is edited through its list: the item's code goes into the cell.
+				row.Cells["ITEM_KIND"].Activate();
+				g.PerformAction(UltraGridAction.EnterEditMode);
+				g.Controls.OfType<ComboBox>().Single().SelectedIndex = 1;
+				g.PerformAction(UltraGridAction.ExitEditMode);
+				Assert.Equal("M", row.Cells["ITEM_KIND"].Value);
+				Assert.Equal("원자재", row.Cells["ITEM_KIND"].Text);
 			}
 		}
 
