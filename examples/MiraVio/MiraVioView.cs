@@ -127,6 +127,7 @@ namespace MiraVio
 				if (e.Tool.Key == "CLEAR") txtItemNm.Text = "";
 				lblStatus.Text = e.Tool.Key;
 			};
+			BuildPopups();
 		}
 
 		/// <summary>Registers every control with this screen (uni_Init), then takes their first values.</summary>
@@ -144,6 +145,7 @@ namespace MiraVio
 			jump.SetJumpMenuControler(new JumpMenuControler(null, new List<string> { "B1001MA1", "B1002MA1" }, null, false));
 			jump.JumpTo += delegate(object sender, JumpToEventArgs e) { lblStatus.Text = e.DestProgramID + " " + e.DestProgramNm; };
 			InitDataControls();
+			InitPopups();
 			InitGrid();
 			foreach (IUniInputControl input in _conditionInputs) input.uni_TakeVirgin();
 			foreach (IUniInputControl input in _dataInputs) input.uni_TakeVirgin();
@@ -173,9 +175,10 @@ namespace MiraVio
 			return true;
 		}
 
-		/// <summary>The popup screens come with the popup controls; here a popup closes with no result.</summary>
+		/// <summary>A popup with a query shows its rows in a list (PopupView) and gives the chosen row; others close with no result.</summary>
 		public PopupResultData OpenPopupView(PopupRunningInfo popupRunningInfo)
 		{
+			if (popupRunningInfo.ParentData.SQLFromStatements != null) PopupView.Open(popupRunningInfo);
 			if (popupRunningInfo.ParentData.CalledPopupID == GridSavePopupID) OpenGridSavePopup(popupRunningInfo);
 			return popupRunningInfo.PopupResult;
 		}

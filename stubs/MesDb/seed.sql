@@ -141,6 +141,30 @@ CREATE TABLE B_EASYBASE_REPORT_INFO (EB_ID TEXT PRIMARY KEY, FORM_WIDTH2 INTEGER
 INSERT INTO B_EASYBASE_REPORT_INFO VALUES ('B1001RA1', 800, 600);
 INSERT INTO B_EASYBASE_REPORT_INFO VALUES ('B1002RA1', 0, 0);
 
+-- miraVio popups (uniOpenPopup, uniBulkCopyPopup): popup master rows by screen and control, the DB agent's
+-- named statements ({n} takes the n-th SQL fragment the caller passes), and the code tables the example reads
+-- (suppliers; the units are issue 10's MV_COMM_CODE)
+CREATE TABLE Z_POPUP_MASTER_INFO (MenuId TEXT, ControlId TEXT, AutoShowPopup TEXT, IgnoreSQLWhere TEXT,
+    StatementId TEXT, AutoCommonPopupID TEXT, PopupPassWhere TEXT, PRIMARY KEY (MenuId, ControlId));
+INSERT INTO Z_POPUP_MASTER_INFO VALUES ('miraVio.App.UI.B1001MA1', 'popSupplier', 'Y', '0', '', '', 'a.valid_flg = ''Y''');
+INSERT INTO Z_POPUP_MASTER_INFO VALUES ('miraVio.App.UI.B1001MA1', 'popUnit', 'N', '0', 'B_UNIT_NM', '', '');
+INSERT INTO Z_POPUP_MASTER_INFO VALUES ('miraVio.App.UI.B1001MA1', 'bcpSupplier', 'Y', '0', '', '', 'a.valid_flg = ''Y''');
+CREATE TABLE IF NOT EXISTS Z_DBAGENT_STATEMENT (
+    STATEMENT_ID   NVARCHAR(50)  NOT NULL PRIMARY KEY,
+    SQL_TEXT       NTEXT         NOT NULL);
+INSERT INTO Z_DBAGENT_STATEMENT VALUES ('B_UNIT_NM', 'SELECT minor_nm FROM MV_COMM_CODE (NOLOCK) WHERE major_cd = N''B005'' AND minor_cd = {0}');
+CREATE TABLE B_BIZ_PARTNER (BP_CD TEXT PRIMARY KEY, BP_NM TEXT NOT NULL, TEL_NO TEXT, VALID_FLG TEXT NOT NULL DEFAULT 'Y');
+INSERT INTO B_BIZ_PARTNER VALUES ('S1001', '대한고무', '02-111-1001', 'Y');
+INSERT INTO B_BIZ_PARTNER VALUES ('S1002', '대한고무 부산', '051-222-1002', 'Y');
+INSERT INTO B_BIZ_PARTNER VALUES ('S1003', '대한고무 광주', NULL, 'Y');
+INSERT INTO B_BIZ_PARTNER VALUES ('S2001', '한일화학', '031-333-2001', 'Y');
+INSERT INTO B_BIZ_PARTNER VALUES ('S2002', '한일화학 울산', '052-444-2002', 'Y');
+INSERT INTO B_BIZ_PARTNER VALUES ('S3001', '동양볼트', '032-555-3001', 'Y');
+INSERT INTO B_BIZ_PARTNER VALUES ('S3002', '동양너트', '032-555-3002', 'Y');
+INSERT INTO B_BIZ_PARTNER VALUES ('S3003', '서해금속', NULL, 'Y');
+INSERT INTO B_BIZ_PARTNER VALUES ('S4001', '와셔상사', '02-666-4001', 'Y');
+INSERT INTO B_BIZ_PARTNER VALUES ('S5001', '클램프코리아', '055-777-5001', 'Y');
+INSERT INTO B_BIZ_PARTNER VALUES ('S9001', '폐업상사', NULL, 'N');
 -- 006 miraVio example screen, charts (uniChart): daily production per line for the last 60 days, defects by
 -- type, and cure measurements (temperature against hardness)
 INSERT INTO MV_COMM_CODE VALUES ('Q010', 'D01', '기포', 1);

@@ -11,6 +11,12 @@ namespace miraVio.AppFramework.UI.Providers
 		/// <summary>Connection string of the MES database ("Data Source=&lt;file&gt;").</summary>
 		public static string ConnectionString = "Data Source=" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "miraVio.db");
 
+		/// <summary>Runs the SQL text on the database that the DB key names (MainDB, AdminDB): here every key is the one MES database.</summary>
+		public static DataSet CommonQuerySQLUsingDBHint(string sql, string dbKey)
+		{
+			return CommonQuerySQL(sql);
+		}
+
 		/// <summary>Runs the SQL text; one DataTable per result set.</summary>
 		public static DataSet CommonQuerySQL(string sql)
 		{
