@@ -109,6 +109,7 @@ namespace MiraVio
 			splWeb.Panel2.Controls.Add(easyBase);
 			page2.Controls.Add(splWeb);
 			pnlData.Controls.Add(tabData);
+			BuildGrid();
 			lblStatus = new Label { Name = "lblStatus", Dock = DockStyle.Bottom, Height = 20 };
 
 			Controls.Add(pnlData);
@@ -145,6 +146,7 @@ namespace MiraVio
 			jump.JumpTo += delegate(object sender, JumpToEventArgs e) { lblStatus.Text = e.DestProgramID + " " + e.DestProgramNm; };
 			InitDataControls();
 			InitPopups();
+			InitGrid();
 			foreach (IUniInputControl input in _conditionInputs) input.uni_TakeVirgin();
 			foreach (IUniInputControl input in _dataInputs) input.uni_TakeVirgin();
 		}
@@ -168,6 +170,7 @@ namespace MiraVio
 			{
 				lblStatus.Text = "조회: " + txtItemCd.Text;
 			}
+			RunGridCommand(cType);
 			_activeCommand = "";
 			return true;
 		}
@@ -176,6 +179,7 @@ namespace MiraVio
 		public PopupResultData OpenPopupView(PopupRunningInfo popupRunningInfo)
 		{
 			if (popupRunningInfo.ParentData.SQLFromStatements != null) PopupView.Open(popupRunningInfo);
+			if (popupRunningInfo.ParentData.CalledPopupID == GridSavePopupID) OpenGridSavePopup(popupRunningInfo);
 			return popupRunningInfo.PopupResult;
 		}
 
@@ -243,7 +247,7 @@ namespace MiraVio
 		}
 
 		public void Presenter_ProcessMaskColunm(uniGrid grid, bool isHidden) { }
-		public void uniGrid_InsertRow(uniGrid grid, int rowCount) { }
+		public void uniGrid_InsertRow(uniGrid grid, int rowCount) { grid.insertRow(rowCount); }
 		public void Presenter_DisplayProgressBar() { Cursor = Cursors.WaitCursor; }
 		public void Presenter_HideProgressBar() { Cursor = Cursors.Default; }
 

@@ -35,6 +35,33 @@ UPDATE MES_ITEM_STOCK SET QTY = QTY + CAST(@QTY AS INTEGER), UPDT_DT = datetime(
 SELECT CASE WHEN changes() = 0 AND IFNULL(@RTN_MSG, '''') = '''' THEN ''품목이 없습니다: '' || @ITEM_CD ELSE @RTN_MSG END AS "@RTN_MSG";
 SELECT QTY AS "@STOCK_QTY" FROM MES_ITEM_STOCK WHERE PLANT_CD = @PLANT_CD AND ITEM_CD = @ITEM_CD');
 
+-- 006 miraVio uniGrid: the grid layouts users keep (layout menu) and the server-side statements of the code/name lookups
+CREATE TABLE Z_GRID_LAYOUT_INFO (
+    MENU_ID        NVARCHAR(50)  NOT NULL,
+    GRID_NM        NVARCHAR(50)  NOT NULL,
+    USR_ID         NVARCHAR(20)  NOT NULL,
+    USER_DEFINE_NM NVARCHAR(100) NOT NULL,
+    LAYOUT_XML     NTEXT,
+    UPDT_DT        DATETIME,
+    PRIMARY KEY (MENU_ID, GRID_NM, USR_ID, USER_DEFINE_NM));
+CREATE TABLE Z_DBAGENT_STATEMENT (
+    STATEMENT_ID   NVARCHAR(50)  NOT NULL PRIMARY KEY,
+    SQL_TEXT       NTEXT         NOT NULL);
+INSERT INTO Z_DBAGENT_STATEMENT VALUES ('B_ITEM_NM', 'SELECT ITEM_CD, ITEM_NM FROM B_ITEM WHERE ITEM_CD = {0}');
+CREATE TABLE B_ITEM (
+    ITEM_CD    NVARCHAR(18)  NOT NULL PRIMARY KEY,
+    ITEM_NM    NVARCHAR(100) NOT NULL,
+    ITEM_KIND  NVARCHAR(1)   NOT NULL,
+    UNIT       NVARCHAR(3),
+    STD_PRICE  DECIMAL(18,2),
+    SAFETY_QTY INTEGER,
+    USE_YN     NVARCHAR(1)   NOT NULL DEFAULT 'Y',
+    REG_DT     DATETIME);
+INSERT INTO B_ITEM VALUES ('A1001', '고무 호스 20A', 'P', 'EA', 12500, 100, 'Y', '2026-11-02 00:00:00');
+INSERT INTO B_ITEM VALUES ('A1002', '고무 호스 25A', 'P', 'EA', 14800, 80, 'Y', '2026-11-02 00:00:00');
+INSERT INTO B_ITEM VALUES ('B2001', '배합 고무 CR-60', 'M', 'KG', 6200.5, 500, 'Y', '2026-11-15 00:00:00');
+INSERT INTO B_ITEM VALUES ('B2002', '카본 블랙 N330', 'M', 'KG', 1850, NULL, 'Y', '2026-11-20 00:00:00');
+INSERT INTO B_ITEM VALUES ('C3001', '호스 클램프 20A', 'M', 'EA', NULL, 300, 'N', '2026-12-01 00:00:00');
 -- 006 miraVio example screen: unit codes (uniCombo), the menu tree (uniTreeView), the work calendar
 -- (uniCalendar: a row per day from a year back to two years on, 0 holiday, 1 Saturday, 2 working day)
 CREATE TABLE MV_COMM_CODE (
