@@ -20,11 +20,6 @@ namespace MES_APP_Z30
         }
         public Form MainForm { get { return sMainForm; } set { sMainForm = value; } }
 
-        /// <summary> 
-        /// 필요한 디자이너 변수입니다.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
         // --------------------------------------------------------------
         // 멤버 변수 및 프라퍼티 
         // -------------------------------------
@@ -102,7 +97,6 @@ namespace MES_APP_Z30
             //---------------------------------
 
             //타이머 5초 설정.
-            timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // The timer is started but then enabled only when chkAuto is checked. Setting Enabled
             // to false after Start stops it again, so with the box unchecked no ticks fire.
             // chkAuto_CheckedChange keeps the two in step afterwards.
@@ -649,6 +643,7 @@ namespace MES_APP_Z30
             System.Console.WriteLine(sql);
             dbConn.DBOpen();
             dbConn.QueryOpen(sql, ref TempDs);
+            dbConn.DBClose();
 
             DataSet ds = new DataSet();
             ds = TempDs.Copy();
@@ -664,9 +659,6 @@ namespace MES_APP_Z30
                 int Rows = ds.Tables[5].Rows.Count;
                 DataRow[] DataRow = new System.Data.DataRow[Rows];
                 ds.Tables[5].Rows.CopyTo(DataRow, 0);
-                // The connection is closed only inside this branch. When table 2 is empty, the
-                // connection opened above is not closed by this method.
-                dbConn.DBClose();
                 if (TempDs.Tables.Count > 0)
                 {
                     for (int i = 0; i < Rows; i++)
@@ -1105,11 +1097,7 @@ namespace MES_APP_Z30
 
                 for (int i = 0; i < _dt13.Rows.Count; i++)
                 {
-                    // Column 1 is the upper range limit, used to track the largest value. Line
-                    // 1025 instead stores the group range from column 2 whenever a row's upper
-                    // limit falls below the running max. After the first row, max therefore holds
-                    // the range of the first row that set it, and later rows only change it when
-                    // their upper limit is smaller.
+                    // Column 1 is the upper range limit, which sets the range of the R chart.
                     ymin = Convert.ToDecimal(_dt13.Rows[i][1].ToString());
                     if (min < ymin)
                     {
@@ -1117,7 +1105,7 @@ namespace MES_APP_Z30
                     }
                     if (max > ymin)
                     {
-                        max = Convert.ToDecimal(_dt13.Rows[i][2].ToString());
+                        max = ymin;
                     }
                 }
                 CHART_Set(ultraChart3, min, max, "YY2");

@@ -1,0 +1,9 @@
+namespace TGSCommon
+{
+    /// <summary>
+    /// 목록 조회용 DataSet
+    /// </summary>
+    public class dslist : System.Data.DataSet
+    {
+    }
+}
