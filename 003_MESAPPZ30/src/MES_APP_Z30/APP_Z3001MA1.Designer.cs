@@ -168,6 +168,7 @@ namespace MES_APP_Z30
             // 
             this.cbowc_cd.BackColor = System.Drawing.Color.White;
             this.cbowc_cd.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cbowc_cd.FontSize = 12F;
             this.cbowc_cd.Location = new System.Drawing.Point(91, 1);
             this.cbowc_cd.Margin = new System.Windows.Forms.Padding(1);
             this.cbowc_cd.Name = "cbowc_cd";
@@ -199,6 +200,7 @@ namespace MES_APP_Z30
             // 
             this.cboTEST_TYPE.BackColor = System.Drawing.Color.White;
             this.cboTEST_TYPE.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cboTEST_TYPE.FontSize = 12F;
             this.cboTEST_TYPE.Location = new System.Drawing.Point(392, 1);
             this.cboTEST_TYPE.Margin = new System.Windows.Forms.Padding(1);
             this.cboTEST_TYPE.Name = "cboTEST_TYPE";
