@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing.Text;
 using PririRix;
 using BranoVia;
-using TGSCommon;
 using Infragistics.Win.UltraWinChart;
 using Infragistics.Win;
 

@@ -1,4 +1,4 @@
-namespace TGSCommon
+namespace MES_APP_Z30
 {
     /// <summary>
     /// 목록 조회용 DataSet
