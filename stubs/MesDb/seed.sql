@@ -1,3 +1,39 @@
+-- Stands in for the MES database (SQL Server): tables, sample rows and stored procedures, in SQLite's SQL.
+-- A stored procedure is a row of MESDB_PROC: BODY holds SQLite statements separated by ';' using @NAME
+-- parameters bound from the EXEC call (NULL when not passed). Each statement returning columns is a result
+-- set; a SELECT whose columns are named "@X" sets variable @X instead (read back by OUTPUT parameters).
+-- Each part appends its own tables, rows and procedures at the END of this file.
+CREATE TABLE MESDB_PROC (NAME TEXT PRIMARY KEY, BODY TEXT NOT NULL);
+
+-- 001 PririRix: database jobs (DataBase, GetDataSql, GetDataSqlProcedur, plant server CM98/CM99)
+CREATE TABLE MES_ITEM_STOCK (
+    PLANT_CD  NVARCHAR(4)   NOT NULL,
+    ITEM_CD   NVARCHAR(18)  NOT NULL,
+    ITEM_NM   NVARCHAR(100) NOT NULL,
+    UNIT      NVARCHAR(3),
+    QTY       INTEGER       NOT NULL DEFAULT 0,
+    UPDT_DT   DATETIME,
+    PRIMARY KEY (PLANT_CD, ITEM_CD));
+INSERT INTO MES_ITEM_STOCK VALUES ('P01', 'A1001', '고무 호스 20A', 'EA', 120, '2026-12-01 08:30:00');
+INSERT INTO MES_ITEM_STOCK VALUES ('P01', 'A1002', '고무 호스 25A', 'EA', 75, '2026-12-01 08:31:00');
+INSERT INTO MES_ITEM_STOCK VALUES ('P01', 'B2001', '배합 고무 CR-60', 'KG', 1340, '2026-12-02 14:05:00');
+INSERT INTO MES_ITEM_STOCK VALUES ('P02', 'A1001', '고무 호스 20A', 'EA', 40, '2026-12-03 09:00:00');
+
+-- rows of one plant (all items, or one item) and their count and total quantity
+INSERT INTO MESDB_PROC VALUES ('XUSP_MES_ITEM_STOCK_GET', '
+SELECT PLANT_CD, ITEM_CD, ITEM_NM, UNIT, QTY FROM MES_ITEM_STOCK
+ WHERE PLANT_CD = @PLANT_CD AND (IFNULL(@ITEM_CD, '''') = '''' OR ITEM_CD = @ITEM_CD) ORDER BY ITEM_CD;
+SELECT COUNT(*) AS ITEM_CNT, IFNULL(SUM(QTY), 0) AS TOT_QTY FROM MES_ITEM_STOCK
+ WHERE PLANT_CD = @PLANT_CD AND (IFNULL(@ITEM_CD, '''') = '''' OR ITEM_CD = @ITEM_CD)');
+
+-- adds @QTY to an item's stock; @RTN_MSG tells why it could not, @STOCK_QTY gives the new stock
+INSERT INTO MESDB_PROC VALUES ('XUSP_MES_ITEM_STOCK_SET', '
+SELECT CASE WHEN CAST(@QTY AS INTEGER) + QTY < 0 THEN ''재고가 부족합니다.'' ELSE '''' END AS "@RTN_MSG"
+  FROM MES_ITEM_STOCK WHERE PLANT_CD = @PLANT_CD AND ITEM_CD = @ITEM_CD;
+UPDATE MES_ITEM_STOCK SET QTY = QTY + CAST(@QTY AS INTEGER), UPDT_DT = datetime(''now'', ''localtime'')
+ WHERE PLANT_CD = @PLANT_CD AND ITEM_CD = @ITEM_CD AND IFNULL(@RTN_MSG, '''') = '''';
+SELECT CASE WHEN changes() = 0 AND IFNULL(@RTN_MSG, '''') = '''' THEN ''품목이 없습니다: '' || @ITEM_CD ELSE @RTN_MSG END AS "@RTN_MSG";
+SELECT QTY AS "@STOCK_QTY" FROM MES_ITEM_STOCK WHERE PLANT_CD = @PLANT_CD AND ITEM_CD = @ITEM_CD');
 
 -- ==== 003 APP_Z3001MA1 (process capability / X-R chart): work centres, test types, hydrotest measurements ====
 CREATE TABLE IF NOT EXISTS P_WORK_CENTER (PLANT_CD TEXT, WC_CD TEXT PRIMARY KEY, WC_NM TEXT, WC_MGR TEXT);
@@ -117,39 +153,3 @@ SELECT ''하한'' AS ROW_NAME, printf(''%.2f'', A_MIN) AS C01, printf(''%.2f'', 
  CAST(SUM(BIN = 11) AS TEXT), CAST(SUM(BIN = 12) AS TEXT) FROM Z31_BIN;
 SELECT GRP_NO AS GROUP_I FROM Z31_GRP ORDER BY GRP_NO
 ');
--- Stands in for the MES database (SQL Server): tables, sample rows and stored procedures, in SQLite's SQL.
--- A stored procedure is a row of MESDB_PROC: BODY holds SQLite statements separated by ';' using @NAME
--- parameters bound from the EXEC call (NULL when not passed). Each statement returning columns is a result
--- set; a SELECT whose columns are named "@X" sets variable @X instead (read back by OUTPUT parameters).
--- Each part appends its own tables, rows and procedures at the END of this file.
-CREATE TABLE MESDB_PROC (NAME TEXT PRIMARY KEY, BODY TEXT NOT NULL);
-
--- 001 PririRix: database jobs (DataBase, GetDataSql, GetDataSqlProcedur, plant server CM98/CM99)
-CREATE TABLE MES_ITEM_STOCK (
-    PLANT_CD  NVARCHAR(4)   NOT NULL,
-    ITEM_CD   NVARCHAR(18)  NOT NULL,
-    ITEM_NM   NVARCHAR(100) NOT NULL,
-    UNIT      NVARCHAR(3),
-    QTY       INTEGER       NOT NULL DEFAULT 0,
-    UPDT_DT   DATETIME,
-    PRIMARY KEY (PLANT_CD, ITEM_CD));
-INSERT INTO MES_ITEM_STOCK VALUES ('P01', 'A1001', '고무 호스 20A', 'EA', 120, '2026-12-01 08:30:00');
-INSERT INTO MES_ITEM_STOCK VALUES ('P01', 'A1002', '고무 호스 25A', 'EA', 75, '2026-12-01 08:31:00');
-INSERT INTO MES_ITEM_STOCK VALUES ('P01', 'B2001', '배합 고무 CR-60', 'KG', 1340, '2026-12-02 14:05:00');
-INSERT INTO MES_ITEM_STOCK VALUES ('P02', 'A1001', '고무 호스 20A', 'EA', 40, '2026-12-03 09:00:00');
-
--- rows of one plant (all items, or one item) and their count and total quantity
-INSERT INTO MESDB_PROC VALUES ('XUSP_MES_ITEM_STOCK_GET', '
-SELECT PLANT_CD, ITEM_CD, ITEM_NM, UNIT, QTY FROM MES_ITEM_STOCK
- WHERE PLANT_CD = @PLANT_CD AND (IFNULL(@ITEM_CD, '''') = '''' OR ITEM_CD = @ITEM_CD) ORDER BY ITEM_CD;
-SELECT COUNT(*) AS ITEM_CNT, IFNULL(SUM(QTY), 0) AS TOT_QTY FROM MES_ITEM_STOCK
- WHERE PLANT_CD = @PLANT_CD AND (IFNULL(@ITEM_CD, '''') = '''' OR ITEM_CD = @ITEM_CD)');
-
--- adds @QTY to an item's stock; @RTN_MSG tells why it could not, @STOCK_QTY gives the new stock
-INSERT INTO MESDB_PROC VALUES ('XUSP_MES_ITEM_STOCK_SET', '
-SELECT CASE WHEN CAST(@QTY AS INTEGER) + QTY < 0 THEN ''재고가 부족합니다.'' ELSE '''' END AS "@RTN_MSG"
-  FROM MES_ITEM_STOCK WHERE PLANT_CD = @PLANT_CD AND ITEM_CD = @ITEM_CD;
-UPDATE MES_ITEM_STOCK SET QTY = QTY + CAST(@QTY AS INTEGER), UPDT_DT = datetime(''now'', ''localtime'')
- WHERE PLANT_CD = @PLANT_CD AND ITEM_CD = @ITEM_CD AND IFNULL(@RTN_MSG, '''') = '''';
-SELECT CASE WHEN changes() = 0 AND IFNULL(@RTN_MSG, '''') = '''' THEN ''품목이 없습니다: '' || @ITEM_CD ELSE @RTN_MSG END AS "@RTN_MSG";
-SELECT QTY AS "@STOCK_QTY" FROM MES_ITEM_STOCK WHERE PLANT_CD = @PLANT_CD AND ITEM_CD = @ITEM_CD');
