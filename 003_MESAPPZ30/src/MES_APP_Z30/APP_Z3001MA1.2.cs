@@ -215,8 +215,8 @@ namespace MES_APP_Z30
             _dt13.Columns.Clear();
             _dt13.Columns.Add("", typeof(string));
             _dt13.Columns.Add("상한", typeof(decimal));
-            _dt13.Columns.Add("총평균", typeof(decimal));
             _dt13.Columns.Add("범위(R)", typeof(decimal));
+            _dt13.Columns.Add("총평균", typeof(decimal));
             ultraChart3.Axis.X.Labels.ItemFormat = Infragistics.UltraChart.Shared.Styles.AxisItemLabelFormat.Custom;
             // This row gives three values for four columns. The missing fourth column is filled
             // with DBNull.

@@ -161,7 +161,7 @@ namespace MES_APP_Z30
             this.tLabel4.Name = "tLabel4";
             this.tLabel4.Size = new System.Drawing.Size(88, 48);
             this.tLabel4.TabIndex = 1;
-            this.tLabel4.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.tLabel4.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.tLabel4.Value = "작업장";
             // 
             // cbowc_cd
@@ -218,7 +218,7 @@ namespace MES_APP_Z30
             this.tErrorMessage.BorderTop = true;
             this.tErrorMessage.Caption = "";
             this.tErrorMessage.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tErrorMessage.FontSize = 14F;
+            this.tErrorMessage.FontSize = 12F;
             this.tErrorMessage.FontStyle = System.Drawing.FontStyle.Bold;
             this.tErrorMessage.ForeColor = System.Drawing.Color.Red;
             this.tErrorMessage.Location = new System.Drawing.Point(593, 1);
@@ -309,7 +309,7 @@ namespace MES_APP_Z30
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 50F));
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 40F));
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20F));
-            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 40F));
+            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 50F));
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20F));
             this.tableLayoutPanel2.Controls.Add(this.tLabel2, 0, 0);
             this.tableLayoutPanel2.Controls.Add(this.tItem_cd, 1, 0);
@@ -402,7 +402,7 @@ namespace MES_APP_Z30
             this.tItem_cd.Location = new System.Drawing.Point(91, 1);
             this.tItem_cd.Margin = new System.Windows.Forms.Padding(1);
             this.tItem_cd.Name = "tItem_cd";
-            this.tItem_cd.Size = new System.Drawing.Size(178, 34);
+            this.tItem_cd.Size = new System.Drawing.Size(176, 34);
             this.tItem_cd.TabIndex = 101;
             this.tItem_cd.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.tItem_cd.Value = "";
@@ -420,10 +420,10 @@ namespace MES_APP_Z30
             this.tItem_nm.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tItem_nm.FontSize = 12F;
             this.tItem_nm.FontStyle = System.Drawing.FontStyle.Regular;
-            this.tItem_nm.Location = new System.Drawing.Point(271, 1);
+            this.tItem_nm.Location = new System.Drawing.Point(269, 1);
             this.tItem_nm.Margin = new System.Windows.Forms.Padding(1);
             this.tItem_nm.Name = "tItem_nm";
-            this.tItem_nm.Size = new System.Drawing.Size(238, 34);
+            this.tItem_nm.Size = new System.Drawing.Size(236, 34);
             this.tItem_nm.TabIndex = 102;
             this.tItem_nm.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.tItem_nm.Value = "";
@@ -441,7 +441,7 @@ namespace MES_APP_Z30
             this.tCprr.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tCprr.FontSize = 12F;
             this.tCprr.FontStyle = System.Drawing.FontStyle.Bold;
-            this.tCprr.Location = new System.Drawing.Point(512, 1);
+            this.tCprr.Location = new System.Drawing.Point(508, 1);
             this.tCprr.Margin = new System.Windows.Forms.Padding(1);
             this.tCprr.Name = "tCprr";
             this.tCprr.Size = new System.Drawing.Size(78, 34);
@@ -462,10 +462,10 @@ namespace MES_APP_Z30
             this.tCp.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tCp.FontSize = 12F;
             this.tCp.FontStyle = System.Drawing.FontStyle.Regular;
-            this.tCp.Location = new System.Drawing.Point(592, 1);
+            this.tCp.Location = new System.Drawing.Point(588, 1);
             this.tCp.Margin = new System.Windows.Forms.Padding(1);
             this.tCp.Name = "tCp";
-            this.tCp.Size = new System.Drawing.Size(178, 34);
+            this.tCp.Size = new System.Drawing.Size(176, 34);
             this.tCp.TabIndex = 104;
             this.tCp.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tCp.Value = "";
@@ -483,7 +483,7 @@ namespace MES_APP_Z30
             this.tLabel53.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tLabel53.FontSize = 12F;
             this.tLabel53.FontStyle = System.Drawing.FontStyle.Bold;
-            this.tLabel53.Location = new System.Drawing.Point(773, 1);
+            this.tLabel53.Location = new System.Drawing.Point(767, 1);
             this.tLabel53.Margin = new System.Windows.Forms.Padding(1);
             this.tLabel53.Name = "tLabel53";
             this.tLabel53.Size = new System.Drawing.Size(88, 34);
@@ -504,10 +504,10 @@ namespace MES_APP_Z30
             this.tSTDEV.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tSTDEV.FontSize = 12F;
             this.tSTDEV.FontStyle = System.Drawing.FontStyle.Regular;
-            this.tSTDEV.Location = new System.Drawing.Point(863, 1);
+            this.tSTDEV.Location = new System.Drawing.Point(857, 1);
             this.tSTDEV.Margin = new System.Windows.Forms.Padding(1);
             this.tSTDEV.Name = "tSTDEV";
-            this.tSTDEV.Size = new System.Drawing.Size(178, 34);
+            this.tSTDEV.Size = new System.Drawing.Size(176, 34);
             this.tSTDEV.TabIndex = 106;
             this.tSTDEV.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tSTDEV.Value = "";
@@ -525,10 +525,10 @@ namespace MES_APP_Z30
             this.tLabel47.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tLabel47.FontSize = 12F;
             this.tLabel47.FontStyle = System.Drawing.FontStyle.Bold;
-            this.tLabel47.Location = new System.Drawing.Point(1044, 1);
+            this.tLabel47.Location = new System.Drawing.Point(1036, 1);
             this.tLabel47.Margin = new System.Windows.Forms.Padding(1);
             this.tLabel47.Name = "tLabel47";
-            this.tLabel47.Size = new System.Drawing.Size(38, 34);
+            this.tLabel47.Size = new System.Drawing.Size(48, 34);
             this.tLabel47.TabIndex = 107;
             this.tLabel47.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.tLabel47.Value = "공차";
@@ -546,10 +546,10 @@ namespace MES_APP_Z30
             this.tTOLEARENCE_NAME.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tTOLEARENCE_NAME.FontSize = 12F;
             this.tTOLEARENCE_NAME.FontStyle = System.Drawing.FontStyle.Regular;
-            this.tTOLEARENCE_NAME.Location = new System.Drawing.Point(1084, 1);
+            this.tTOLEARENCE_NAME.Location = new System.Drawing.Point(1086, 1);
             this.tTOLEARENCE_NAME.Margin = new System.Windows.Forms.Padding(1);
             this.tTOLEARENCE_NAME.Name = "tTOLEARENCE_NAME";
-            this.tTOLEARENCE_NAME.Size = new System.Drawing.Size(178, 34);
+            this.tTOLEARENCE_NAME.Size = new System.Drawing.Size(176, 34);
             this.tTOLEARENCE_NAME.TabIndex = 108;
             this.tTOLEARENCE_NAME.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.tTOLEARENCE_NAME.Value = "";
@@ -591,7 +591,7 @@ namespace MES_APP_Z30
             this.tNorminal.Location = new System.Drawing.Point(91, 37);
             this.tNorminal.Margin = new System.Windows.Forms.Padding(1);
             this.tNorminal.Name = "tNorminal";
-            this.tNorminal.Size = new System.Drawing.Size(178, 34);
+            this.tNorminal.Size = new System.Drawing.Size(176, 34);
             this.tNorminal.TabIndex = 110;
             this.tNorminal.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tNorminal.Value = "";
@@ -609,7 +609,7 @@ namespace MES_APP_Z30
             this.tLabel7.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tLabel7.FontSize = 12F;
             this.tLabel7.FontStyle = System.Drawing.FontStyle.Bold;
-            this.tLabel7.Location = new System.Drawing.Point(271, 37);
+            this.tLabel7.Location = new System.Drawing.Point(269, 37);
             this.tLabel7.Margin = new System.Windows.Forms.Padding(1);
             this.tLabel7.Name = "tLabel7";
             this.tLabel7.Size = new System.Drawing.Size(58, 34);
@@ -630,10 +630,10 @@ namespace MES_APP_Z30
             this.tCpk.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tCpk.FontSize = 12F;
             this.tCpk.FontStyle = System.Drawing.FontStyle.Regular;
-            this.tCpk.Location = new System.Drawing.Point(331, 37);
+            this.tCpk.Location = new System.Drawing.Point(329, 37);
             this.tCpk.Margin = new System.Windows.Forms.Padding(1);
             this.tCpk.Name = "tCpk";
-            this.tCpk.Size = new System.Drawing.Size(178, 34);
+            this.tCpk.Size = new System.Drawing.Size(176, 34);
             this.tCpk.TabIndex = 112;
             this.tCpk.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tCpk.Value = "";
@@ -651,7 +651,7 @@ namespace MES_APP_Z30
             this.tLabel11.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tLabel11.FontSize = 12F;
             this.tLabel11.FontStyle = System.Drawing.FontStyle.Bold;
-            this.tLabel11.Location = new System.Drawing.Point(512, 37);
+            this.tLabel11.Location = new System.Drawing.Point(508, 37);
             this.tLabel11.Margin = new System.Windows.Forms.Padding(1);
             this.tLabel11.Name = "tLabel11";
             this.tLabel11.Size = new System.Drawing.Size(78, 34);
@@ -672,10 +672,10 @@ namespace MES_APP_Z30
             this.tA_MAX.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tA_MAX.FontSize = 12F;
             this.tA_MAX.FontStyle = System.Drawing.FontStyle.Regular;
-            this.tA_MAX.Location = new System.Drawing.Point(592, 37);
+            this.tA_MAX.Location = new System.Drawing.Point(588, 37);
             this.tA_MAX.Margin = new System.Windows.Forms.Padding(1);
             this.tA_MAX.Name = "tA_MAX";
-            this.tA_MAX.Size = new System.Drawing.Size(178, 34);
+            this.tA_MAX.Size = new System.Drawing.Size(176, 34);
             this.tA_MAX.TabIndex = 114;
             this.tA_MAX.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tA_MAX.Value = "";
@@ -693,7 +693,7 @@ namespace MES_APP_Z30
             this.tLabel13.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tLabel13.FontSize = 12F;
             this.tLabel13.FontStyle = System.Drawing.FontStyle.Bold;
-            this.tLabel13.Location = new System.Drawing.Point(773, 37);
+            this.tLabel13.Location = new System.Drawing.Point(767, 37);
             this.tLabel13.Margin = new System.Windows.Forms.Padding(1);
             this.tLabel13.Name = "tLabel13";
             this.tLabel13.Size = new System.Drawing.Size(48, 34);
@@ -714,7 +714,7 @@ namespace MES_APP_Z30
             this.tLabel14.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tLabel14.FontSize = 12F;
             this.tLabel14.FontStyle = System.Drawing.FontStyle.Bold;
-            this.tLabel14.Location = new System.Drawing.Point(823, 37);
+            this.tLabel14.Location = new System.Drawing.Point(817, 37);
             this.tLabel14.Margin = new System.Windows.Forms.Padding(1);
             this.tLabel14.Name = "tLabel14";
             this.tLabel14.Size = new System.Drawing.Size(38, 34);
@@ -735,10 +735,10 @@ namespace MES_APP_Z30
             this.tX_Upper.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tX_Upper.FontSize = 12F;
             this.tX_Upper.FontStyle = System.Drawing.FontStyle.Regular;
-            this.tX_Upper.Location = new System.Drawing.Point(863, 37);
+            this.tX_Upper.Location = new System.Drawing.Point(857, 37);
             this.tX_Upper.Margin = new System.Windows.Forms.Padding(1);
             this.tX_Upper.Name = "tX_Upper";
-            this.tX_Upper.Size = new System.Drawing.Size(178, 34);
+            this.tX_Upper.Size = new System.Drawing.Size(176, 34);
             this.tX_Upper.TabIndex = 117;
             this.tX_Upper.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tX_Upper.Value = "";
@@ -756,10 +756,10 @@ namespace MES_APP_Z30
             this.tLabel17.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tLabel17.FontSize = 12F;
             this.tLabel17.FontStyle = System.Drawing.FontStyle.Bold;
-            this.tLabel17.Location = new System.Drawing.Point(1044, 37);
+            this.tLabel17.Location = new System.Drawing.Point(1036, 37);
             this.tLabel17.Margin = new System.Windows.Forms.Padding(1);
             this.tLabel17.Name = "tLabel17";
-            this.tLabel17.Size = new System.Drawing.Size(38, 34);
+            this.tLabel17.Size = new System.Drawing.Size(48, 34);
             this.tLabel17.TabIndex = 118;
             this.tLabel17.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.tLabel17.Value = "R";
@@ -777,10 +777,10 @@ namespace MES_APP_Z30
             this.tR_UPPER.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tR_UPPER.FontSize = 12F;
             this.tR_UPPER.FontStyle = System.Drawing.FontStyle.Regular;
-            this.tR_UPPER.Location = new System.Drawing.Point(1084, 37);
+            this.tR_UPPER.Location = new System.Drawing.Point(1086, 37);
             this.tR_UPPER.Margin = new System.Windows.Forms.Padding(1);
             this.tR_UPPER.Name = "tR_UPPER";
-            this.tR_UPPER.Size = new System.Drawing.Size(178, 34);
+            this.tR_UPPER.Size = new System.Drawing.Size(176, 34);
             this.tR_UPPER.TabIndex = 119;
             this.tR_UPPER.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tR_UPPER.Value = "";
@@ -822,7 +822,7 @@ namespace MES_APP_Z30
             this.tTolUSL.Location = new System.Drawing.Point(91, 73);
             this.tTolUSL.Margin = new System.Windows.Forms.Padding(1);
             this.tTolUSL.Name = "tTolUSL";
-            this.tTolUSL.Size = new System.Drawing.Size(178, 34);
+            this.tTolUSL.Size = new System.Drawing.Size(176, 34);
             this.tTolUSL.TabIndex = 121;
             this.tTolUSL.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tTolUSL.Value = "";
@@ -840,7 +840,7 @@ namespace MES_APP_Z30
             this.tLabel22.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tLabel22.FontSize = 12F;
             this.tLabel22.FontStyle = System.Drawing.FontStyle.Bold;
-            this.tLabel22.Location = new System.Drawing.Point(271, 73);
+            this.tLabel22.Location = new System.Drawing.Point(269, 73);
             this.tLabel22.Margin = new System.Windows.Forms.Padding(1);
             this.tLabel22.Name = "tLabel22";
             this.tLabel22.Size = new System.Drawing.Size(58, 34);
@@ -861,10 +861,10 @@ namespace MES_APP_Z30
             this.tCpu.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tCpu.FontSize = 12F;
             this.tCpu.FontStyle = System.Drawing.FontStyle.Regular;
-            this.tCpu.Location = new System.Drawing.Point(331, 73);
+            this.tCpu.Location = new System.Drawing.Point(329, 73);
             this.tCpu.Margin = new System.Windows.Forms.Padding(1);
             this.tCpu.Name = "tCpu";
-            this.tCpu.Size = new System.Drawing.Size(178, 34);
+            this.tCpu.Size = new System.Drawing.Size(176, 34);
             this.tCpu.TabIndex = 123;
             this.tCpu.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tCpu.Value = "";
@@ -882,7 +882,7 @@ namespace MES_APP_Z30
             this.tLabel25.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tLabel25.FontSize = 12F;
             this.tLabel25.FontStyle = System.Drawing.FontStyle.Bold;
-            this.tLabel25.Location = new System.Drawing.Point(512, 73);
+            this.tLabel25.Location = new System.Drawing.Point(508, 73);
             this.tLabel25.Margin = new System.Windows.Forms.Padding(1);
             this.tLabel25.Name = "tLabel25";
             this.tLabel25.Size = new System.Drawing.Size(78, 34);
@@ -903,10 +903,10 @@ namespace MES_APP_Z30
             this.tA_MIN.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tA_MIN.FontSize = 12F;
             this.tA_MIN.FontStyle = System.Drawing.FontStyle.Regular;
-            this.tA_MIN.Location = new System.Drawing.Point(592, 73);
+            this.tA_MIN.Location = new System.Drawing.Point(588, 73);
             this.tA_MIN.Margin = new System.Windows.Forms.Padding(1);
             this.tA_MIN.Name = "tA_MIN";
-            this.tA_MIN.Size = new System.Drawing.Size(178, 34);
+            this.tA_MIN.Size = new System.Drawing.Size(176, 34);
             this.tA_MIN.TabIndex = 125;
             this.tA_MIN.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tA_MIN.Value = "";
@@ -924,7 +924,7 @@ namespace MES_APP_Z30
             this.tLabel27.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tLabel27.FontSize = 12F;
             this.tLabel27.FontStyle = System.Drawing.FontStyle.Bold;
-            this.tLabel27.Location = new System.Drawing.Point(773, 73);
+            this.tLabel27.Location = new System.Drawing.Point(767, 73);
             this.tLabel27.Margin = new System.Windows.Forms.Padding(1);
             this.tLabel27.Name = "tLabel27";
             this.tLabel27.Size = new System.Drawing.Size(48, 34);
@@ -945,7 +945,7 @@ namespace MES_APP_Z30
             this.tLabel28.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tLabel28.FontSize = 12F;
             this.tLabel28.FontStyle = System.Drawing.FontStyle.Bold;
-            this.tLabel28.Location = new System.Drawing.Point(823, 73);
+            this.tLabel28.Location = new System.Drawing.Point(817, 73);
             this.tLabel28.Margin = new System.Windows.Forms.Padding(1);
             this.tLabel28.Name = "tLabel28";
             this.tLabel28.Size = new System.Drawing.Size(38, 34);
@@ -966,10 +966,10 @@ namespace MES_APP_Z30
             this.tX_Cl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tX_Cl.FontSize = 12F;
             this.tX_Cl.FontStyle = System.Drawing.FontStyle.Regular;
-            this.tX_Cl.Location = new System.Drawing.Point(863, 73);
+            this.tX_Cl.Location = new System.Drawing.Point(857, 73);
             this.tX_Cl.Margin = new System.Windows.Forms.Padding(1);
             this.tX_Cl.Name = "tX_Cl";
-            this.tX_Cl.Size = new System.Drawing.Size(178, 34);
+            this.tX_Cl.Size = new System.Drawing.Size(176, 34);
             this.tX_Cl.TabIndex = 128;
             this.tX_Cl.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tX_Cl.Value = "";
@@ -987,10 +987,10 @@ namespace MES_APP_Z30
             this.tLabel31.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tLabel31.FontSize = 12F;
             this.tLabel31.FontStyle = System.Drawing.FontStyle.Bold;
-            this.tLabel31.Location = new System.Drawing.Point(1044, 73);
+            this.tLabel31.Location = new System.Drawing.Point(1036, 73);
             this.tLabel31.Margin = new System.Windows.Forms.Padding(1);
             this.tLabel31.Name = "tLabel31";
-            this.tLabel31.Size = new System.Drawing.Size(38, 34);
+            this.tLabel31.Size = new System.Drawing.Size(48, 34);
             this.tLabel31.TabIndex = 129;
             this.tLabel31.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.tLabel31.Value = "R";
@@ -1008,10 +1008,10 @@ namespace MES_APP_Z30
             this.tR_Cl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tR_Cl.FontSize = 12F;
             this.tR_Cl.FontStyle = System.Drawing.FontStyle.Regular;
-            this.tR_Cl.Location = new System.Drawing.Point(1084, 73);
+            this.tR_Cl.Location = new System.Drawing.Point(1086, 73);
             this.tR_Cl.Margin = new System.Windows.Forms.Padding(1);
             this.tR_Cl.Name = "tR_Cl";
-            this.tR_Cl.Size = new System.Drawing.Size(178, 34);
+            this.tR_Cl.Size = new System.Drawing.Size(176, 34);
             this.tR_Cl.TabIndex = 130;
             this.tR_Cl.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tR_Cl.Value = "";
@@ -1053,7 +1053,7 @@ namespace MES_APP_Z30
             this.tTolLSL.Location = new System.Drawing.Point(91, 109);
             this.tTolLSL.Margin = new System.Windows.Forms.Padding(1);
             this.tTolLSL.Name = "tTolLSL";
-            this.tTolLSL.Size = new System.Drawing.Size(178, 34);
+            this.tTolLSL.Size = new System.Drawing.Size(176, 34);
             this.tTolLSL.TabIndex = 132;
             this.tTolLSL.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tTolLSL.Value = "";
@@ -1071,7 +1071,7 @@ namespace MES_APP_Z30
             this.tLabel36.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tLabel36.FontSize = 12F;
             this.tLabel36.FontStyle = System.Drawing.FontStyle.Bold;
-            this.tLabel36.Location = new System.Drawing.Point(271, 109);
+            this.tLabel36.Location = new System.Drawing.Point(269, 109);
             this.tLabel36.Margin = new System.Windows.Forms.Padding(1);
             this.tLabel36.Name = "tLabel36";
             this.tLabel36.Size = new System.Drawing.Size(58, 34);
@@ -1092,10 +1092,10 @@ namespace MES_APP_Z30
             this.tCpl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tCpl.FontSize = 12F;
             this.tCpl.FontStyle = System.Drawing.FontStyle.Regular;
-            this.tCpl.Location = new System.Drawing.Point(331, 109);
+            this.tCpl.Location = new System.Drawing.Point(329, 109);
             this.tCpl.Margin = new System.Windows.Forms.Padding(1);
             this.tCpl.Name = "tCpl";
-            this.tCpl.Size = new System.Drawing.Size(178, 34);
+            this.tCpl.Size = new System.Drawing.Size(176, 34);
             this.tCpl.TabIndex = 134;
             this.tCpl.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tCpl.Value = "";
@@ -1113,7 +1113,7 @@ namespace MES_APP_Z30
             this.tLabel39.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tLabel39.FontSize = 12F;
             this.tLabel39.FontStyle = System.Drawing.FontStyle.Bold;
-            this.tLabel39.Location = new System.Drawing.Point(512, 109);
+            this.tLabel39.Location = new System.Drawing.Point(508, 109);
             this.tLabel39.Margin = new System.Windows.Forms.Padding(1);
             this.tLabel39.Name = "tLabel39";
             this.tLabel39.Size = new System.Drawing.Size(78, 34);
@@ -1134,10 +1134,10 @@ namespace MES_APP_Z30
             this.tA_MEAN.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tA_MEAN.FontSize = 12F;
             this.tA_MEAN.FontStyle = System.Drawing.FontStyle.Regular;
-            this.tA_MEAN.Location = new System.Drawing.Point(592, 109);
+            this.tA_MEAN.Location = new System.Drawing.Point(588, 109);
             this.tA_MEAN.Margin = new System.Windows.Forms.Padding(1);
             this.tA_MEAN.Name = "tA_MEAN";
-            this.tA_MEAN.Size = new System.Drawing.Size(178, 34);
+            this.tA_MEAN.Size = new System.Drawing.Size(176, 34);
             this.tA_MEAN.TabIndex = 136;
             this.tA_MEAN.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tA_MEAN.Value = "";
@@ -1155,7 +1155,7 @@ namespace MES_APP_Z30
             this.tLabel41.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tLabel41.FontSize = 12F;
             this.tLabel41.FontStyle = System.Drawing.FontStyle.Bold;
-            this.tLabel41.Location = new System.Drawing.Point(773, 109);
+            this.tLabel41.Location = new System.Drawing.Point(767, 109);
             this.tLabel41.Margin = new System.Windows.Forms.Padding(1);
             this.tLabel41.Name = "tLabel41";
             this.tLabel41.Size = new System.Drawing.Size(48, 34);
@@ -1176,7 +1176,7 @@ namespace MES_APP_Z30
             this.tLabel42.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tLabel42.FontSize = 12F;
             this.tLabel42.FontStyle = System.Drawing.FontStyle.Bold;
-            this.tLabel42.Location = new System.Drawing.Point(823, 109);
+            this.tLabel42.Location = new System.Drawing.Point(817, 109);
             this.tLabel42.Margin = new System.Windows.Forms.Padding(1);
             this.tLabel42.Name = "tLabel42";
             this.tLabel42.Size = new System.Drawing.Size(38, 34);
@@ -1197,10 +1197,10 @@ namespace MES_APP_Z30
             this.tX_Lower.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tX_Lower.FontSize = 12F;
             this.tX_Lower.FontStyle = System.Drawing.FontStyle.Regular;
-            this.tX_Lower.Location = new System.Drawing.Point(863, 109);
+            this.tX_Lower.Location = new System.Drawing.Point(857, 109);
             this.tX_Lower.Margin = new System.Windows.Forms.Padding(1);
             this.tX_Lower.Name = "tX_Lower";
-            this.tX_Lower.Size = new System.Drawing.Size(178, 34);
+            this.tX_Lower.Size = new System.Drawing.Size(176, 34);
             this.tX_Lower.TabIndex = 139;
             this.tX_Lower.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.tX_Lower.Value = "";
@@ -1259,7 +1259,7 @@ namespace MES_APP_Z30
             this.tLabel46.Name = "tLabel46";
             this.tLabel46.Size = new System.Drawing.Size(630, 28);
             this.tLabel46.TabIndex = 0;
-            this.tLabel46.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.tLabel46.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.tLabel46.Value = "히스토그램";
             // 
             // ultraChart1
@@ -1350,7 +1350,7 @@ namespace MES_APP_Z30
             this.tLabel3.Name = "tLabel3";
             this.tLabel3.Size = new System.Drawing.Size(630, 28);
             this.tLabel3.TabIndex = 0;
-            this.tLabel3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.tLabel3.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.tLabel3.Value = "X̄ 관리도";
             // 
             // ultraChart2

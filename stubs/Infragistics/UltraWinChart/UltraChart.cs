@@ -88,7 +88,8 @@ namespace Infragistics.Win.UltraWinChart
                 if (max <= min) max = min + 1;
             }
 
-            Rectangle plot = new Rectangle(45, 10, Math.Max(1, Width - 55), Math.Max(1, Height - 35));
+            int nLegend = ChartType == ChartType.LineChart ? 70 : 0;
+            Rectangle plot = new Rectangle(45, 10, Math.Max(1, Width - 55 - nLegend), Math.Max(1, Height - 35));
             Func<double, float> yOf = v => (float)(plot.Bottom - (v - min) / (max - min) * plot.Height);
 
             using (Pen grid = new Pen(Color.Gainsboro))
@@ -140,7 +141,7 @@ namespace Infragistics.Win.UltraWinChart
                     }
                     if (ChartType == ChartType.LineChart && series[s].ColumnName.Length > 0)
                         using (Brush b = new SolidBrush(color))
-                            g.DrawString(series[s].ColumnName, Font, b, plot.Right - 60, plot.Top + 2 + s * Font.Height);
+                            g.DrawString(series[s].ColumnName, Font, b, plot.Right + 5, plot.Top + 2 + s * Font.Height);
                 }
             }
         }
