@@ -1,6 +1,7 @@
 #region "IMPORTS"
 using System;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinMaskedEdit;
@@ -85,7 +86,7 @@ namespace miraVio.AppFramework.UI.Controls
                 ugColumn.Header.VisiblePosition = iplus - 1;
                 ugColumn.Header.Caption = htColumn._Caption;
                 ugColumn.Width = htColumn._Width;
-                ugColumn.CellAppearance.TextHAlign = htColumn._HAlign;
+                ugColumn.CellAppearance.TextHAlign = (Infragistics.Win.HAlign)htColumn._HAlign;
 
 
                 switch (htColumn._Style)
@@ -111,7 +112,7 @@ namespace miraVio.AppFramework.UI.Controls
                             ugColumn.Style = ColumnStyle.EditButton;
                             ugColumn.ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle.Always;
                         }
-                        ugColumn.CharacterCasing = htColumn._CharCase;
+                        ugColumn.CharacterCasing = (CharacterCasing)htColumn._CharCase;
                         ugColumn.MaxLength = (int)htColumn._MaxLength;
                         ugColumn.CellActivation = htColumn._Activation;
                         break;
@@ -133,25 +134,23 @@ namespace miraVio.AppFramework.UI.Controls
                         UltraCheckEditor check = new UltraCheckEditor();
                         check.ThreeState = false;
                         check.Text = htColumn._CheckText;
-                        // The cast needs the helper's filter to be a uniCheckBoxOnCellDataFilter,
-                        // or an InvalidCastException is thrown.
-                        check.DataFilter = (uniCheckBoxOnCellDataFilter)htColumn._CheckDataFilter;
+                        check.DataFilter = htColumn._CheckDataFilter;
 
                         if (htColumn._CheckBoxHAlign == miraVio.AppFramework.UI.Variables.enumDef.HAlign.Center)
                         {
                             check.CheckAlign = ContentAlignment.MiddleCenter;
                             ugColumn.CellAppearance.TextHAlign = Infragistics.Win.HAlign.Left;
-                            ugColumn.CellAppearance.TextHAlign = htColumn._HAlign;
+                            ugColumn.CellAppearance.TextHAlign = (Infragistics.Win.HAlign)htColumn._HAlign;
                         }
                         else if (htColumn._CheckBoxHAlign == miraVio.AppFramework.UI.Variables.enumDef.HAlign.Left)
                         {
                             check.CheckAlign = ContentAlignment.MiddleLeft;
-                            ugColumn.CellAppearance.TextHAlign = htColumn._HAlign;
+                            ugColumn.CellAppearance.TextHAlign = (Infragistics.Win.HAlign)htColumn._HAlign;
                         }
                         else
                         {
                             check.CheckAlign = ContentAlignment.MiddleRight;
-                            ugColumn.CellAppearance.TextHAlign = htColumn._HAlign;
+                            ugColumn.CellAppearance.TextHAlign = (Infragistics.Win.HAlign)htColumn._HAlign;
                         }
 
 
@@ -369,6 +368,14 @@ namespace miraVio.AppFramework.UI.Controls
 
                     case enumDef.Styles.TextStyleMulti:
                         ugColumn.Style = ColumnStyle.MultiLineText;
+                        break;
+
+                    case enumDef.Styles.Button:
+                        ugColumn.Style = ColumnStyle.Button;
+                        break;
+
+                    case enumDef.Styles.Image:
+                        ugColumn.Style = ColumnStyle.Image;
                         break;
                 }
 

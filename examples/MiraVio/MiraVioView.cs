@@ -109,6 +109,7 @@ namespace MiraVio
 			splWeb.Panel2.Controls.Add(easyBase);
 			page2.Controls.Add(splWeb);
 			pnlData.Controls.Add(tabData);
+			BuildGrid();
 			lblStatus = new Label { Name = "lblStatus", Dock = DockStyle.Bottom, Height = 20 };
 
 			Controls.Add(pnlData);
@@ -126,6 +127,7 @@ namespace MiraVio
 				if (e.Tool.Key == "CLEAR") txtItemNm.Text = "";
 				lblStatus.Text = e.Tool.Key;
 			};
+			BuildPopups();
 		}
 
 		/// <summary>Registers every control with this screen (uni_Init), then takes their first values.</summary>
@@ -143,6 +145,8 @@ namespace MiraVio
 			jump.SetJumpMenuControler(new JumpMenuControler(null, new List<string> { "B1001MA1", "B1002MA1" }, null, false));
 			jump.JumpTo += delegate(object sender, JumpToEventArgs e) { lblStatus.Text = e.DestProgramID + " " + e.DestProgramNm; };
 			InitDataControls();
+			InitPopups();
+			InitGrid();
 			foreach (IUniInputControl input in _conditionInputs) input.uni_TakeVirgin();
 			foreach (IUniInputControl input in _dataInputs) input.uni_TakeVirgin();
 		}
@@ -166,13 +170,16 @@ namespace MiraVio
 			{
 				lblStatus.Text = "조회: " + txtItemCd.Text;
 			}
+			RunGridCommand(cType);
 			_activeCommand = "";
 			return true;
 		}
 
-		/// <summary>The popup screens come with the popup controls; here a popup closes with no result.</summary>
+		/// <summary>A popup with a query shows its rows in a list (PopupView) and gives the chosen row; others close with no result.</summary>
 		public PopupResultData OpenPopupView(PopupRunningInfo popupRunningInfo)
 		{
+			if (popupRunningInfo.ParentData.SQLFromStatements != null) PopupView.Open(popupRunningInfo);
+			if (popupRunningInfo.ParentData.CalledPopupID == GridSavePopupID) OpenGridSavePopup(popupRunningInfo);
 			return popupRunningInfo.PopupResult;
 		}
 
@@ -240,7 +247,7 @@ namespace MiraVio
 		}
 
 		public void Presenter_ProcessMaskColunm(uniGrid grid, bool isHidden) { }
-		public void uniGrid_InsertRow(uniGrid grid, int rowCount) { }
+		public void uniGrid_InsertRow(uniGrid grid, int rowCount) { grid.insertRow(rowCount); }
 		public void Presenter_DisplayProgressBar() { Cursor = Cursors.WaitCursor; }
 		public void Presenter_HideProgressBar() { Cursor = Cursors.Default; }
 
