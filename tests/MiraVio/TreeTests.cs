@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
@@ -127,7 +128,7 @@ namespace Tests.MiraVio
 				Assert.Equal(TreeViewState.AfterAddNode, tree.EditState);
 				Assert.Equal("추가: 생산관리", s.View.lblStatus.Text);
 				Assert.Equal("", tree.SelectedNodeKey());
-				tree.LabelEditor.Text = "설비관리";
+				tree.Controls.OfType<TextBox>().Single().Text = "설비관리";
 				tree.EndEdit(false);
 				Assert.Equal("설비관리", added.Text);
 				// Choosing another node before the new one is saved drops it (the screen cancels it).
@@ -138,7 +139,7 @@ namespace Tests.MiraVio
 
 				tree.EditState = TreeViewState.Common;
 				MenuItem(tree, Node(tree, "M22"), "Rename").PerformClick();
-				tree.LabelEditor.Text = "생산 실적";
+				tree.Controls.OfType<TextBox>().Single().Text = "생산 실적";
 				tree.EndEdit(false);
 				Assert.Equal("생산 실적", Node(tree, "M22").Text);
 				Assert.Equal(TreeViewState.AfterEditNode, tree.EditState);

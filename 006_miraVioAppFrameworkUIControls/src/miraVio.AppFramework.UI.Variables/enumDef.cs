@@ -11,15 +11,15 @@ namespace miraVio.AppFramework.UI.Variables
 		public enum ButtonText { Print, Preview }
 
 		/// <summary>Same numbers as System.Windows.Forms.CharacterCasing.</summary>
-		public enum CharCase { None = 0, Upper = 1, Lower = 2 }
+		public enum CharCase { None = 0, Upper = 1 }
 
-		public enum ComboType { MajorType, MinorType }
+		public enum ComboType { MajorType }
 
-		public enum ComDec { COMMON1, COMMON2 }
+		public enum ComDec { COMMON1 }
 
-		public enum DateType { NULL, Date }
+		public enum DateType { NULL }
 
-		public enum EasyBaseActionType { Browse, Print }
+		public enum EasyBaseActionType { Browse }
 
 		public enum EasyBaseDocType { None, R, D }
 
@@ -34,27 +34,26 @@ namespace miraVio.AppFramework.UI.Variables
 
 		public enum FloatType { Float_No, Float_Yes }
 
-		public enum GridCellType { Text, Code, Name }
+		public enum GridCellType { }
 
-		public enum GridColumnSummary { Clear, Sum, Count, Average, MAX, Min, SUM, AVG, MIN, COUNT, CUSTOM }
+		public enum GridColumnSummary { Clear, MAX, SUM, AVG, MIN, COUNT, CUSTOM }
 
 		public enum GridMenu
 		{
-			iSert, Delete, Initialize, Paste, PasteAddWithOption, ShowCellSum,
-			Row_Insert, RowCnfmInsert, Row_Delete, Row_Cancle, Grid_Save, Grid_Open, Grid_Init, Excel_Export, Copy, Outlook_GroipBy,
+			Paste, PasteAddWithOption, ShowCellSum, RowCnfmInsert, Grid_Init, Excel_Export, Copy, Outlook_GroipBy,
 			INSERT, DELETE, UNDO, ADDROWNUM, COLUMNCHOOSER, COLUMNINFO, LAYOUTLOAD, LAYOUTSAVE, COLUMNSUMMARY, LOCALIZE
 		}
 
 		public enum GridStyle { gsSearch, gsInput }
 
 		/// <summary>Same numbers as Infragistics.Win.HAlign.</summary>
-		public enum HAlign { Default = 0, Left = 1, Center = 2, Right = 3 }
+		public enum HAlign { Left = 1, Center = 2, Right = 3 }
 
-		public enum IsHidden { No, Yes }
+		public enum IsHidden { }
 
 		public enum IsOutlookGroupBy { NO = 0, No = 0, YES = 1, Yes = 1 }
 
-		public enum IsRequired { No, Yes }
+		public enum IsRequired { }
 
 		/// <summary>Query (search) grid or entry grid.</summary>
 		public enum IsSearch
@@ -63,11 +62,11 @@ namespace miraVio.AppFramework.UI.Variables
 			INPUTS = 1, None = 1, False = 1, isD = 1
 		}
 
-		public enum JumpParmType { Value, Text }
+		public enum JumpParmType { }
 
 		public enum LabelType { Default, Reference, JumpLabel, NotUiStyle, OrgPath, InitialCaption }
 
-		public enum LangCode { KO, EN, CN, JP, VN, Kor, Eng, Chn, Jap, Vn }
+		public enum LangCode { KO, EN, CN, JP, VN }
 
 		/// <summary>The role of a panel: a search-condition area, a data area, or none.</summary>
 		public enum PanelType
@@ -95,7 +94,7 @@ namespace miraVio.AppFramework.UI.Variables
 			Button = 12, Image = 13
 		}
 
-		public enum TabMode { Normal, Reference }
+		public enum TabMode { }
 
 		public enum TABPosition { NONE, TAB1, TAB2, TAB3, TAB4, TAB5, TAB6, TAB7, TAB8, TAB9, TAB10, TAB11 }
 
@@ -112,6 +111,6 @@ namespace miraVio.AppFramework.UI.Variables
 		public enum uniOpenPopupButton { uniButtonDefault = 0, Enable = 0, uniButtonDisable = 1, Disable = 1 }
 
 		/// <summary>Same numbers as Infragistics.Win.VAlign.</summary>
-		public enum VAlign { Default = 0, Top = 1, Middle = 2, Bottom = 3 }
+		public enum VAlign { }
 	}
 }

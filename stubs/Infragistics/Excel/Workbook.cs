@@ -6,7 +6,7 @@ using MiniExcelLibs;
 
 namespace Infragistics.Excel
 {
-	public enum ExcelDefaultableBoolean { Default = 0, True, False }
+	public enum ExcelDefaultableBoolean { True = 1 }
 
 	public interface IWorkbookFont
 	{

@@ -1,12 +1,9 @@
-// Stand-in for Infragistics.Win.Misc.UltraButton: a push button with a style set.
+// Stand-in for Infragistics.Win.Misc.UltraButton: a push button.
 using System.Windows.Forms;
 
 namespace Infragistics.Win.Misc
 {
 	public class UltraButton : Button
 	{
-		public string StyleSetName { get; set; }
-
-		public bool UseAppStyling { get; set; }
 	}
 }

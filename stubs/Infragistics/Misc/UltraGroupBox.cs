@@ -5,6 +5,5 @@ namespace Infragistics.Win.Misc
 {
 	public class UltraGroupBox : GroupBox
 	{
-		public string StyleSetName { get; set; }
 	}
 }

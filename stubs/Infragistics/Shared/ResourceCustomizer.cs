@@ -11,12 +11,5 @@ namespace Infragistics.Shared
 		{
 			_strings[name] = value;
 		}
-
-		/// <summary>The text set for that name, or null.</summary>
-		public string GetCustomizedString(string name)
-		{
-			string value;
-			return _strings.TryGetValue(name, out value) ? value : null;
-		}
 	}
 }

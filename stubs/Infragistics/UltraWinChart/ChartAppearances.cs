@@ -11,15 +11,15 @@ namespace Infragistics.UltraChart.Shared.Styles
     public enum ColorModels { CustomLinear, CustomSkinLinear, CustomStepLinear }
     public enum GradientColoringStyle { Ambient }
     public enum GradientStyle { Horizontal, Radial }
-    public enum LegendLocation { Right, Left, Top, Bottom }
-    public enum LineCapStyle { NoAnchor, ArrowAnchor }
-    public enum LineDrawStyle { Solid, Dot, Dash }
-    public enum LocationType { Percentage, Pixels }
-    public enum PaintElementType { None, SolidFill }
+    public enum LegendLocation { Right }
+    public enum LineCapStyle { ArrowAnchor = 1 }
+    public enum LineDrawStyle { Solid }
+    public enum LocationType { Percentage }
+    public enum PaintElementType { None }
     public enum SymbolIcon { Circle, Triangle, Square }
     public enum SymbolIconSize { Small, Medium, Large }
     public enum TextOrientation { Horizontal, VerticalLeftFacing }
-    public enum TooltipStyle { DataValue, Custom }
+    public enum TooltipStyle { Custom = 1 }
 }
 
 namespace Infragistics.UltraChart.Resources
@@ -194,7 +194,6 @@ namespace Infragistics.UltraChart.Resources.Appearance
     {
         private readonly List<object> effects = new List<object>();
 
-        public int Count { get { return effects.Count; } }
         public void Add(object effect) { effects.Add(effect); }
         public void Clear() { effects.Clear(); }
         public IEnumerator GetEnumerator() { return effects.GetEnumerator(); }

@@ -20,14 +20,11 @@ namespace Infragistics.UltraChart.Shared.Styles
 
     public enum AxisTickStyle
     {
-        Percentage,
-        DataInterval,
-        Smart
+        Percentage, Smart
     }
 
     public enum AxisRangeType
     {
-        Automatic,
-        Custom
+        Custom = 1
     }
 }

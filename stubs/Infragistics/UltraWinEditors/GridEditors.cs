@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-	public enum NumericType { Integer = 0, Double, Decimal }
+	public enum NumericType { Integer, Double }
 
 	public partial class UltraCheckEditor
 	{

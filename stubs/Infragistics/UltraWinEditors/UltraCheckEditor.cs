@@ -17,8 +17,6 @@ namespace Infragistics.Win.UltraWinEditors
 
 		public string StyleSetName { get; set; }
 
-		public bool UseAppStyling { get; set; }
-
 		public event EventHandler CheckedChanged;
 
 		public bool Checked
@@ -31,12 +29,6 @@ namespace Infragistics.Win.UltraWinEditors
 				Invalidate();
 				if (CheckedChanged != null) CheckedChanged(this, EventArgs.Empty);
 			}
-		}
-
-		public CheckState CheckState
-		{
-			get { return _checked ? CheckState.Checked : CheckState.Unchecked; }
-			set { Checked = value == CheckState.Checked; }
 		}
 
 		/// <summary>A click (raised before MouseUp) toggles the value, then raises Click.</summary>

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win
 {
-	public enum DropDownStyle { Default = 0, DropDown, DropDownList }
+	public enum DropDownStyle { DropDown = 1, DropDownList }
 }
 
 namespace Infragistics.Win.UltraWinEditors
@@ -29,8 +29,6 @@ namespace Infragistics.Win.UltraWinEditors
 		}
 
 		public string StyleSetName { get; set; }
-
-		public bool UseAppStyling { get; set; }
 
 		/// <summary>A read-only editor keeps its value: it neither drops down nor takes keys.</summary>
 		public bool ReadOnly { get; set; }

@@ -19,7 +19,6 @@ namespace Infragistics.Win.UltraWinEditors
 		}
 
 		public string StyleSetName { get; set; }
-		public bool UseAppStyling { get; set; }
 		public ButtonDisplayStyle DropDownButtonDisplayStyle { get; set; }
 		public ButtonDisplayStyle SpinButtonDisplayStyle { get; set; }
 

@@ -17,7 +17,6 @@ namespace Infragistics.Win.UltraWinEditors
 		/// <summary>Name of the application style set the control is drawn with ("Default", "Required", "Lock" ...).</summary>
 		public string StyleSetName { get; set; }
 
-		public bool UseAppStyling { get; set; }
 
 		public AppearanceBase Appearance
 		{

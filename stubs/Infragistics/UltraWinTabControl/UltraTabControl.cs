@@ -6,8 +6,6 @@ namespace Infragistics.Win.UltraWinTabControl
 {
 	public class UltraTabControl : TabControl
 	{
-		public string StyleSetName { get; set; }
-
 		/// <summary>Space inside the control around the tab pages.</summary>
 		public new Padding Padding
 		{

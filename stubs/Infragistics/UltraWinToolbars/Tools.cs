@@ -5,11 +5,11 @@ using System.Collections.Generic;
 
 namespace Infragistics.Win.UltraWinToolbars
 {
-	public enum ToolDisplayStyle { DefaultForToolType = 0, ImageAndText, ImageOnlyOnToolbars, TextOnlyAlways, TextOnlyInMenus }
+	public enum ToolDisplayStyle { ImageAndText = 1, TextOnlyAlways }
 
-	public enum ToolbarStyle { Default = 0, Office2000, OfficeXP, Office2003, VisualStudio2005, Office2007 }
+	public enum ToolbarStyle { VisualStudio2005 = 1 }
 
-	public enum MenuAnimationStyle { Default = 0, None, Random, Unfold, Slide, Fade }
+	public enum MenuAnimationStyle { Fade = 1 }
 
 	public class AppearancesSmall
 	{
@@ -133,11 +133,6 @@ namespace Infragistics.Win.UltraWinToolbars
 		public void RemoveAt(int index)
 		{
 			_tools.RemoveAt(index);
-		}
-
-		public void Clear()
-		{
-			_tools.Clear();
 		}
 
 		public IEnumerator GetEnumerator()

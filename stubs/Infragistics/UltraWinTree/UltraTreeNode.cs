@@ -7,11 +7,11 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinTree
 {
-	public enum ViewStyle { Default = 0, Standard, OutlookExpress, FreeForm }
+	public enum ViewStyle { Standard = 1 }
 
-	public enum SelectType { Default = 0, None, Single, Extended }
+	public enum SelectType { Default, Extended }
 
-	public enum NodeStyle { Default = 0, Standard, CheckBox, CheckBoxTriState }
+	public enum NodeStyle { CheckBox = 1, CheckBoxTriState }
 
 	/// <summary>Settings of the tree or of one node; unset values are Default.</summary>
 	public class Override
@@ -30,8 +30,6 @@ namespace Infragistics.Win.UltraWinTree
 		private readonly List<object> _images = new List<object>();
 
 		public int Count { get { return _images.Count; } }
-
-		public object this[int index] { get { return _images[index]; } }
 
 		public int Add(object image)
 		{

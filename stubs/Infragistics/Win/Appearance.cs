@@ -6,31 +6,17 @@ namespace Infragistics.Win
 {
 	public enum HAlign { Default = 0, Left, Center, Right }
 
-	public enum VAlign { Default = 0, Top, Middle, Bottom }
+	public enum VAlign { Top = 1, Middle, Bottom }
 
-	public enum DefaultableBoolean { Default = 0, True, False }
+	public enum DefaultableBoolean { True = 1, False }
 
-	public enum UIElementBorderStyle { Default = 0, None, Solid, Inset, Raised, Dotted, Dashed, Rounded1 }
+	public enum UIElementBorderStyle { None = 1, Solid, Inset }
 
-	public enum ButtonDisplayStyle { Always = 0, OnMouseEnter, OnMouseHover, Never }
+	public enum ButtonDisplayStyle { Always, OnMouseEnter }
 
 	public class FontData
 	{
 		public DefaultableBoolean Bold { get; set; }
-		public DefaultableBoolean Italic { get; set; }
-		public DefaultableBoolean Underline { get; set; }
-		public string Name { get; set; }
-		public float SizeInPoints { get; set; }
-
-		/// <summary>The font to draw with: <paramref name="baseFont"/> changed by what is set here.</summary>
-		public Font ApplyTo(Font baseFont)
-		{
-			FontStyle style = baseFont.Style;
-			if (Bold != DefaultableBoolean.Default) style = Bold == DefaultableBoolean.True ? style | FontStyle.Bold : style & ~FontStyle.Bold;
-			if (Italic != DefaultableBoolean.Default) style = Italic == DefaultableBoolean.True ? style | FontStyle.Italic : style & ~FontStyle.Italic;
-			if (Underline != DefaultableBoolean.Default) style = Underline == DefaultableBoolean.True ? style | FontStyle.Underline : style & ~FontStyle.Underline;
-			return new Font(string.IsNullOrEmpty(Name) ? baseFont.FontFamily.Name : Name, SizeInPoints > 0 ? SizeInPoints : baseFont.SizeInPoints, style);
-		}
 	}
 
 	/// <summary>What a control (or a part of it) draws with; unset colours are Color.Empty.</summary>
@@ -39,7 +25,6 @@ namespace Infragistics.Win
 		private FontData _fontData = new FontData();
 
 		public Color BackColor { get; set; }
-		public Color BackColor2 { get; set; }
 		public Color ForeColor { get; set; }
 		public Color BorderColor { get; set; }
 		public object Image { get; set; }
@@ -75,10 +60,5 @@ namespace Infragistics.Win
 
 	public class Appearance : AppearanceBase
 	{
-		public Appearance() { }
-
-		public Appearance(string key) { Key = key; }
-
-		public string Key { get; set; }
 	}
 }

@@ -47,11 +47,6 @@ namespace Infragistics.Win
 			return Add(new ValueListItem(dataValue, displayText));
 		}
 
-		public ValueListItem Add(object dataValue)
-		{
-			return Add(new ValueListItem(dataValue, dataValue == null ? "" : dataValue.ToString()));
-		}
-
 		public ValueListItem Add(ValueListItem item)
 		{
 			item.ValueList = _owner;
@@ -60,26 +55,10 @@ namespace Infragistics.Win
 			return item;
 		}
 
-		public void AddRange(ValueListItem[] items)
-		{
-			foreach (ValueListItem item in items) Add(item);
-		}
-
 		public void RemoveAt(int index)
 		{
 			_items.RemoveAt(index);
 			OnChanged();
-		}
-
-		public void Clear()
-		{
-			_items.Clear();
-			OnChanged();
-		}
-
-		public int IndexOf(ValueListItem item)
-		{
-			return _items.IndexOf(item);
 		}
 
 		public IEnumerator GetEnumerator()
