@@ -1,12 +1,24 @@
-// Stands in for the rest of Infragistics.UltraChart's appearance tree (commercial, not served): the settings uniChart sets and the chart draws with.
+// Stands in for Infragistics.UltraChart's style enums and appearance tree (commercial, not served): the settings the callers set and the chart draws with.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using Infragistics.UltraChart.Shared.Styles;
 
 namespace Infragistics.UltraChart.Shared.Styles
 {
+    public enum ChartType
+    {
+        ColumnChart, LineChart, AreaChart, BarChart, BarChart3D, ColumnChart3D, ConeChart3D, CylinderColumnChart3D, DoughnutChart,
+        DoughnutChart3D, FunnelChart, FunnelChart3D, GanttChart, HeatMapChart, LineChart3D, ParetoChart, PieChart, PieChart3D,
+        PyramidChart, PyramidChart3D, RadarChart, ScatterChart, ScatterLineChart, SplineAreaChart, SplineAreaChart3D, SplineChart,
+        SplineChart3D, StackAreaChart, StackBarChart, StackColumnChart, StackLineChart, StackSplineAreaChart, StackSplineChart
+    }
+
+    public enum AxisItemLabelFormat { None, Custom, DateTime }
+    public enum AxisRangeType { Custom = 1 }
+    public enum AxisTickStyle { Percentage, Smart }
     public enum AxisIntervalType { Months }
     public enum ColorModels { CustomLinear, CustomSkinLinear, CustomStepLinear }
     public enum GradientColoringStyle { Ambient }
@@ -33,24 +45,46 @@ namespace Infragistics.UltraChart.Resources
 
 namespace Infragistics.UltraChart.Resources.Appearance
 {
-    public partial class ChartGridAppearance
+    public class ChartGridAppearance
     {
+        private readonly AxisAppearance x = new AxisAppearance();
+        private readonly AxisAppearance y = new AxisAppearance();
         private readonly AxisAppearance z = new AxisAppearance();
+        private readonly AxisAppearance x2 = new AxisAppearance();
+        private readonly AxisAppearance y2 = new AxisAppearance();
         private readonly AxisAppearance z2 = new AxisAppearance();
 
+        public AxisAppearance X { get { return x; } }
+        public AxisAppearance Y { get { return y; } }
         public AxisAppearance Z { get { return z; } }
+        public AxisAppearance X2 { get { return x2; } }
+        public AxisAppearance Y2 { get { return y2; } }
         public AxisAppearance Z2 { get { return z2; } }
         public Color BackColor { get; set; }
         public PaintElement PE { get; set; }
     }
 
-    public partial class AxisAppearance
+    public class AxisAppearance
     {
+        private readonly AxisLabelAppearance labels = new AxisLabelAppearance();
         private readonly GridlinesAppearance major = new GridlinesAppearance();
         private readonly GridlinesAppearance minor = new GridlinesAppearance();
         private readonly AxisMarginAppearance margin = new AxisMarginAppearance();
         private readonly ScrollScaleAppearance scrollScale = new ScrollScaleAppearance();
 
+        public AxisAppearance()
+        {
+            Visible = true;
+            TickmarkStyle = AxisTickStyle.Smart;
+        }
+
+        public AxisLabelAppearance Labels { get { return labels; } }
+        public bool Visible { get; set; }
+        public double RangeMin { get; set; }
+        public double RangeMax { get; set; }
+        public AxisRangeType RangeType { get; set; }
+        public double TickmarkInterval { get; set; }
+        public AxisTickStyle TickmarkStyle { get; set; }
         public int Extent { get; set; }
         public Color LineColor { get; set; }
         public GridlinesAppearance MajorGridLines { get { return major; } }
@@ -60,10 +94,11 @@ namespace Infragistics.UltraChart.Resources.Appearance
         public AxisIntervalType TickmarkIntervalType { get; set; }
     }
 
-    public partial class AxisLabelAppearance
+    public class AxisLabelAppearance
     {
         private readonly AxisSeriesLabelAppearance seriesLabels = new AxisSeriesLabelAppearance();
 
+        public AxisItemLabelFormat ItemFormat { get; set; }
         public bool Flip { get; set; }
         public StringAlignment HorizontalAlign { get; set; }
         public StringAlignment VerticalAlign { get; set; }
@@ -115,12 +150,50 @@ namespace Infragistics.UltraChart.Resources.Appearance
         public int Width { get; set; }
     }
 
-    public partial class DataAppearance
+    /// <summary>
+    /// Holds the chart's data source. After DataBind the chart reads the bound table when it
+    /// draws, and any change to the table's rows raises DataChanged.
+    /// </summary>
+    public class DataAppearance
     {
+        private DataTable boundTable;
+
+        public object DataSource { get; set; }
+
+        public event EventHandler DataChanged;
+
+        public DataTable BoundTable { get { return boundTable; } }
+
         /// <summary>With UseRowLabelsColumn, the index of the column that labels the rows (it is no series then).</summary>
         public int RowLabelsColumn { get; set; }
         public bool UseRowLabelsColumn { get; set; }
         public bool ZeroAligned { get; set; }
+
+        public void DataBind()
+        {
+            if (boundTable != null)
+            {
+                boundTable.RowChanged -= OnRowChanged;
+                boundTable.RowDeleted -= OnRowChanged;
+                boundTable.TableCleared -= OnTableCleared;
+            }
+            boundTable = DataSource is DataView ? ((DataView)DataSource).Table : DataSource as DataTable;
+            if (boundTable != null)
+            {
+                boundTable.RowChanged += OnRowChanged;
+                boundTable.RowDeleted += OnRowChanged;
+                boundTable.TableCleared += OnTableCleared;
+            }
+            RaiseDataChanged();
+        }
+
+        private void OnRowChanged(object sender, DataRowChangeEventArgs e) { RaiseDataChanged(); }
+        private void OnTableCleared(object sender, DataTableClearEventArgs e) { RaiseDataChanged(); }
+
+        private void RaiseDataChanged()
+        {
+            if (DataChanged != null) DataChanged(this, EventArgs.Empty);
+        }
     }
 
     public class PaintElement

@@ -6,7 +6,7 @@ using System.Windows.Forms.VisualStyles;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-	public partial class UltraCheckEditor : Control
+	public class UltraCheckEditor : Control
 	{
 		private bool _checked;
 
@@ -16,6 +16,13 @@ namespace Infragistics.Win.UltraWinEditors
 		}
 
 		public string StyleSetName { get; set; }
+
+		public bool ThreeState { get; set; }
+
+		public System.Drawing.ContentAlignment CheckAlign { get; set; }
+
+		/// <summary>Converts between the cell's data and the check state (in a grid column).</summary>
+		public IEditorDataFilter DataFilter { get; set; }
 
 		public event EventHandler CheckedChanged;
 

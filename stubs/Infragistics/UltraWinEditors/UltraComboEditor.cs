@@ -12,7 +12,7 @@ namespace Infragistics.Win
 
 namespace Infragistics.Win.UltraWinEditors
 {
-	public partial class UltraComboEditor : ComboBox, ISupportInitialize
+	public class UltraComboEditor : ComboBox, ISupportInitialize
 	{
 		private readonly ValueList _valueList = new ValueList();
 		private readonly List<ValueListItem> _boundItems = new List<ValueListItem>();

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-	public partial class UltraDateTimeEditor : DateTimePicker, ISupportInitialize
+	public class UltraDateTimeEditor : DateTimePicker, ISupportInitialize
 	{
 		private readonly Appearance _appearance = new Appearance();
 		private object _value;
@@ -21,6 +21,8 @@ namespace Infragistics.Win.UltraWinEditors
 		public string StyleSetName { get; set; }
 		public ButtonDisplayStyle DropDownButtonDisplayStyle { get; set; }
 		public ButtonDisplayStyle SpinButtonDisplayStyle { get; set; }
+		public string MaskInput { get; set; }
+		public IEditorDataFilter DataFilter { get; set; }
 
 		/// <summary>A read-only editor keeps its value against the user's changes.</summary>
 		public bool ReadOnly { get; set; }

@@ -1,4 +1,5 @@
 // Stand-in for Infragistics.Win value lists: the items (data value and display text) of list editors.
+using System;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -36,7 +37,7 @@ namespace Infragistics.Win
 		internal ValueListItemsCollection(ValueList owner) { _owner = owner; }
 
 		/// <summary>Raised after the items change.</summary>
-		public event System.EventHandler Changed;
+		public event EventHandler Changed;
 
 		public int Count { get { return _items.Count; } }
 
@@ -68,13 +69,14 @@ namespace Infragistics.Win
 
 		private void OnChanged()
 		{
-			if (Changed != null) Changed(this, System.EventArgs.Empty);
+			if (Changed != null) Changed(this, EventArgs.Empty);
 		}
 	}
 
-	public partial class ValueList
+	public class ValueList : IValueList
 	{
 		private readonly ValueListItemsCollection _items;
+		private ValueListChangedEventHandler _listChanged;
 
 		public ValueList()
 		{
@@ -88,5 +90,39 @@ namespace Infragistics.Win
 		public int ItemHeight { get; set; }
 
 		public ValueListItemsCollection ValueListItems { get { return _items; } }
+
+		public int ItemCount { get { return _items.Count; } }
+
+		public int SelectedItemIndex { get; set; }
+
+		public object GetValue(int index) { return _items[index].DataValue; }
+
+		public string GetText(int index) { return _items[index].ToString(); }
+
+		/// <summary>Raised after the items change.</summary>
+		public event ValueListChangedEventHandler ListChanged
+		{
+			add
+			{
+				if (_listChanged == null) _items.Changed += OnItemsChanged;
+				_listChanged += value;
+			}
+			remove { _listChanged -= value; }
+		}
+
+		private void OnItemsChanged(object sender, EventArgs e)
+		{
+			if (_listChanged != null) _listChanged(this, new ValueListChangedEventArgs(_items.Count > 0 ? _items[_items.Count - 1] : null));
+		}
+
+		/// <summary>The display text of the item holding that data value, or null.</summary>
+		public string GetTextOf(object dataValue)
+		{
+			for (int i = 0; i < _items.Count; i++)
+			{
+				if (Equals(_items[i].DataValue, dataValue) || (dataValue != null && Convert.ToString(_items[i].DataValue) == dataValue.ToString())) return GetText(i);
+			}
+			return null;
+		}
 	}
 }
