@@ -14,11 +14,6 @@ namespace Infragistics.Win.UltraWinToolbars
 			_tools = new RootToolsCollection(this);
 		}
 
-		public UltraToolbarsManager(IContainer container) : this()
-		{
-			container.Add(this);
-		}
-
 		public RootToolsCollection Tools { get { return _tools; } }
 
 		public int DesignerFlags { get; set; }
