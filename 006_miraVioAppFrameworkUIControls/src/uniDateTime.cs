@@ -146,15 +146,13 @@ namespace miraVio.AppFramework.UI.Controls
         #endregion
 
         #region Change tracking
-        private IUniViewControl _view = null;
         private string _orgValue = null;
 
         /// <summary>
-        /// The control of the composite that holds it joins the same view.
+        /// The composite that holds it hands on its view; the date box needs nothing of it.
         /// </summary>
         internal void SetView(IUniViewControl view)
         {
-            _view = view;
         }
 
         /// <summary>

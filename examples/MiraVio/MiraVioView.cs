@@ -44,7 +44,6 @@ namespace MiraVio
 		public uniWebEditor webEditor;
 		public uniEasyBase easyBase;
 		public uniContextMenu ctxItem;
-		public uniToolbar toolbar;
 		public Label lblStatus;
 
 		/// <summary>Each command the screen ran (Query, ...), in order.</summary>
@@ -117,7 +116,6 @@ namespace MiraVio
 			Controls.Add(pnlCondition);
 			BuildDataControls();
 
-			toolbar = new uniToolbar();
 			ctxItem = new uniContextMenu();
 			ctxItem.AddButton("COPY", "복사");
 			ctxItem.AddButton("CLEAR", "지우기", true);

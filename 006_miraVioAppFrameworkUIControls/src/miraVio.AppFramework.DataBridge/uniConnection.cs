@@ -11,11 +11,8 @@ namespace miraVio.AppFramework.DataBridge
 	{
 		public uniConnection(string dbKey) : base(GeneralDataAccessControler.ConnectionString)
 		{
-			DBKey = dbKey;
 			Open();
 		}
-
-		public string DBKey { get; private set; }
 	}
 
 	/// <summary>A command run on a uniConnection.</summary>

@@ -20,12 +20,7 @@ namespace Infragistics.Win.UltraWinGrid
 		public DoubleClickCellEventArgs(UltraGridCell cell) : base(cell) { }
 	}
 
-	public class BeforeCellUpdateEventArgs : CancelEventArgs
-	{
-		public BeforeCellUpdateEventArgs(UltraGridCell cell, object newValue) { Cell = cell; NewValue = newValue; }
-		public UltraGridCell Cell { get; private set; }
-		public object NewValue { get; private set; }
-	}
+	public class BeforeCellUpdateEventArgs : CancelEventArgs { }
 
 	public class InitializeRowEventArgs : EventArgs
 	{
@@ -46,31 +41,15 @@ namespace Infragistics.Win.UltraWinGrid
 		public UltraGridAction UltraGridAction { get; private set; }
 	}
 
-	public class BeforeExitEditModeEventArgs : CancelEventArgs
-	{
-		public BeforeExitEditModeEventArgs(bool forceExit, bool cancellingEditOperation) { ForceExit = forceExit; CancellingEditOperation = cancellingEditOperation; }
-		public bool ForceExit { get; private set; }
-		public bool CancellingEditOperation { get; private set; }
-	}
+	public class BeforeExitEditModeEventArgs : CancelEventArgs { }
 
 	public class BeforeRowsDeletedEventArgs : CancelEventArgs
 	{
-		public BeforeRowsDeletedEventArgs(UltraGridRow[] rows, bool displayPromptMsg) { Rows = rows; DisplayPromptMsg = displayPromptMsg; }
-		public UltraGridRow[] Rows { get; private set; }
 		public bool DisplayPromptMsg { get; set; }
 	}
 
-	public class AfterSelectChangeEventArgs : EventArgs
-	{
-		public AfterSelectChangeEventArgs(Type type) { Type = type; }
-		public Type Type { get; private set; }
-	}
-
-	public class BandEventArgs : EventArgs
-	{
-		public BandEventArgs(UltraGridBand band) { Band = band; }
-		public UltraGridBand Band { get; private set; }
-	}
+	public class AfterSelectChangeEventArgs : EventArgs { }
+	public class BandEventArgs : EventArgs { }
 
 	public class RowScrollRegionEventArgs : EventArgs { }
 	public class ColScrollRegionEventArgs : EventArgs { }
@@ -97,9 +76,8 @@ namespace Infragistics.Win.UltraWinGrid
 
 	public class ErrorEventArgs : CancelEventArgs
 	{
-		public ErrorEventArgs(ErrorType errorType, string errorText, MultiCellOperationErrorInfo info) { ErrorType = errorType; ErrorText = errorText; MultiCellOperationErrorInfo = info; }
+		public ErrorEventArgs(ErrorType errorType, MultiCellOperationErrorInfo info) { ErrorType = errorType; MultiCellOperationErrorInfo = info; }
 		public ErrorType ErrorType { get; private set; }
-		public string ErrorText { get; private set; }
 		public MultiCellOperationErrorInfo MultiCellOperationErrorInfo { get; private set; }
 	}
 

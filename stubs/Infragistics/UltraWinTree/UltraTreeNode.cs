@@ -353,11 +353,5 @@ namespace Infragistics.Win.UltraWinTree
 
 	public class CancelableNodeEventArgs : System.ComponentModel.CancelEventArgs
 	{
-		public CancelableNodeEventArgs(UltraTreeNode node)
-		{
-			TreeNode = node;
-		}
-
-		public UltraTreeNode TreeNode { get; private set; }
 	}
 }

@@ -83,10 +83,6 @@ namespace Infragistics.Win
 			_items = new ValueListItemsCollection(this);
 		}
 
-		public ValueList(string key) : this() { Key = key; }
-
-		public string Key { get; set; }
-
 		public int ItemHeight { get; set; }
 
 		public ValueListItemsCollection ValueListItems { get { return _items; } }

@@ -27,7 +27,7 @@ namespace Infragistics.Win
 	{
 		public ValueList Add(string key)
 		{
-			ValueList list = new ValueList(key);
+			ValueList list = new ValueList();
 			Add(list);
 			return list;
 		}
