@@ -11,13 +11,12 @@ namespace BranoVia
     /// on either opens the list as a popup titled Caption, with the columns ValueCaption and
     /// DisplayCaption; touching a row chooses it. Value is the chosen row's ValueMember.
     /// </summary>
-    [DefaultProperty("Value"), DefaultEvent("ValueChanged")]
+    [DefaultProperty("Value")]
     public class TCombo : UserControl
     {
         private TableLayoutPanel Panel1;
         private TLabel tLabel1;
         private TButton button1;
-        private EventHandler valueChanged;
 
         private object s_DataSource = null;
         private string s_ValueMember = "";
@@ -32,13 +31,6 @@ namespace BranoVia
             InitializeComponent();
         }
 
-        [Category("작업"), Description("선택한 값이 바뀌면 발생합니다.")]
-        public event EventHandler ValueChanged
-        {
-            add { valueChanged += value; }
-            remove { valueChanged -= value; }
-        }
-
         #region "Property"
         /// <summary>
         /// The list's rows, a DataTable. Setting it chooses the first row, as a bound ComboBox does.
@@ -50,7 +42,6 @@ namespace BranoVia
             set
             {
                 s_DataSource = value;
-                nSelectedIndex = -1;
                 SelectIndex(RowCount() > 0 ? 0 : -1);
             }
         }
@@ -114,57 +105,10 @@ namespace BranoVia
                 SelectIndex(nFound);
             }
         }
-        [Category("보드"), Description("보드영역 하단 표시 여부를 선택합니다.")]
-        public bool BorderBottom
-        {
-            get { return tLabel1.BorderBottom; }
-            set { tLabel1.BorderBottom = value; }
-        }
-        [Category("보드"), Description("보드영역 왼쪽 표시 여부를 선택합니다.")]
-        public bool BorderLeft
-        {
-            get { return tLabel1.BorderLeft; }
-            set { tLabel1.BorderLeft = value; }
-        }
-        [Category("보드"), Description("보드영역 오른쪽 표시 여부를 선택합니다.")]
-        public bool BorderRight
-        {
-            get { return tLabel1.BorderRight; }
-            set { tLabel1.BorderRight = value; }
-        }
-        [Category("보드"), Description("보드영역 상단 표시 여부를 선택합니다.")]
-        public bool BorderTop
-        {
-            get { return tLabel1.BorderTop; }
-            set { tLabel1.BorderTop = value; }
-        }
-        [Category("모양"), Description("Border를 표시하는 데 사용되는 색 입니다.")]
-        public Color BorderColor
-        {
-            get { return tLabel1.BorderColor; }
-            set { tLabel1.BorderColor = value; }
-        }
-        [Category("모양"), Description("구성요소의 배경색 입니다.")]
-        public Color BorderBackColor
-        {
-            get { return tLabel1.BorderBackColor; }
-            set { tLabel1.BorderBackColor = value; }
-        }
         public float FontSize
         {
             get { return tLabel1.FontSize; }
             set { tLabel1.FontSize = value; }
-        }
-        public FontStyle FontStyle
-        {
-            get { return tLabel1.FontStyle; }
-            set { tLabel1.FontStyle = value; }
-        }
-        [Category("모양"), Description("레이블 내에서 텍스트 위치를 결정합니다.")]
-        public ContentAlignment TextAlign
-        {
-            get { return tLabel1.TextAlign; }
-            set { tLabel1.TextAlign = value; }
         }
         #endregion
 
@@ -194,10 +138,8 @@ namespace BranoVia
 
         private void SelectIndex(int pIndex)
         {
-            bool bChanged = pIndex != nSelectedIndex;
             nSelectedIndex = pIndex;
             ShowSelected();
-            if (bChanged && valueChanged != null) valueChanged(this, EventArgs.Empty);
         }
 
         private void ShowSelected()
@@ -209,7 +151,7 @@ namespace BranoVia
         /// Opens the list as a modal popup and chooses the row touched; the title bar's X leaves
         /// the choice as it was.
         /// </summary>
-        public void OpenList()
+        private void tLabel1_Click(object sender, EventArgs e)
         {
             using (Form f = new Form())
             {
@@ -250,11 +192,6 @@ namespace BranoVia
                 if (f.ShowDialog(this.FindForm()) == DialogResult.OK)
                     SelectIndex(list.SelectedIndices[0]);
             }
-        }
-
-        private void tLabel1_Click(object sender, EventArgs e)
-        {
-            OpenList();
         }
         #endregion
 

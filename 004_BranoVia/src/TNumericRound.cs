@@ -12,22 +12,15 @@ namespace BranoVia
     /// raises nothing.
     /// </summary>
     [DefaultProperty("Value"), DefaultEvent("ValueChanged")]
-    public class TNumericRound : UserControl
+    public class TNumericRound : TBorderControl
     {
         private EventHandler valueChanged;
         private int nValue = 0;
         private int nValueMax = 60;
         private bool bMouseDown = false;
-        private bool s_BorderBottom = false;
-        private bool s_BorderTop = false;
-        private bool s_BorderLeft = false;
-        private bool s_BorderRight = false;
-        private Color s_BorderColor = SystemColors.ActiveBorder;
 
         public TNumericRound()
         {
-            this.DoubleBuffered = true;
-            this.ResizeRedraw = true;
             this.BackColor = Color.White;
             this.Size = new Size(200, 200);
         }
@@ -62,52 +55,6 @@ namespace BranoVia
         {
             get { return nValueMax; }
             set { nValueMax = value; this.Invalidate(); }
-        }
-        [Category("보드"), Description("보드영역 하단 표시 여부를 선택합니다.")]
-        public bool BorderBottom
-        {
-            get { return s_BorderBottom; }
-            set { s_BorderBottom = value; this.Invalidate(); }
-        }
-        [Category("보드"), Description("보드영역 왼쪽 표시 여부를 선택합니다.")]
-        public bool BorderLeft
-        {
-            get { return s_BorderLeft; }
-            set { s_BorderLeft = value; this.Invalidate(); }
-        }
-        [Category("보드"), Description("보드영역 오른쪽 표시 여부를 선택합니다.")]
-        public bool BorderRight
-        {
-            get { return s_BorderRight; }
-            set { s_BorderRight = value; this.Invalidate(); }
-        }
-        [Category("보드"), Description("보드영역 상단 표시 여부를 선택합니다.")]
-        public bool BorderTop
-        {
-            get { return s_BorderTop; }
-            set { s_BorderTop = value; this.Invalidate(); }
-        }
-        [Category("모양"), Description("Border를 표시하는 데 사용되는 색 입니다.")]
-        public Color BorderColor
-        {
-            get { return s_BorderColor; }
-            set { s_BorderColor = value; this.Invalidate(); }
-        }
-        [Category("모양"), Description("구성요소의 배경색 입니다.")]
-        public Color BorderBackColor
-        {
-            get { return this.BackColor; }
-            set { this.BackColor = value; }
-        }
-        public float FontSize
-        {
-            get { return this.Font.Size; }
-            set { this.Font = new Font(this.Font.FontFamily, value, this.Font.Style, this.Font.Unit, this.Font.GdiCharSet, this.Font.GdiVerticalFont); }
-        }
-        public FontStyle FontStyle
-        {
-            get { return this.Font.Style; }
-            set { this.Font = new Font(this.Font.FontFamily, this.Font.Size, value, this.Font.Unit, this.Font.GdiCharSet, this.Font.GdiVerticalFont); }
         }
         #endregion
 
@@ -159,20 +106,14 @@ namespace BranoVia
         {
             base.OnPaint(e);
             Graphics g = e.Graphics;
-            using (Brush pBorder = new SolidBrush(s_BorderColor))
-            {
-                if (s_BorderLeft) g.FillRectangle(pBorder, 0, 0, 2, this.Height);
-                if (s_BorderTop) g.FillRectangle(pBorder, 0, 0, this.Width, 2);
-                if (s_BorderRight) g.FillRectangle(pBorder, this.Width - 2, 0, 2, this.Height);
-                if (s_BorderBottom) g.FillRectangle(pBorder, 0, this.Height - 2, this.Width, 2);
-            }
+            DrawBorders(g);
             Rectangle pDial = DialRect();
             if (pDial.Width <= 0 || nValueMax <= 0) return;
             g.SmoothingMode = SmoothingMode.AntiAlias;
             float fCX = pDial.X + pDial.Width / 2f;
             float fCY = pDial.Y + pDial.Height / 2f;
             float fR = pDial.Width / 2f;
-            g.DrawEllipse(new Pen(s_BorderColor, 2), pDial);
+            g.DrawEllipse(new Pen(this.BorderColor, 2), pDial);
             // Twelve marks with their values, as on a clock face.
             using (StringFormat pFormat = new StringFormat())
             {

@@ -43,7 +43,6 @@ namespace BranoViaExample
             tCombo1.ValueCaption = "작업장";
             tCombo1.DisplayCaption = "작업장명";
             tCombo1.Caption = "작업장 검색";
-            tCombo1.ValueChanged += delegate { Status("작업장: " + tCombo1.Value); };
             Place(tCombo1, 145, 60, 195, 36);
 
             TCheckBox tCheckBox1 = new TCheckBox();
@@ -59,19 +58,8 @@ namespace BranoViaExample
             tNumericUpDown1.ValueChanged += delegate { Status("수량: " + tNumericUpDown1.Value); };
             Place(tNumericUpDown1, 145, 150, 195, 49);
 
-            AddLabel("품목명", 20, 210, 120);
-            TOpenCombo tOpenCombo1 = new TOpenCombo();
-            tOpenCombo1.DefaultPopup = TOpenCombo.DefaultPopupType.TEXT;
-            tOpenCombo1.Caption = "품목명 입력";
-            tOpenCombo1.EnterKeyDown += delegate { Status("품목명: " + tOpenCombo1.Value); };
-            Place(tOpenCombo1, 145, 210, 195, 35);
-
-            AddLabel("불량수", 20, 255, 120);
-            TOpenCombo tOpenCombo2 = new TOpenCombo();
-            tOpenCombo2.DefaultPopup = TOpenCombo.DefaultPopupType.NUMERIC;
-            tOpenCombo2.Caption = "불량수 입력";
-            tOpenCombo2.EnterKeyDown += delegate { Status("불량수: " + tOpenCombo2.Value); };
-            Place(tOpenCombo2, 145, 255, 195, 35);
+            AddOpenCombo("품목명", TOpenCombo.DefaultPopupType.TEXT, 210);
+            AddOpenCombo("불량수", TOpenCombo.DefaultPopupType.NUMERIC, 255);
 
             tProgressBar1.Value = 30;
             Place(tProgressBar1, 20, 305, 320, 30);
@@ -125,16 +113,27 @@ namespace BranoViaExample
             this.Controls.Add(pControl);
         }
 
-        private TLabel AddLabel(string pCaption, int pX, int pY, int pWidth)
+        private void AddLabel(string pCaption, int pX, int pY, int pWidth)
         {
             TLabel lbl = new TLabel();
-            lbl.Caption = pCaption;
             lbl.Value = pCaption;
             lbl.BorderTop = lbl.BorderLeft = lbl.BorderRight = lbl.BorderBottom = true;
             lbl.BorderBackColor = Color.FromArgb(251, 230, 229);
             lbl.TextAlign = ContentAlignment.MiddleCenter;
             Place(lbl, pX, pY, pWidth, 36);
-            return lbl;
+        }
+
+        /// <summary>
+        /// A labelled TOpenCombo whose own popup (text or number) gives the value.
+        /// </summary>
+        private void AddOpenCombo(string pCaption, string pPopup, int pY)
+        {
+            AddLabel(pCaption, 20, pY, 120);
+            TOpenCombo combo = new TOpenCombo();
+            combo.DefaultPopup = pPopup;
+            combo.Caption = pCaption + " 입력";
+            combo.EnterKeyDown += delegate { Status(pCaption + ": " + combo.Value); };
+            Place(combo, 145, pY, 195, 35);
         }
 
         private TButton AddButton(string pCaption, int pX, int pY)
