@@ -1,142 +1,18 @@
-using System;
-using System.Windows.Forms;
-using System.Drawing;
-using System.Data;
-
-using PririRix;
 namespace MES_SYS_B00
 {
     /// <summary>
     /// 공정순서 조회: 품목의 라우팅(공정순서)을 보여줍니다.
     /// </summary>
-    public partial class POP_B0008P1 : Form
+    public class POP_B0008P1 : POP_ProcList
     {
-        private Form sMainForm;
-        public struct grid1_COLUMN
+        public POP_B0008P1() : base("공정순서 조회", "POP_ROUTING", "ITEM_CD", "품목코드", "XUSP_MES_B0008P1_GET")
         {
-            public const string OPR_NO = "OPR_NO";
-            public const string WC_CD = "WC_CD";
-            public const string WC_NM = "WC_NM";
-            public const string JOB_NM = "JOB_NM";
-            public const string ST = "ST";
-            public const string INSIDE_FLG = "INSIDE_FLG";
-        }
-        private string sPLANT_CD = "";
-        private string sITEM_CD = "";
-        private DataSet sResultData = new DataSet();
-
-        #region DLL 노출 부모창전우
-        public System.Windows.Forms.Form MainForm
-        {
-            get
-            {
-                return this.sMainForm;
-            }
-            set
-            {
-                sMainForm = value;
-            }
-        }
-        #endregion
-
-        #region DLL 노출 파라메터
-        [System.ComponentModel.Category("시작변수")]
-        [System.ComponentModel.Description("파라메터 전달 및 결과값 반환을 위해 사용합니다.")]
-        public DataSet ResultData
-        {
-            get { return sResultData; }
-            set { sResultData = value; }
-        }
-        #endregion
-
-        public POP_B0008P1()
-        {
-            InitializeComponent();
-        }
-        public void Start()
-        {
-            SetLocalDefaultValue();
-            InitSpreadSheet();
-            DBQuery();
-        }
-        /// -------- DLL 호출시 파라메터 값 SETTING  ---------
-        protected void SetLocalDefaultValue()
-        {
-            if (sResultData != null)
-            {
-                sPLANT_CD = sResultData.Tables["PassData"].Rows[0]["PLANT_CD"].ToString();
-                sITEM_CD = sResultData.Tables["PassData"].Rows[0]["ITEM_CD"].ToString();
-            }
-            lbl_ITEM_CD.Value = sITEM_CD;
-        }
-        /// --------------- Spread 초기화 ------------------
-        private void InitSpreadSheet()
-        {
-            grid1.AutoGenerateColumns = false;
-            grid1.Columns.Clear();
-            SetColumn(grid1_COLUMN.OPR_NO, "공순", 60, "");
-            SetColumn(grid1_COLUMN.WC_CD, "작업장코드", 90, "");
-            SetColumn(grid1_COLUMN.WC_NM, "작업장", 130, "");
-            SetColumn(grid1_COLUMN.JOB_NM, "작업명", 150, "");
-            SetColumn(grid1_COLUMN.ST, "ST", 80, "#,##0.####");
-            SetColumn(grid1_COLUMN.INSIDE_FLG, "사내", 60, "");
-        }
-        private void SetColumn(string pName, string pHeader, int pWidth, string pFormat)
-        {
-            DataGridViewTextBoxColumn col = new DataGridViewTextBoxColumn();
-            col.Name = pName;
-            col.DataPropertyName = pName;
-            col.HeaderText = pHeader;
-            col.FillWeight = pWidth;
-            if (pFormat != "")
-            {
-                col.DefaultCellStyle.Format = pFormat;
-                col.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            }
-            grid1.Columns.Add(col);
-        }
-        #region DBQuery : 디비 조회시 사용
-        private bool DBQuery()
-        {
-            int iRowAffected = 0;
-            try
-            {
-                System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-                string strSql = "";
-                strSql += "EXEC DBO.XUSP_MES_B0008P1_GET ";
-                strSql += "@PLANT_CD='" + sPLANT_CD.Replace("'", "''") + "',";
-                strSql += "@ITEM_CD='" + sITEM_CD.Replace("'", "''") + "'";
-
-                //DB에서 데이터를 가져옴
-                DataTable dt = new DataTable();
-                string Result = PririRix.DataBase.GetDataSql(this.sMainForm, strSql, ref dt, ref iRowAffected);
-                if (!Result.Equals("OK"))
-                {
-                    nsUsrFunction.UsrFunction.MessageBoxErr(Result.Substring(2), "공정순서 조회");
-                    return false;
-                }
-                grid1.DataSource = dt;
-                return true;
-            }
-            catch (System.Exception ex)
-            {
-                nsUsrFunction.UsrFunction.MessageBoxErr(ex.Message, "공정순서 조회");
-                return false;
-            }
-            finally
-            {
-                System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
-            }
-        }
-        #endregion
-        //닫기 버튼 클릭시
-        private void btn_Cancel_Click(object sender, EventArgs e)
-        {
-            this.DialogResult = DialogResult.Cancel;
-        }
-        private void windowsForm1_CloseClick(object sender, EventArgs e)
-        {
-            this.DialogResult = DialogResult.Cancel;
+            SetColumn("OPR_NO", "공순", 60, "");
+            SetColumn("WC_CD", "작업장코드", 90, "");
+            SetColumn("WC_NM", "작업장", 130, "");
+            SetColumn("JOB_NM", "작업명", 150, "");
+            SetColumn("ST", "ST", 80, "#,##0.####");
+            SetColumn("INSIDE_FLG", "사내", 60, "");
         }
     }
 }

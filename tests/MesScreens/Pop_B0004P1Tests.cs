@@ -224,7 +224,7 @@ namespace Tests.MesScreens
 
         static List<string> Rows(Form f, string szCol1, string szCol2)
         {
-            return Field<DataGridView>(f, "grid1").Rows.Cast<DataGridViewRow>()
+            return ((DataGridView)f.Controls.Find("grid1", true)[0]).Rows.Cast<DataGridViewRow>()
                 .Select(r => r.Cells[szCol1].Value + " " + r.Cells[szCol2].Value).ToList();
         }
 

@@ -1,6 +1,6 @@
 namespace MES_SYS_B00
 {
-    partial class POP_B0007P1
+    partial class POP_ProcList
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -21,7 +21,7 @@ namespace MES_SYS_B00
             this.Panel_Doc_s1 = new System.Windows.Forms.TableLayoutPanel();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
             this.tLabel4 = new BranoVia.TLabel();
-            this.lbl_WK_ORD_NO = new BranoVia.TLabel();
+            this.lbl_KEY = new BranoVia.TLabel();
             this.grid1 = new System.Windows.Forms.DataGridView();
             this.tableLayoutPanel8 = new System.Windows.Forms.TableLayoutPanel();
             this.btn_Cancel = new BranoVia.TButton();
@@ -35,7 +35,6 @@ namespace MES_SYS_B00
             // 
             this.windowsForm1.BorderColor = System.Drawing.Color.RoyalBlue;
             this.windowsForm1.BorderWidth = 5;
-            this.windowsForm1.Caption = "공정진행 조회";
             this.windowsForm1.Close_Visible = true;
             this.windowsForm1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.windowsForm1.Font = new System.Drawing.Font("맑은 고딕", 22F, System.Drawing.FontStyle.Bold);
@@ -75,7 +74,7 @@ namespace MES_SYS_B00
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 240F));
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel2.Controls.Add(this.tLabel4, 0, 0);
-            this.tableLayoutPanel2.Controls.Add(this.lbl_WK_ORD_NO, 1, 0);
+            this.tableLayoutPanel2.Controls.Add(this.lbl_KEY, 1, 0);
             this.tableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel2.Margin = new System.Windows.Forms.Padding(0);
             this.tableLayoutPanel2.Name = "tableLayoutPanel2";
@@ -92,7 +91,6 @@ namespace MES_SYS_B00
             this.tLabel4.BorderLeft = true;
             this.tLabel4.BorderRight = true;
             this.tLabel4.BorderTop = true;
-            this.tLabel4.Caption = "지시번호";
             this.tLabel4.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tLabel4.FontSize = 14F;
             this.tLabel4.FontStyle = System.Drawing.FontStyle.Regular;
@@ -101,26 +99,24 @@ namespace MES_SYS_B00
             this.tLabel4.Name = "tLabel4";
             this.tLabel4.TabIndex = 7;
             this.tLabel4.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.tLabel4.Value = "지시번호";
             // 
-            // lbl_WK_ORD_NO
+            // lbl_KEY
             // 
-            this.lbl_WK_ORD_NO.BackColor = System.Drawing.Color.White;
-            this.lbl_WK_ORD_NO.BorderBackColor = System.Drawing.Color.White;
-            this.lbl_WK_ORD_NO.BorderBottom = true;
-            this.lbl_WK_ORD_NO.BorderColor = System.Drawing.SystemColors.ActiveBorder;
-            this.lbl_WK_ORD_NO.BorderLeft = true;
-            this.lbl_WK_ORD_NO.BorderRight = true;
-            this.lbl_WK_ORD_NO.BorderTop = true;
-            this.lbl_WK_ORD_NO.Caption = "";
-            this.lbl_WK_ORD_NO.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lbl_WK_ORD_NO.FontSize = 14.25F;
-            this.lbl_WK_ORD_NO.FontStyle = System.Drawing.FontStyle.Regular;
-            this.lbl_WK_ORD_NO.Margin = new System.Windows.Forms.Padding(2);
-            this.lbl_WK_ORD_NO.Name = "lbl_WK_ORD_NO";
-            this.lbl_WK_ORD_NO.TabIndex = 11;
-            this.lbl_WK_ORD_NO.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lbl_WK_ORD_NO.Value = "";
+            this.lbl_KEY.BackColor = System.Drawing.Color.White;
+            this.lbl_KEY.BorderBackColor = System.Drawing.Color.White;
+            this.lbl_KEY.BorderBottom = true;
+            this.lbl_KEY.BorderColor = System.Drawing.SystemColors.ActiveBorder;
+            this.lbl_KEY.BorderLeft = true;
+            this.lbl_KEY.BorderRight = true;
+            this.lbl_KEY.BorderTop = true;
+            this.lbl_KEY.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lbl_KEY.FontSize = 14.25F;
+            this.lbl_KEY.FontStyle = System.Drawing.FontStyle.Regular;
+            this.lbl_KEY.Margin = new System.Windows.Forms.Padding(2);
+            this.lbl_KEY.Name = "lbl_KEY";
+            this.lbl_KEY.TabIndex = 11;
+            this.lbl_KEY.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lbl_KEY.Value = "";
             // 
             // grid1
             // 
@@ -169,7 +165,7 @@ namespace MES_SYS_B00
             this.btn_Cancel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btn_Cancel.ButtonClick += new System.EventHandler(this.btn_Cancel_Click);
             // 
-            // POP_B0007P1
+            // POP_ProcList
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -177,9 +173,7 @@ namespace MES_SYS_B00
             this.Controls.Add(this.Panel_Doc_s1);
             this.Controls.Add(this.windowsForm1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-            this.Name = "POP_B0007P1";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "POP_OPR_PROGRESS";
             this.Panel_Doc_s1.ResumeLayout(false);
             this.tableLayoutPanel2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.grid1)).EndInit();
@@ -194,7 +188,7 @@ namespace MES_SYS_B00
         private System.Windows.Forms.TableLayoutPanel Panel_Doc_s1;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
         private BranoVia.TLabel tLabel4;
-        private BranoVia.TLabel lbl_WK_ORD_NO;
+        private BranoVia.TLabel lbl_KEY;
         private System.Windows.Forms.DataGridView grid1;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel8;
         private BranoVia.TButton btn_Cancel;
