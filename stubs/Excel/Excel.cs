@@ -7,7 +7,7 @@ namespace Microsoft.Office.Interop.Excel
 {
 	public enum XlSaveAsAccessMode
 	{
-		xlNoChange = 1, xlShared = 2, xlExclusive = 3
+		xlNoChange = 1
 	}
 
 	public class Application
@@ -41,29 +41,21 @@ namespace Microsoft.Office.Interop.Excel
 
 	public class Workbook
 	{
-		private List<Worksheet> lstSheets = new List<Worksheet>();
-
-		public Workbook()
-		{
-			lstSheets.Add(new Worksheet("Sheet1"));
-		}
+		private Worksheet oSheet = new Worksheet("Sheet1");
 
 		public object ActiveSheet
 		{
-			get { return lstSheets[0]; }
+			get { return oSheet; }
 		}
 
 		/// <summary>
-		/// Writes every sheet into one .xlsx file, cell [1,1] at A1; empty cells stay empty.
+		/// Writes the sheet into one .xlsx file, cell [1,1] at A1; empty cells stay empty.
 		/// </summary>
 		public void SaveAs(object Filename, object FileFormat, object Password, object WriteResPassword, object ReadOnlyRecommended, object CreateBackup,
 			XlSaveAsAccessMode AccessMode, object ConflictResolution, object AddToMru, object TextCodepage, object TextVisualLayout, object Local)
 		{
 			Dictionary<string, object> dicSheets = new Dictionary<string, object>();
-			foreach (Worksheet oSheet in lstSheets)
-			{
-				dicSheets.Add(oSheet.Name, oSheet.Cells.ToRows());
-			}
+			dicSheets.Add(oSheet.Name, oSheet.Cells.ToRows());
 			MiniExcel.SaveAs(Filename.ToString(), dicSheets, false, "Sheet1", ExcelType.XLSX, new MiniExcelLibs.OpenXml.OpenXmlConfiguration { AutoFilter = false, FreezeRowCount = 0 }, true);
 		}
 	}

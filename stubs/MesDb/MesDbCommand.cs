@@ -21,7 +21,6 @@ namespace MesDb
         private readonly MesDbParameterCollection prms = new MesDbParameterCollection();
 
         public MesDbCommand() { }
-        public MesDbCommand(string cmdText) { CommandText = cmdText; }
         public MesDbCommand(string cmdText, MesDbConnection connection) { CommandText = cmdText; con = connection; }
         public MesDbCommand(string cmdText, MesDbConnection connection, MesDbTransaction transaction) : this(cmdText, connection) { trans = transaction; }
 

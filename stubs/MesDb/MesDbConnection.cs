@@ -121,7 +121,6 @@ namespace MesDb
         }
 
         internal SqliteTransaction Inner { get { return inner; } }
-        public new MesDbConnection Connection { get { return con; } }
         protected override DbConnection DbConnection { get { return con; } }
         public override IsolationLevel IsolationLevel { get { return IsolationLevel.Serializable; } }
 

@@ -20,7 +20,6 @@ namespace System.Data.OleDb
     public sealed class OleDbConnection : MesDbConnection
     {
         public OleDbConnection() { }
-        public OleDbConnection(string connectionString) : base(connectionString) { }
 
         public override void Open()
         {
@@ -51,18 +50,12 @@ namespace System.Data.OleDb
 
     public sealed class OleDbCommand : MesDbCommand
     {
-        public OleDbCommand() { }
         public OleDbCommand(string cmdText, OleDbConnection connection) : base(cmdText, connection) { }
         public OleDbCommand(string cmdText, OleDbConnection connection, OleDbTransaction transaction) : base(cmdText, connection, transaction) { }
 
         public override int ExecuteNonQuery()
         {
             try { return base.ExecuteNonQuery(); }
-            catch (DbException e) { throw new OleDbException(e); }
-        }
-        public override object ExecuteScalar()
-        {
-            try { return base.ExecuteScalar(); }
             catch (DbException e) { throw new OleDbException(e); }
         }
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
