@@ -5,8 +5,5 @@ namespace PririRix.nsSocketServer
     /// </summary>
     public class SocketServer
     {
-        public SocketServer()
-        {
-        }
     }
 }
