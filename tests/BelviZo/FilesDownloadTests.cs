@@ -155,7 +155,9 @@ namespace Tests.BelviZo
 			Process oFirst = PlantServerFixture.Mono(Path.Combine(szDir, "BelviZo.exe"), "main.sh \"" + szList + "\" \"" + szSilent + "\" files.ini", szDir);
 			try
 			{
+				Assert.True(oListener.Server.Poll(60000000, SelectMode.SelectRead));
 				oListener.AcceptTcpClient();
+				Assert.True(oListener.Server.Poll(60000000, SelectMode.SelectRead));
 				TcpClient oRequest = oListener.AcceptTcpClient();
 
 				// Loaded from the client folder, where its dllmap config and libkernel32.so lie (not shadow-copied).

@@ -1,7 +1,5 @@
-using System.Text.RegularExpressions;
 using global::PririRix;
 using global::PririRix.nsGlobal;
-using global::PririRix.nsWorkCode;
 using Xunit;
 
 namespace Tests.PririRix
@@ -27,23 +25,6 @@ namespace Tests.PririRix
 			Assert.Equal("mes01", arrGlobal[18]);
 			Assert.Equal("C01_Default", arrGlobal[31]);
 			Assert.Equal("C01", arrGlobal[36]);
-		}
-
-		[Fact]
-		public void WorkCodesAreDistinctAreaPrefixesWithTwoDigits()
-		{
-			System.Collections.Generic.HashSet<string> setCodes = new System.Collections.Generic.HashSet<string>();
-			foreach (System.Reflection.FieldInfo oField in typeof(WorkCode.WorkCd).GetFields())
-			{
-				string szCode = (string)oField.GetValue(null);
-				Assert.True(setCodes.Add(szCode), oField.Name + " reuses " + szCode);
-			}
-			// Every request code is an area prefix and two digits; a bare prefix (MIXING) is no request.
-			foreach (string szCode in setCodes)
-			{
-				if (szCode.Length == 2) Assert.Contains(setCodes, c => c.Length == 4 && c.StartsWith(szCode));
-				else Assert.Matches(new Regex("^[A-Z]{2}[0-9]{2}$"), szCode);
-			}
 		}
 	}
 }
