@@ -61,7 +61,8 @@ namespace PririRixExample
                 Console.WriteLine(string.Join(" | ", Array.ConvertAll(r.ItemArray, Convert.ToString)));
                 oGrid.Rows.Add(r[0], r[2]);
             }
-            Console.WriteLine("last line: " + string.Join(" | ", Array.ConvertAll(new CSVReader(szCsv).LastDataLine().Rows[0].ItemArray, Convert.ToString)));
+            DataTable dtLast = new CSVReader(szCsv).LastDataLine();
+            if (dtLast.Rows.Count > 0) Console.WriteLine("last line: " + string.Join(" | ", Array.ConvertAll(dtLast.Rows[0].ItemArray, Convert.ToString)));
 
             Console.WriteLine("== 라벨 (Util.ScanLotReplace, PrintItem) ==");
             for (int i = 0; i < dtLots.Rows.Count; i++)
