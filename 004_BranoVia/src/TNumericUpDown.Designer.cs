@@ -139,6 +139,7 @@ namespace BranoVia
             this.textBox1.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
             this.textBox1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox1_KeyDown);
             this.textBox1.Leave += new System.EventHandler(this.textBox1_Leave);
+            this.textBox1.Click += new System.EventHandler(this.textBox1_Click);
             // 
             // TNumericUpDown
             // 

@@ -91,7 +91,9 @@ namespace BranoVia
 
         public string Value
         {
-            get { return this.textBox1.Text; }
+            // The digits typed, without the spaces of a gap; under Mono the text read while
+            // TextChanged runs still holds the mask's prompt characters, so they go too.
+            get { return this.textBox1.Text.Replace(this.textBox1.PromptChar, ' ').Replace(" ", ""); }
             // Null or empty both become an empty box, which ValueInt reads as 0.
             set { this.textBox1.Text = string.IsNullOrEmpty(value) ? string.Empty : value.ToString(); }
         }
@@ -99,7 +101,7 @@ namespace BranoVia
         public int ValueInt
         {
             // Text that doesn't parse as an integer makes this throw.
-            get { return Convert.ToInt32(string.IsNullOrEmpty(this.textBox1.Text) ? "0" : this.textBox1.Text); }
+            get { return Convert.ToInt32(string.IsNullOrEmpty(this.Value) ? "0" : this.Value); }
             // The value is written as is; limits are applied only on Enter, on leaving the box, or
             // by the buttons.
             set { this.textBox1.Text = value.ToString(); }
@@ -350,6 +352,12 @@ namespace BranoVia
             this.textBox1.Text = nValue.ToString();
         }       
 
+        private void textBox1_Click(object sender, EventArgs e)
+        {
+            // The text box covers this control, so a tap on it is this control's Click.
+            this.OnClick(e);
+        }
+
         private void textBox1_Leave(object sender, EventArgs e)
         {
             this.CheckValue();
@@ -357,15 +365,14 @@ namespace BranoVia
 
         private void CheckValue()
         {
-            // Empty text is left unclamped.
-            if (string.IsNullOrEmpty(this.textBox1.Text)) return;
-            // Unlike the buttons, this parses without stripping spaces; text that doesn't parse
-            // throws.
-            if (Convert.ToInt32(this.textBox1.Text) > this.nMax)
+            // Empty text is left unclamped. Like the buttons, the digits are read without the
+            // spaces of a gap.
+            if (string.IsNullOrEmpty(this.Value)) return;
+            if (this.ValueInt > this.nMax)
             {
                 this.textBox1.Text = this.nMax.ToString();
             }
-            else if (Convert.ToInt32(this.textBox1.Text) < this.nMin)
+            else if (this.ValueInt < this.nMin)
             {
                 this.textBox1.Text = this.nMin.ToString();
             }

@@ -148,6 +148,32 @@ namespace Tests.BranoVia
 		}
 
 		[Fact]
+		public void NumericUpDownClampsADigitTypedAfterAGapOnEnter()
+		{
+			TNumericUpDown oNumeric = new TNumericUpDown();
+			oNumeric.Maximum = 100;
+			oNumeric.Value = "10";
+			MaskedTextBox oBox = Touch.Find<MaskedTextBox>(oNumeric, "textBox1");
+			oBox.SelectionStart = 5;
+			Touch.Type(oBox, '3');
+			Touch.Key(oBox, Keys.Return);
+			Assert.Equal("100", oNumeric.Value);
+		}
+
+		[Fact]
+		public void NumericUpDownValueChangedSeesThePlainNumberTyped()
+		{
+			TNumericUpDown oNumeric = new TNumericUpDown();
+			oNumeric.Value = "10";
+			MaskedTextBox oBox = Touch.Find<MaskedTextBox>(oNumeric, "textBox1");
+			string szSeen = null;
+			oNumeric.ValueChanged += delegate { szSeen = oNumeric.Value + "/" + oNumeric.ValueInt; };
+			oBox.SelectionStart = 2;
+			Touch.Type(oBox, '5');
+			Assert.Equal("105/105", szSeen);
+		}
+
+		[Fact]
 		public void CheckBoxValueAndValueCharFollowATouch()
 		{
 			TCheckBox oCheck = new TCheckBox();
@@ -248,6 +274,23 @@ namespace Tests.BranoVia
 			Touch.Find<TNumericUpDown>(oTime, "tNumericUpDown2").Value = "45";
 			Assert.Equal("15:45", oTime.Value);
 			Assert.Equal(1, nChanges);
+		}
+
+		[Fact]
+		public void TimeRoundTappedFieldIsTheOneTheDialWrites()
+		{
+			TTimeRound oTime = new TTimeRound();
+			oTime.Size = new Size(257, 282);
+			oTime.Value = "8:30";
+			TNumericRound oDial = Touch.Find<TNumericRound>(oTime, "tNumericRound1");
+
+			Touch.Click(Touch.Find<MaskedTextBox>(Touch.Find<TNumericUpDown>(oTime, "tNumericUpDown2"), "textBox1"));
+			Touch.Down(oDial, oDial.Width - 1, oDial.Height / 2);
+			Assert.Equal("8:15", oTime.Value);
+
+			Touch.Click(Touch.Find<MaskedTextBox>(Touch.Find<TNumericUpDown>(oTime, "tNumericUpDown1"), "textBox1"));
+			Touch.Down(oDial, oDial.Width / 2, oDial.Height - 1);
+			Assert.Equal("30:15", oTime.Value);
 		}
 
 		[Fact]

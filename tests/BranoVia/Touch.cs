@@ -32,6 +32,11 @@ namespace Tests.BranoVia
 			Raise(oControl, "OnKeyUp", new KeyEventArgs(eKey));
 		}
 
+		public static void Type(Control oControl, char cKey)
+		{
+			Raise(oControl, "OnKeyPress", new KeyPressEventArgs(cKey));
+		}
+
 		public static T Find<T>(Control oParent, string szName) where T : Control
 		{
 			return (T)oParent.Controls.Find(szName, true)[0];
