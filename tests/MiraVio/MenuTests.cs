@@ -82,6 +82,27 @@ namespace Tests.MiraVio
 		}
 
 		[Fact]
+		public void ARightClickOnTheItemNameShowsItsMenuWhoseClearEmptiesIt()
+		{
+			using (Screen s = new Screen())
+			{
+				uniTextBox box = s.View.txtItemNm;
+				box.Text = "볼트";
+				// A right click comes to the control as WM_CONTEXTMENU (at -1,-1: the control's middle). Mono's own
+				// menu, shown in its place, would hold the test in its message loop: a quit message ends it after 2 s.
+				object[] message = { Message.Create(box.Handle, 0x007B, box.Handle, (IntPtr)(-1)) };
+				using (new System.Threading.Timer(delegate { box.BeginInvoke((MethodInvoker)Application.ExitThread); }, null, 2000, System.Threading.Timeout.Infinite))
+				{
+					typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, message);
+				}
+				Assert.True(box.ContextMenuStrip.Visible);
+				box.ContextMenuStrip.Items["CLEAR"].PerformClick();
+				box.ContextMenuStrip.Close();
+				Assert.Equal("", box.Text);
+			}
+		}
+
+		[Fact]
 		public void AButtonKeyIsHeldOnceUntilTheButtonIsRemoved()
 		{
 			uniContextMenu menu = new uniContextMenu();

@@ -62,6 +62,8 @@ namespace Infragistics.Win.UltraWinToolbars
 				FillItems(menu.Items, (PopupMenuTool)_tools[popupMenuKey]);
 				e.Cancel = menu.Items.Count == 0;
 			};
+			// A control's own ContextMenu (Mono's TextBox has one) would show in place of the strip.
+			control.ContextMenu = null;
 			control.ContextMenuStrip = menu;
 		}
 
