@@ -196,6 +196,29 @@ namespace Tests.MiraVio
 		}
 
 		[Fact]
+		public void AKeyTypedOnACellNotInEditReachesItsEditorOnce()
+		{
+			using (Screen s = new Screen())
+			{
+				uniGrid g = Grid(s);
+				UltraGridRow row = Row(g, "B2002");
+				Action<string, string> type = delegate(string column, string keys)
+				{
+					row.Cells[column].Activate();
+					Screen.Raise(g, "OnKeyPress", new KeyPressEventArgs(keys[0]));
+					// The editor has the focus now: the other keys go to it.
+					g.Controls.OfType<TextBox>().Single().AppendText(keys.Substring(1));
+					g.PerformAction(UltraGridAction.ExitEditMode);
+				};
+				type("STD_PRICE", "2000");
+				type("ITEM_NM", "abc");
+				Assert.Equal("2,000.00", row.Cells["STD_PRICE"].Text);
+				Assert.Equal("abc", row.Cells["ITEM_NM"].Text);
+				Assert.Equal("35,500.50", g.Rows.SummaryValues["STD_PRICE"].SummaryText);
+			}
+		}
+
+		[Fact]
 		public void SummariesSkipDeletedRowsAndEmptyCells()
 		{
 			using (Screen s = new Screen())
