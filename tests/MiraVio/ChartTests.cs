@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Reflection;
@@ -150,6 +151,29 @@ namespace Tests.MiraVio
 				made.uniChartType = uniChart.uniChartTypeEnum.GanttChartGroup;
 				Assert.Equal(ChartType.GanttChart, made.ChartType);
 				Assert.False(Menu(made).Tools["Gallery"].SharedProps.Visible);
+			}
+		}
+
+		[Fact]
+		public void TheLegendAndATitleChosenInTheMenuRedrawTheChartAtOnce()
+		{
+			using (Screen s = new Screen())
+			{
+				s.View.tabData.SelectedTab = s.View.pageChart;
+				Application.DoEvents();
+				uniChart pie = s.View.chartDefect;
+				// What the chart was asked to draw (legend shown, top title) each time it was invalidated.
+				List<string> redrawn = new List<string>();
+				pie.Invalidated += delegate { redrawn.Add(pie.Legend.Visible + " " + pie.TitleTop.Text); };
+				ClickMenu(pie, "Legend");
+				Assert.Equal(new[] { "True 불량유형" }, redrawn);
+				WhenShown("Edit Top Title", delegate(Form form)
+				{
+					form.Controls["txtTitle"].Text = "월간 불량";
+					((Button)form.Controls["btnOK"]).PerformClick();
+				});
+				ClickMenu(pie, "Edit Top Title");
+				Assert.Equal("True 월간 불량", redrawn[redrawn.Count - 1]);
 			}
 		}
 

@@ -284,19 +284,30 @@ namespace Infragistics.UltraChart.Resources.Appearance
 
 	public class TitleAppearance
 	{
+		private string text;
+		private bool visible;
+
 		public TitleAppearance() { Visible = true; Text = ""; HorizontalAlign = StringAlignment.Near; }
+
+		/// <summary>The chart that draws again when the text or visibility is set.</summary>
+		internal System.Windows.Forms.Control Chart;
 
 		public int Extent { get; set; }
 		public Font Font { get; set; }
 		public StringAlignment HorizontalAlign { get; set; }
-		public string Text { get; set; }
-		public bool Visible { get; set; }
+		public string Text { get { return text; } set { text = value; if (Chart != null) Chart.Invalidate(); } }
+		public bool Visible { get { return visible; } set { visible = value; if (Chart != null) Chart.Invalidate(); } }
 	}
 
 	public class LegendAppearance
 	{
+		private bool visible;
+
+		/// <summary>The chart that draws again when the visibility is set.</summary>
+		internal System.Windows.Forms.Control Chart;
+
 		public LegendLocation Location { get; set; }
-		public bool Visible { get; set; }
+		public bool Visible { get { return visible; } set { visible = value; if (Chart != null) Chart.Invalidate(); } }
 	}
 
 	public class TooltipsAppearance

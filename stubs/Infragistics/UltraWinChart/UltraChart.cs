@@ -56,6 +56,7 @@ namespace Infragistics.Win.UltraWinChart
 			BackColor = Color.White;
 			SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
 			data.DataChanged += delegate { Invalidate(); };
+			titleTop.Chart = titleLeft.Chart = titleBottom.Chart = legend.Chart = this;
 		}
 
 		/// <summary>Assigning it (even the same type) draws the chart again, in the next colours.</summary>
