@@ -31,7 +31,7 @@ namespace MiraVio
 			dtTerm = new uniDateTerm { Name = "dtTerm", uniFromALT = "시작일", uniToALT = "종료일", uniTabSameValue = true, Location = new Point(440, 36) };
 			pnlCondition.Controls.AddRange(new Control[] { cboLine, dtTerm });
 
-			cboUnit = new uniCombo { Name = "cboUnit", uniALT = "단위", RequiredField = true, Location = new Point(480, 88), Size = new Size(120, 22) };
+			cboUnit = new uniCombo { Name = "cboUnit", uniALT = "단위", RequiredField = true, Location = new Point(540, 144), Size = new Size(120, 22), Anchor = AnchorStyles.Top | AnchorStyles.Left };
 			cboUnit.ComboType = enumDef.ComboType.MajorType;
 			cboUnit.ComboMajorCd = "B005";
 			tabData.TabPages[0].Controls.Add(cboUnit);
