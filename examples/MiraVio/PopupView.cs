@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -27,6 +28,8 @@ namespace MiraVio
 
 		private readonly PopupPassData _data;
 		private DataTable _page;
+		/// <summary>The rows chosen on every page shown (a single-choice list keeps the current page's only).</summary>
+		private readonly List<object[]> _chosen = new List<object[]>();
 
 		public PopupView(PopupRunningInfo popupRunningInfo)
 		{
@@ -73,10 +76,11 @@ namespace MiraVio
 		{
 			using (PopupView view = new PopupView(popupRunningInfo))
 			{
-				popupRunningInfo.PopupOK = view.ShowDialog() == DialogResult.OK && view.lstRows.SelectedIndices.Count > 0;
+				DataSet chosen = view.ShowDialog() == DialogResult.OK ? view.ChosenRows() : null;
+				popupRunningInfo.PopupOK = chosen != null && chosen.Tables[0].Rows.Count > 0;
 				if (popupRunningInfo.PopupOK)
 				{
-					popupRunningInfo.PopupResult.Data = view.ChosenRows();
+					popupRunningInfo.PopupResult.Data = chosen;
 				}
 			}
 			return popupRunningInfo.PopupResult;
@@ -85,6 +89,7 @@ namespace MiraVio
 		/// <summary>Runs the popup query for the current page and shows its rows.</summary>
 		public void Query()
 		{
+			KeepChoices();
 			lstRows.Clear();
 			string sql = "";
 			DataSet ds = CommonPopupDataManager.CPQuery(_data, "LIKE", txtCondition.Text.Trim(), string.Empty, true, ref sql,
@@ -98,18 +103,31 @@ namespace MiraVio
 			}
 			foreach (DataRow row in _page.Rows)
 			{
-				lstRows.Items.Add(new ListViewItem(Array.ConvertAll(row.ItemArray, Convert.ToString)));
+				lstRows.Items.Add(new ListViewItem(Array.ConvertAll(row.ItemArray, Convert.ToString))).Selected = _chosen.Exists(c => c[0].Equals(row[0]));
 			}
 			lblPage.Text = PageNumber + " / " + MaxPage;
 		}
 
-		/// <summary>The chosen rows, as one table of the query's columns.</summary>
+		/// <summary>Takes the current page's choices into the rows chosen, by their code (the first column).</summary>
+		private void KeepChoices()
+		{
+			if (!lstRows.MultiSelect) _chosen.Clear();
+			for (int i = 0; _page != null && i < _page.Rows.Count; i++)
+			{
+				object code = _page.Rows[i][0];
+				if (!lstRows.Items[i].Selected) _chosen.RemoveAll(c => c[0].Equals(code));
+				else if (!_chosen.Exists(c => c[0].Equals(code))) _chosen.Add(_page.Rows[i].ItemArray);
+			}
+		}
+
+		/// <summary>The rows chosen on every page, as one table of the query's columns.</summary>
 		private DataSet ChosenRows()
 		{
+			KeepChoices();
 			DataSet ds = new DataSet();
 			DataTable dt = ds.Tables.Add();
 			foreach (DataColumn col in _page.Columns) dt.Columns.Add(col.ColumnName, col.DataType);
-			foreach (int index in lstRows.SelectedIndices) dt.Rows.Add(_page.Rows[index].ItemArray);
+			foreach (object[] row in _chosen) dt.Rows.Add(row);
 			return ds;
 		}
 
