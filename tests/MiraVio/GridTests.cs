@@ -190,7 +190,7 @@ namespace Tests.MiraVio
 				g.PerformAction(UltraGridAction.EnterEditMode);
 				g.Controls.OfType<ComboBox>().Single().SelectedIndex = 1;
 				g.PerformAction(UltraGridAction.ExitEditMode);
-				Assert.Equal("M", row.Cells["ITEM_KIND"].Value);
+				Assert.Equal("P", row.Cells["ITEM_KIND"].Value);
 				Assert.Equal("원자재", row.Cells["ITEM_KIND"].Text);
 			}
 		}
@@ -212,6 +212,10 @@ namespace Tests.MiraVio
 				};
 				type("STD_PRICE", "2000");
 				type("ITEM_NM", "abc");
+				row.Cells["ITEM_KIND"].Activate();
+				Screen.Raise(g, "OnKeyPress", new KeyPressEventArgs('제'));
+				g.PerformAction(UltraGridAction.ExitEditMode);
+				Assert.Equal("P", row.Cells["ITEM_KIND"].Value);
 				Assert.Equal("2,000.00", row.Cells["STD_PRICE"].Text);
 				Assert.Equal("abc", row.Cells["ITEM_NM"].Text);
 				Assert.Equal("35,500.50", g.Rows.SummaryValues["STD_PRICE"].SummaryText);

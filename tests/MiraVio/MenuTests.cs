@@ -68,7 +68,6 @@ namespace Tests.MiraVio
 				menu.ActivePopupMenu.Close();
 				Assert.Equal("", s.View.txtItemNm.Text);
 				Assert.Equal("CLEAR", s.View.lblStatus.Text);
-				Assert.Same(s.View.txtItemNm.ContextMenuStrip, s.View.txtItemNm.ContextMenuStrip);
 				Assert.NotNull(s.View.txtItemNm.ContextMenuStrip);
 
 				menu.SetVisible("COPY", false);
