@@ -190,7 +190,7 @@ namespace Tests.MiraVio
 				g.PerformAction(UltraGridAction.EnterEditMode);
 				g.Controls.OfType<ComboBox>().Single().SelectedIndex = 1;
 				g.PerformAction(UltraGridAction.ExitEditMode);
-				Assert.Equal("P", row.Cells["ITEM_KIND"].Value);
+				Assert.Equal("M", row.Cells["ITEM_KIND"].Value);
 				Assert.Equal("원자재", row.Cells["ITEM_KIND"].Text);
 			}
 		}
