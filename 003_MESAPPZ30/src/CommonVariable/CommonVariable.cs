@@ -77,20 +77,21 @@ namespace CommonVariable
 
 			#region (IF문) DB설정 정보 확인
 			// DB 정보 취득
-			iVar = PririRix.nsGlobal.Global.szDBConnectStr.IndexOf("Initial Catalog=");
-			// The key is looked up in PririRix.nsGlobal.Global.szDBConnectStr, and the DB name
+			iVar = ConnectionString.IndexOf("Initial Catalog=");
+			// The key is looked up in the passed ConnectionString, and the DB name
 			// stays empty unless the key is found past position 0.
 			if(iVar > 0)
 			{
-				int iVarEnd = PririRix.nsGlobal.Global.szDBConnectStr.IndexOf(";", iVar);
-				// Without a ';' after the key the name stays empty, so a catalog given as the last
-				// entry with no trailing ';' is not picked up.
+				int iVarEnd = ConnectionString.IndexOf(";", iVar);
+				// Without a ';' after the key the name runs to the end of the string, so a catalog
+				// given as the last entry with no trailing ';' is still picked up.
+				if(iVarEnd < 0) iVarEnd = ConnectionString.Length;
 				if(iVarEnd > 0)
 				{
 					// 16 is the length of "Initial Catalog=", so the substring starts at the
 					// value. For "Data Source=s;Initial Catalog=MES;" this yields "MES".
 					iVar += 16;
-					strDB_Name = PririRix.nsGlobal.Global.szDBConnectStr.Substring(iVar, iVarEnd - iVar);
+					strDB_Name = ConnectionString.Substring(iVar, iVarEnd - iVar);
 				}
 			}
 			#endregion
