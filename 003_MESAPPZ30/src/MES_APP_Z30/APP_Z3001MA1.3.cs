@@ -82,9 +82,15 @@ namespace MES_APP_Z30
                 wMinValue = System.Math.Round(wMinValue / wDivValue) * wDivValue;
             }
 
+            // A negative minimum extends the axis down by whole ticks so the data stays visible.
+            if(pMin < 0)
+            {
+                wMinValue = System.Math.Floor(pMin / wTick) * wTick;
+                wMemoriCnt -= Convert.ToInt32(wMinValue / wTick);
+            }
             // If the minimum is less than one tick, the axis starts at 0 rather than just below
             // the data.
-            if(wMinValue / wTick < 1)
+            else if(wMinValue / wTick < 1)
             {
                 wMinValue = 0;
             }
