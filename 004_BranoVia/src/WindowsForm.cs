@@ -224,21 +224,33 @@ namespace BranoVia
             // Title배경
             Rectangle l_TopBoarderBackRect = new Rectangle(x + 1, y + 1, nWidth - 2, l_Title_Height);
             // Equal start and end colours make the gradient brush a solid fill.
-            l_TopBoarderBackBrush = new LinearGradientBrush(l_TopBoarderBackRect, s_BorderColor, s_BorderColor, 0.0F, true);
-            g.FillRectangle(l_TopBoarderBackBrush, l_TopBoarderBackRect);
+            if (l_TopBoarderBackRect.Width > 0 && l_TopBoarderBackRect.Height > 0)
+            {
+                l_TopBoarderBackBrush = new LinearGradientBrush(l_TopBoarderBackRect, s_BorderColor, s_BorderColor, 0.0F, true);
+                g.FillRectangle(l_TopBoarderBackBrush, l_TopBoarderBackRect);
+            }
 
             //좌측 border
             l_TopBoarderBackRect = new Rectangle(x + 1, y + 1 + l_Title_Height, s_Border_Width, nHeight);
-            l_LeftBoarderBackBrush = new LinearGradientBrush(l_TopBoarderBackRect, s_BorderColor, s_BorderColor, 0.0F, false);
-            g.FillRectangle(l_LeftBoarderBackBrush, l_TopBoarderBackRect);
+            if (l_TopBoarderBackRect.Width > 0 && l_TopBoarderBackRect.Height > 0)
+            {
+                l_LeftBoarderBackBrush = new LinearGradientBrush(l_TopBoarderBackRect, s_BorderColor, s_BorderColor, 0.0F, false);
+                g.FillRectangle(l_LeftBoarderBackBrush, l_TopBoarderBackRect);
+            }
             //우측 border
             l_TopBoarderBackRect = new Rectangle(nWidth - s_Border_Width - 1, y + 1 + l_Title_Height, s_Border_Width, nHeight);
-            l_RightBoarderBackBrush = new LinearGradientBrush(l_TopBoarderBackRect, s_BorderColor, s_BorderColor, 0.0F, false);
-            g.FillRectangle(l_RightBoarderBackBrush, l_TopBoarderBackRect);
+            if (l_TopBoarderBackRect.Width > 0 && l_TopBoarderBackRect.Height > 0)
+            {
+                l_RightBoarderBackBrush = new LinearGradientBrush(l_TopBoarderBackRect, s_BorderColor, s_BorderColor, 0.0F, false);
+                g.FillRectangle(l_RightBoarderBackBrush, l_TopBoarderBackRect);
+            }
             // 아래 border
             l_TopBoarderBackRect = new Rectangle(x + 1 + s_Border_Width, nHeight - s_Border_Width, nWidth - 2 - (s_Border_Width * 2), s_Border_Width);
-            l_BottomBoarderBackBrush = new LinearGradientBrush(l_TopBoarderBackRect, s_BorderColor, s_BorderColor, 0.0F, false);
-            g.FillRectangle(l_BottomBoarderBackBrush, l_TopBoarderBackRect);
+            if (l_TopBoarderBackRect.Width > 0 && l_TopBoarderBackRect.Height > 0)
+            {
+                l_BottomBoarderBackBrush = new LinearGradientBrush(l_TopBoarderBackRect, s_BorderColor, s_BorderColor, 0.0F, false);
+                g.FillRectangle(l_BottomBoarderBackBrush, l_TopBoarderBackRect);
+            }
 
             //client 영역
             l_TopBoarderBackRect = new Rectangle(x + 1 + (s_Border_Width) - 1, y + 1 + l_Title_Height, nWidth - 2 - (s_Border_Width * 2), nHeight - 2 - l_Title_Height - s_Border_Width);
