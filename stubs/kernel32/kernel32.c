@@ -1,4 +1,5 @@
 /* Stands in for Windows kernel32 (CreateMutexW, GetLastError, CreateProcess) for BelviZo under Mono. */
+#include <errno.h>
 #include <fcntl.h>
 #include <stdio.h>
 #include <stdlib.h>
@@ -19,7 +20,8 @@ int GetLastError(void)
 }
 
 /* A named mutex that other processes see: an exclusive flock on /tmp/kernel32-mutex-<name>,
-   held until the process ends. Mono marshals the name as a narrow (UTF-8) string. */
+   held until the process ends. Mono marshals the name as a narrow (UTF-8) string. The code is
+   left in errno too, which Mono keeps for Marshal.GetLastWin32Error under SetLastError = true. */
 int CreateMutexW(void *lpMutexAttributes, int bInitialOwner, const char *szName)
 {
 	char szPath[512];
@@ -34,10 +36,10 @@ int CreateMutexW(void *lpMutexAttributes, int bInitialOwner, const char *szName)
 	if (flock(fd, LOCK_EX | LOCK_NB) != 0)
 	{
 		close(fd);
-		nLastError = ERROR_ALREADY_EXISTS;
+		errno = nLastError = ERROR_ALREADY_EXISTS;
 		return -1;
 	}
-	nLastError = 0;
+	errno = nLastError = 0;
 	return fd + 1;
 }
 

@@ -4,6 +4,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using nsClientConfig;
@@ -166,6 +167,7 @@ namespace Tests.BelviZo
 				MethodInfo oGetLastError = oProgram.GetMethod("GetLastError", BindingFlags.NonPublic | BindingFlags.Static);
 
 				Assert.NotEqual(0, oCreateMutex.Invoke(null, new object[] { IntPtr.Zero, true, "BelviZo" }));
+				Assert.Equal(183, Marshal.GetLastWin32Error());
 				Assert.Equal(183, oGetLastError.Invoke(null, null));
 
 				string szOther = "BelviZoTest" + Guid.NewGuid().ToString("N");

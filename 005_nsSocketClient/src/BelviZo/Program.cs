@@ -25,7 +25,7 @@ namespace BelviZo
 		[DllImport("Kernel32.dll", EntryPoint = "GetLastError")]
 		static extern int GetLastError();
 		
-		[DllImport("Kernel32.dll", EntryPoint = "CreateMutexW")]
+		[DllImport("Kernel32.dll", EntryPoint = "CreateMutexW", SetLastError = true)]
 		static extern int CreateMutex(IntPtr lpMutexAttributes, bool InitialOwner, string MutexName);
 
 		[STAThread]
@@ -48,7 +48,7 @@ namespace BelviZo
 			// The mutex is named after the assembly, so a second copy of the same executable gets
 			// ERROR_ALREADY_EXISTS even though CreateMutex still returns a handle; both checks are
 			// needed.
-			if((CreateMutex(IntPtr.Zero, true, szMutexKey) != 0)&& (GetLastError()==ERROR_ALREADY_EXISTS))
+			if((CreateMutex(IntPtr.Zero, true, szMutexKey) != 0)&& (Marshal.GetLastWin32Error()==ERROR_ALREADY_EXISTS))
 				bRet = true;
 			
 			if(bRet == true)
