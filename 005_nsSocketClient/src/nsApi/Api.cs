@@ -22,10 +22,33 @@ namespace nsApi
 			public int 		dwThreadID;	
 		}
 
-		[DllImport("Kernel32",EntryPoint="FindWindow"             )]
+		[StructLayout(LayoutKind.Sequential)]
+		private struct STARTUPINFO
+		{
+			public int    cb;
+			public IntPtr lpReserved;
+			public IntPtr lpDesktop;
+			public IntPtr lpTitle;
+			public int    dwX;
+			public int    dwY;
+			public int    dwXSize;
+			public int    dwYSize;
+			public int    dwXCountChars;
+			public int    dwYCountChars;
+			public int    dwFillAttribute;
+			public int    dwFlags;
+			public short  wShowWindow;
+			public short  cbReserved2;
+			public IntPtr lpReserved2;
+			public IntPtr hStdInput;
+			public IntPtr hStdOutput;
+			public IntPtr hStdError;
+		}
+
+		[DllImport("User32",EntryPoint="FindWindow"             )]
 		public static extern IntPtr FindWindow(char[] className, char[] wndName);
 
-		[DllImport("Kernel32",EntryPoint="SetForegroundWindow"    )]
+		[DllImport("User32",EntryPoint="SetForegroundWindow"    )]
 		public static extern bool  SetForegroundWindow (IntPtr hWnd);
 
 		[DllImport("Kernel32",EntryPoint="WinExec"                )]
@@ -55,7 +78,7 @@ namespace nsApi
 		[DllImport("Kernel32.dll",EntryPoint="TerminateProcess")]
 		public static extern int TerminateProcess(int hProcess               , int uExitCode);
 
-		[DllImport("Kernel32.dll",EntryPoint="GetWindowThreadProcessId")]
+		[DllImport("User32.dll",EntryPoint="GetWindowThreadProcessId")]
 		public static extern int GetWindowThreadProcessId(int szClassName ,ref int lpdwProcessId);
 
 		public Api()
@@ -85,9 +108,16 @@ namespace nsApi
 
 			PROCESS_INFORMATION pi = new PROCESS_INFORMATION();
 			
-			// Passes no startup info, no environment and no working directory, and the returned
+			STARTUPINFO si = new STARTUPINFO();
+			si.cb = Marshal.SizeOf(typeof(STARTUPINFO));
+			IntPtr psi = Marshal.AllocHGlobal(si.cb);
+			Marshal.StructureToPtr(si, psi, false);
+
+			// Passes default startup info, no environment and no working directory, and the returned
 			// handles are never closed or waited on.
-			if(CreateProcess(szProcessName,		szArgument ,		IntPtr.Zero,		IntPtr.Zero,		0,		0,		IntPtr.Zero,		IntPtr.Zero,		IntPtr.Zero,		pi	)==0)
+			int nResult = CreateProcess(szProcessName,		szArgument ,		IntPtr.Zero,		IntPtr.Zero,		0,		0,		IntPtr.Zero,		IntPtr.Zero,		psi,		pi	);
+			Marshal.FreeHGlobal(psi);
+			if(nResult==0)
 				return;
 		}		
 	}
