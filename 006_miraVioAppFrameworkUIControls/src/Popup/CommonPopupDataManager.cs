@@ -425,13 +425,15 @@ SELECT (COUNT(*) + " + (nRowsOfPage - 1).ToString() + @") / " + nRowsOfPage.ToSt
             {
                 if (ds == null || ds.Tables.Count < 1 || ds.Tables[0].Rows.Count < 1)
                 {
-                    DataSet likeDs = CPQuery(ParentData, "LIKE", codeValue, nameValue, executeQuery, ref strSQL, unicode);
+                    string likeSQL = string.Empty;
+                    DataSet likeDs = CPQuery(ParentData, "LIKE", codeValue, nameValue, executeQuery, ref likeSQL, unicode);
                     if (likeDs != null && likeDs.Tables.Count > 0)
                     {
                         //빈값일수도 있으니 한번 체크해줌
                         if (likeDs.Tables[0].Rows.Count.Equals(1))
                         {
                             ds = likeDs;
+                            strSQL = likeSQL;
                         }
                     }
                 }
