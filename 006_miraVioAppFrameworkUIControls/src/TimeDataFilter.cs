@@ -76,7 +76,7 @@ namespace miraVio.AppFramework.UI.Controls
                                
                     }
                     else
-                        return TimeSpan.FromSeconds(0);
+                        return DateTime.Today;
                     
 				case ConversionDirection.EditorToDisplay:
                     // The bare "::" mask is left unhandled, so the editor's own display applies.
