@@ -204,6 +204,7 @@ namespace miraVio.AppFramework.UI.Controls
             }
 
             //Delete Relation Rows
+            List<DataRow> deletedRows = new List<DataRow>();
             string[] DetailKeys = MasterRelation.DetailKeys.Split(',');
             string[] MasterKeys = MasterRelation.MasterKeys.Split(',');
 
@@ -232,17 +233,21 @@ namespace miraVio.AppFramework.UI.Controls
                 if (mydata == othersdata)
                 {
                     // A pending change is accepted first so that Delete() marks the row Deleted
-                    // and does not just revert an Added row. The AcceptChanges call after the loop
-                    // then removes the deleted rows from the master table for good.
+                    // and does not just revert an Added row. The AcceptChanges calls after the loop
+                    // then remove the deleted rows from the master table for good.
                     if (tmpRow.RowState != DataRowState.Unchanged)
                     {
                         tmpRow.AcceptChanges();
 
                     }
                     tmpRow.Delete();
+                    deletedRows.Add(tmpRow);
                 }
             }
-            masterDataTableObj.AcceptChanges();
+            foreach (DataRow deletedRow in deletedRows)
+            {
+                deletedRow.AcceptChanges();
+            }
         }
 
         private DataRow GetMachedDataRow(UltraGridRow udRow)

@@ -122,6 +122,37 @@ namespace Tests.MiraVio
 		}
 
 		[Fact]
+		public void DroppingANewMasterRowTakesItsDetailRowsAndKeepsTheOtherDetailEdits()
+		{
+			using (Screen s = new Screen())
+			{
+				uniGrid g = Grid(s);
+				uniGrid detail = new uniGrid { Name = "grdSpec" };
+				s.View.pnlData.Controls.Add(detail);
+				detail.uni_Init(s.View);
+				detail.uni_Load();
+				detail.SSSetEdit("ITEM_CD", "품목코드", 90, enumDef.FieldType.ftNullAvailable);
+				detail.SSSetEdit("SPEC", "규격", 90, enumDef.FieldType.ftNullAvailable);
+				detail.InitializeGrid(enumDef.IsOutlookGroupBy.NO, enumDef.IsSearch.INPUTS);
+				DataTable specs = new DataTable();
+				specs.Columns.Add("ITEM_CD");
+				specs.Columns.Add("SPEC");
+				specs.Rows.Add("A1001", "20A");
+				detail.uniGridSetDataBinding(specs);
+				g.RegisterDetailGrid(detail, "ITEM_CD", "ITEM_CD");
+
+				specs.Rows[0]["SPEC"] = "20A-L";
+				Pick(g, "C3001");
+				g.insertRow();
+				g.ActiveRow.Cells["ITEM_CD"].Value = "D4001";
+				specs.Rows.Add("D4001", "30A");
+				g.deleteRow();
+				Assert.Equal(new[] { "A1001" }, specs.Rows.Cast<DataRow>().Select(r => (string)r["ITEM_CD"]));
+				Assert.Equal(DataRowState.Modified, specs.Rows[0].RowState);
+			}
+		}
+
+		[Fact]
 		public void RebindingInsertsIntoTheNewTable()
 		{
 			using (Screen s = new Screen())
