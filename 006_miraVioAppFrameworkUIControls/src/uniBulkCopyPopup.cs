@@ -602,7 +602,7 @@ namespace miraVio.AppFramework.UI.Controls
 
             if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
-                if (string.IsNullOrEmpty((string)ds.Tables[0].Rows[0]["AutoShowPopup"]))
+                if (string.IsNullOrEmpty(ds.Tables[0].Rows[0]["AutoShowPopup"].ToString()))
                 {
                     _view.DisplayMsgBox("970021", MessageBoxButtons.OK, new string[] { "Z_POPUP_MASTER_INFO", execMenuId + "," + this.Name + ",AutoShowPopup Column" });
                     return false;
