@@ -98,6 +98,7 @@ namespace miraVio.AppFramework.UI.Controls
 
                     case miraVio.AppFramework.UI.Variables.enumDef.Styles.Hidden:
                         ugColumn.Style = ColumnStyle.EditButton;
+                        ugColumn.Hidden = true;
                         ugColumn.ExcludeFromColumnChooser = ExcludeFromColumnChooser.True;
                         break;
 
