@@ -267,6 +267,8 @@ namespace miraVio.AppFramework.UI.Controls
                 // it is now.
                 if (this.ActiveRow.Index + rowCnt >= this.Rows.Count)
                     break;
+                if (rowCnt > 0 && rowCnt == splitSentence.Length - 1 && splitSentence[rowCnt] == "")
+                    break;
                 splitWord = splitSentence[rowCnt].Split('\t');
                 for (int i = 0; i < splitWord.Length; i++)
                 {
@@ -346,8 +348,8 @@ namespace miraVio.AppFramework.UI.Controls
         }
 
         /// <summary>
-        /// _mouseClickEventProcess stays true when this returns early in search mode or on a guard,
-        /// so later select changes skip the base event until a click runs to the end.
+        /// _mouseClickEventProcess is cleared again when this returns early in search mode or on a
+        /// guard, so later select changes still raise the base event.
         /// </summary>
         protected override void OnMouseClick(System.Windows.Forms.MouseEventArgs e)
         {
@@ -355,6 +357,7 @@ namespace miraVio.AppFramework.UI.Controls
 
             if (_Search == enumDef.IsSearch.Search)
             {
+                _mouseClickEventProcess = false;
                 return;
             }
 
@@ -365,11 +368,15 @@ namespace miraVio.AppFramework.UI.Controls
 
                 //선택 된 셀이 하나 보다 많을 때
                 if (base.Selected.Cells.Count > 1)
+                {
+                    _mouseClickEventProcess = false;
                     return;
+                }
 
                 //선택 불가 셀은 체크 X
                 if (base.ActiveCell.Appearance.BackColor == uniControlConst.lockedColor)
                 {
+                    _mouseClickEventProcess = false;
                     return;
                 }
 
@@ -380,7 +387,10 @@ namespace miraVio.AppFramework.UI.Controls
                     CellUIElement cui = base.ActiveCell.GetUIElement() as CellUIElement;
 
                     if (cui == null)
+                    {
+                        _mouseClickEventProcess = false;
                         return;
+                    }
                     // The toggle runs only when the click point lies inside the cell's rectangle
                     // and the cell is not already editing.
                     if (cui.Rect.X <= e.X)
@@ -414,7 +424,10 @@ namespace miraVio.AppFramework.UI.Controls
                 {
                     CellUIElement cui = base.ActiveCell.GetUIElement() as CellUIElement;
                     if (cui == null)
+                    {
+                        _mouseClickEventProcess = false;
                         return;
+                    }
                     if (cui.Rect.X <= e.X)
                         if (cui.Rect.X + cui.Rect.Width >= e.X)
                             if (cui.Rect.Y <= e.Y)
@@ -747,18 +760,18 @@ namespace miraVio.AppFramework.UI.Controls
                         {
                             // Count includes every non-empty cell. Only double-style cells go into
                             // the sum and the average divisor, and text that fails to parse counts
-                            // but adds 0.
+                            // toward Count only.
                             if (!string.IsNullOrEmpty(cell.Text))
                             {
                                 countNotNullCell++;
                             }
                             if (cell.Column.Style == ColumnStyle.Double)
                             {
-                                countNotNullNonString++;
                                 varNum = 0.00; //Oracle에서는 9.9E-321의 문제가 발생되서 초기화를 해줌
                                 if (cell.Value != null && !string.IsNullOrEmpty(cell.Value.ToString()) &&
                                     double.TryParse(cell.Value.ToString(), out varNum))
                                 {
+                                    countNotNullNonString++;
                                     total += varNum;
                                 }
                             }
@@ -793,8 +806,8 @@ namespace miraVio.AppFramework.UI.Controls
                                 }
 
                                 // Example: 10, 20 and an empty double cell give Count 2, Sum 30,
-                                // Average 10. The divisor is 3, because the empty cell still
-                                // counts as a double cell.
+                                // Average 15. The divisor is 2, because the empty cell is not
+                                // counted.
                                 strTotal = varSumTxt + " : " + total.ToString(format) + " / " + strTotal +
                                            " / " + varAvgTxt + " : " + (total / countNotNullNonString).ToString(format);
                             }

@@ -346,6 +346,13 @@ namespace Tests.MiraVio
 				Menu(g, row.Cells["SAFETY_QTY"], "MAX");
 				Assert.Equal(500m, g.Rows.SummaryValues["SAFETY_QTY"].Value);
 				Assert.Equal("500", g.Rows.SummaryValues["SAFETY_QTY"].SummaryText);
+
+				// A right-click on selected cells sums them; C3001's empty price counts toward neither Count nor Average.
+				foreach (string itemCd in new[] { "A1001", "A1002", "C3001" }) Row(g, itemCd).Cells["STD_PRICE"].Selected = true;
+				Click(g, Row(g, "A1001").Cells["STD_PRICE"].GetUIElement(), MouseButtons.Right);
+				uniContextMenu menu = (uniContextMenu)typeof(uniGrid).GetField("_menu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(g);
+				Assert.Equal("Sum : 27,300.00 / Count : 2 / Average : 13,650.00", menu.Tools["ShowCellSum"].SharedProps.Caption);
+				menu.ActivePopupMenu.Close();
 			}
 		}
 
