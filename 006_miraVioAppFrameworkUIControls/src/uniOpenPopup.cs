@@ -305,14 +305,17 @@ namespace miraVio.AppFramework.UI.Controls
 
                 if (this.NameDisplay)
                 {
-                    // With NameDisplay on, the result needs at least a second column, and that is
-                    // the default name column.
-                    string nameParamName = resultDs.Tables[0].Columns[1].ColumnName;
+                    // With NameDisplay on, the second column is the default name column. A
+                    // one-column result leaves the name alone unless AutoPopupNameParameter names one.
+                    string nameParamName = resultDs.Tables[0].Columns.Count > 1 ? resultDs.Tables[0].Columns[1].ColumnName : null;
                     if (!string.IsNullOrEmpty(AutoPopupNameParameter))
                     {
                         if (AutoPopupNameParameter.Split('|')[0].Trim().Length > 0) { nameParamName = AutoPopupNameParameter.Split('|')[0]; }
                     }
-                    this.CodeName = resultDs.Tables[0].Rows[0][nameParamName].ToString();
+                    if (nameParamName != null)
+                    {
+                        this.CodeName = resultDs.Tables[0].Rows[0][nameParamName].ToString();
+                    }
                 }
             }
             else
