@@ -65,13 +65,13 @@ namespace miraVio.AppFramework.UI.Controls
             {
                 case enumDef.PanelType.ConditionPanel:
                     this.BackColor=Color.FromArgb(228, 236, 247);
-                    // The border is drawn around the clip rectangle, not the client area, so a
-                    // partial repaint draws a frame around only the invalidated region.
-                    ControlPaint.DrawBorder(e.Graphics, e.ClipRectangle, Color.FromArgb(76, 119, 198), ButtonBorderStyle.Solid);
+                    // The border is drawn around the client area, so a partial repaint keeps
+                    // the frame at the panel's edge.
+                    ControlPaint.DrawBorder(e.Graphics, this.ClientRectangle, Color.FromArgb(76, 119, 198), ButtonBorderStyle.Solid);
                     break;
                 case enumDef.PanelType.DataPanel:
                     this.BackColor = Color.White;
-                    ControlPaint.DrawBorder(e.Graphics, e.ClipRectangle, Color.FromArgb(76, 119, 198), ButtonBorderStyle.Solid);
+                    ControlPaint.DrawBorder(e.Graphics, this.ClientRectangle, Color.FromArgb(76, 119, 198), ButtonBorderStyle.Solid);
                     break;
                 case enumDef.PanelType.NoneInitialized:
                     // This reads Parent.BackColor, so an uninitialised panel that paints with no
