@@ -46,10 +46,9 @@ namespace miraVio.AppFramework.UI.Controls
         {
             get 
             {
-                // Nothing counts as dirty until uni_TakeVirgin has stored a non-null image, so a
-                // box whose snapshot was empty never reports changes.
-                return (_orgValue == null)? false 
-                        : !(_orgValue.Equals(this.Image));
+                // Compares the current image with the one stored by uni_TakeVirgin, including an
+                // empty snapshot.
+                return !Object.Equals(_orgValue, this.Image);
             }
         }
 

@@ -54,7 +54,7 @@ namespace Tests.MiraVio
 		{
 			using (Screen s = new Screen())
 			{
-				IUniInputControl[] inputs = { s.View.txtItemCd, s.View.chkUse, s.View.rdoKind, s.View.mskDate, s.View.txtItemNm, s.View.rtfRemark };
+				IUniInputControl[] inputs = { s.View.txtItemCd, s.View.chkUse, s.View.rdoKind, s.View.mskDate, s.View.txtItemNm, s.View.rtfRemark, s.View.picItem };
 				foreach (IUniInputControl c in inputs) Assert.False(c.uni_IsDirty, c.Name);
 				s.View.txtItemCd.Text = "A200";
 				s.View.chkUse.Checked = true;
@@ -62,6 +62,8 @@ namespace Tests.MiraVio
 				s.View.mskDate.Text = "20240201";
 				s.View.txtItemNm.Text = "너트";
 				s.View.rtfRemark.Text = "변경";
+				// The picture box's snapshot was empty: an image given now is a change too.
+				s.View.picItem.Image = new System.Drawing.Bitmap(4, 4);
 				foreach (IUniInputControl c in inputs) Assert.True(c.uni_IsDirty, c.Name);
 				foreach (IUniInputControl c in inputs) c.uni_TakeVirgin();
 				foreach (IUniInputControl c in inputs) Assert.False(c.uni_IsDirty, c.Name);
