@@ -300,7 +300,7 @@ namespace miraVio.AppFramework.UI.Controls
 			// Indexes other than 0 and 1 are ignored.
 			switch(nameIdx){ 
 				case 0: 
-					this.Value = val.ToString(); 
+					this.Value = Convert.ToString(val); 
 					break; 
 				case 1: 
 					// Convert.ToString turns null into an empty string.
