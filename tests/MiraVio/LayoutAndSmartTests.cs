@@ -22,6 +22,7 @@ namespace Tests.MiraVio
 				uniSmartTextBox.uniSmartTextBox smart = s.View.smtItem;
 				TextBox txt = Child<Infragistics.Win.UltraWinEditors.UltraTextEditor>(smart);
 				ListBox lst = Child<ListBox>(smart);
+				int nClosedHeight = smart.Height;
 				Screen.Raise(txt, "OnKeyDown", new KeyEventArgs(Keys.D6));
 				txt.Text = "M6";
 				Assert.Equal(new[] { "너트 M6", "볼트 M6" }, lst.Items.Cast<string>().OrderBy(i => i));
@@ -34,6 +35,8 @@ namespace Tests.MiraVio
 				Screen.Raise(txt, "OnKeyDown", new KeyEventArgs(Keys.T));
 				txt.Text = "볼트 [";
 				Assert.Empty(lst.Items);
+				// With the list hidden already, the box keeps its closed height and covers nothing below it.
+				Assert.Equal(nClosedHeight, smart.Height);
 				Screen.Raise(txt, "OnKeyDown", new KeyEventArgs(Keys.T));
 				txt.Text = "볼";
 				lst.SelectedIndex = 1;

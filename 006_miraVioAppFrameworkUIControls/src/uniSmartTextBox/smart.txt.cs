@@ -206,7 +206,7 @@ namespace uniSmartTextBox
         {
             // Posted rather than called, so handlers run after the current input event has
             // finished.
-            this.BeginInvoke(inputComplete, sender, e);
+            if (inputComplete != null) { this.BeginInvoke(inputComplete, sender, e); }
         }
 
         private void uniSmartTextBox_Resize(object sender, EventArgs e)
@@ -229,7 +229,7 @@ namespace uniSmartTextBox
             // unaffected.
             if (e.KeyCode == Keys.Return)
             {
-                this.BeginInvoke(inputComplete, sender, e);
+                if (inputComplete != null) { this.BeginInvoke(inputComplete, sender, e); }
                 return;
             }
             IsInput = !(e.KeyCode == Keys.Back || e.KeyCode == Keys.Delete);
@@ -293,7 +293,7 @@ namespace uniSmartTextBox
                 lst.Height =  lst.ItemHeight * maxListItems + 12;
             }
             // Grows the control so the list below the editor is not clipped.
-            this.Height = lst.Height + txt.Height + 2;
+            if (lst.Visible) { this.Height = lst.Height + txt.Height + 2; }
             if (txt.Text.Length == 0 || lst.Items.Count == 0)
             {
                 if (lst.Visible) { lst.Visible = false; }
@@ -349,7 +349,7 @@ namespace uniSmartTextBox
             if (lst.SelectedItem == null) { return; }
             txt.Text = lst.SelectedItem.ToString();
             lst.Visible = false;
-            this.BeginInvoke(inputComplete, sender, e);
+            if (inputComplete != null) { this.BeginInvoke(inputComplete, sender, e); }
         }
 
         private void lst_SelectedIndexChanged(object sender, EventArgs e)
@@ -365,7 +365,7 @@ namespace uniSmartTextBox
                 if (lst.SelectedItem == null) { return; }
                 txt.Text = lst.SelectedItem.ToString();
                 lst.Visible = false;
-                this.BeginInvoke(inputComplete, sender, e);
+                if (inputComplete != null) { this.BeginInvoke(inputComplete, sender, e); }
             }
             
         }
@@ -376,7 +376,7 @@ namespace uniSmartTextBox
             {
                 // Sends every sibling behind this control so the open list draws over neighbouring
                 // controls. This needs a non-null Parent.
-                foreach (System.Windows.Forms.Control c in this.Parent.Controls)
+                foreach (System.Windows.Forms.Control c in new System.Collections.ArrayList(this.Parent.Controls))
                 {
                     if (c.Name != this.Name)
                     {
