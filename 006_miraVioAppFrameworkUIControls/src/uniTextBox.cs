@@ -337,7 +337,7 @@ namespace miraVio.AppFramework.UI.Controls
 				if (base.Parent != null && base.Parent is uniOpenPopup)
 				{
 					uniOpenPopup uniOpenPopup = (uniOpenPopup)base.Parent;
-					flag = _view.AuthenticateControlValue(uniOpenPopup.Name, base.Text, uniOpenPopup.uniALT);
+					flag = _view == null || _view.AuthenticateControlValue(uniOpenPopup.Name, base.Text, uniOpenPopup.uniALT);
 					if (!flag)
 					{
 						uniOpenPopup.uniTextBox_Name.Text = "";
@@ -345,7 +345,7 @@ namespace miraVio.AppFramework.UI.Controls
 				}
 				else
 				{
-					flag = _view.AuthenticateControlValue(base.Name, base.Text, uniALT);
+					flag = _view == null || _view.AuthenticateControlValue(base.Name, base.Text, uniALT);
 				}
 				// A rejected value is cleared and focus is kept. No change event and no dynamic
 				// format run for it.
@@ -371,7 +371,7 @@ namespace miraVio.AppFramework.UI.Controls
 					}
 				}
 				// Dynamic formatting runs after change handlers, so it sees any value they set.
-				if (m_UseDynamicFormat)
+				if (m_UseDynamicFormat && _view != null)
 				{
 					_view.RunDynamicFormatService(this);
 				}
