@@ -100,7 +100,7 @@ namespace miraVio.AppFramework.UI.Controls
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return m_TagType ^ (m_TagKey == null ? 0 : m_TagKey.GetHashCode());
 		}
 	}
 }
