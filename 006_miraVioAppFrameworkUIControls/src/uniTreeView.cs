@@ -801,8 +801,9 @@ namespace miraVio.AppFramework.UI.Controls
             }
             // OrgNode is the node under the last mouse click. It is null when no click has landed
             // on a node, for example when the check changes from code before any click, and then
-            // this line throws. Nodes at or below the clicked level push their state down to their
-            // children.
+            // the node whose check changed is used instead. Nodes at or below the clicked level
+            // push their state down to their children.
+            if (this.OrgNode == null) this.OrgNode = e.TreeNode;
             if (e.TreeNode.Level >= this.OrgNode.Level)
             {
                 foreach (UltraTreeNode childNode in e.TreeNode.Nodes)
@@ -1737,9 +1738,9 @@ namespace miraVio.AppFramework.UI.Controls
                     drgevent.Effect = DragDropEffects.None;
                     return;
                 }
-                // Dropping onto a descendant of a selected node would move a node into its own
-                // subtree, so that drop is refused.
-                if (this.IsAnyParentSelected(overNode))
+                // Dropping onto a selected node or a descendant of one would move a node into its
+                // own subtree, so that drop is refused.
+                if (overNode.Selected || this.IsAnyParentSelected(overNode))
                 {
                     drgevent.Effect = DragDropEffects.None;
                     return;
