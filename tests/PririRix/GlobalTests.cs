@@ -72,6 +72,8 @@ namespace Tests.PririRix
 		{
 			Global.szDBConnectStr = "Provider=SQLOLEDB;Data Source=mes.db;Initial Catalog=MESDB;User ID=sa;";
 			Assert.Equal("MESDB", Global.MIRAVIO.DB_NM);
+			Global.szDBConnectStr = "Provider=SQLOLEDB;Data Source=mes.db;Initial Catalog=MES2";
+			Assert.Equal("MES2", Global.MIRAVIO.DB_NM);
 			Global.szDBConnectStr = "";
 		}
 	}

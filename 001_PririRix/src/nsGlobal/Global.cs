@@ -128,7 +128,7 @@ namespace PririRix.nsGlobal
         private static String sDBConnectStr="";
         /// <summary>
         /// Setting this also pulls the database name into MIRAVIO.DB_NM. That name is the text
-        /// between "Initial Catalog=" (16 characters) and the next ';'. For example, "Data
+        /// between "Initial Catalog=" (16 characters) and the next ';' or the end. For example, "Data
         /// Source=s;Initial Catalog=MES;User ID=u" gives "MES".
         /// </summary>
         public static String szDBConnectStr
@@ -139,10 +139,11 @@ namespace PririRix.nsGlobal
                 sDBConnectStr = value;
                 int a = sDBConnectStr.IndexOf("Initial Catalog=");
                 // The key is matched only after position 0. A string that starts with "Initial
-                // Catalog=", or has no ';' after the name, leaves DB_NM unchanged.
+                // Catalog=" leaves DB_NM unchanged; with no ';' after it the name runs to the end.
                 if (a > 0)
                 {
                     int b = sDBConnectStr.IndexOf(";", a);
+                    if (b < 0) b = sDBConnectStr.Length;
 
                     if (b > 0)
                     {
