@@ -261,7 +261,7 @@ INSERT INTO B_EASYBASE_REPORT_INFO VALUES ('B1002RA1', 0, 0);
 
 -- miraVio popups (uniOpenPopup, uniBulkCopyPopup): popup master rows by screen and control, the DB agent's
 -- named statements ({n} takes the n-th SQL fragment the caller passes), and the code tables the example reads
--- (suppliers; the units are issue 10's MV_COMM_CODE)
+-- (suppliers; the units are MV_COMM_CODE's B005 rows)
 CREATE TABLE Z_POPUP_MASTER_INFO (MenuId TEXT, ControlId TEXT, AutoShowPopup TEXT, IgnoreSQLWhere TEXT,
     StatementId TEXT, AutoCommonPopupID TEXT, PopupPassWhere TEXT, PRIMARY KEY (MenuId, ControlId));
 INSERT INTO Z_POPUP_MASTER_INFO VALUES ('miraVio.App.UI.B1001MA1', 'popSupplier', 'Y', '0', '', '', 'a.valid_flg = ''Y''');
@@ -323,7 +323,7 @@ SELECT C.MINOR_NM AS 불량유형, SUM(D.QTY) AS 수량
   FROM MV_DEFECT D JOIN MV_COMM_CODE C ON C.MAJOR_CD = ''Q010'' AND C.MINOR_CD = D.DEFECT_CD
  WHERE D.WORK_DT BETWEEN @FROM_DT AND @TO_DT GROUP BY C.MINOR_NM, C.SORT_SEQ ORDER BY C.SORT_SEQ');
 
--- ===== 002 POP_B0004P1 / POP_B0007P1 / POP_B0008P1 (issue 6): work orders, production orders, routings =====
+-- ===== 002 POP_B0004P1 / POP_B0007P1 / POP_B0008P1: work orders, production orders, routings =====
 CREATE TABLE MES_P_ITEM (ITEM_CD TEXT PRIMARY KEY, ITEM_NM TEXT, BASIC_UNIT TEXT);
 CREATE TABLE MES_P_WORK_CENTER (PLANT_CD TEXT, WC_CD TEXT, WC_NM TEXT, PRIMARY KEY (PLANT_CD, WC_CD));
 CREATE TABLE MES_P_PRODT_ORDER (PLANT_CD TEXT, PRODT_ORDER_NO TEXT, ITEM_CD TEXT, PRODT_ORDER_QTY NUMERIC, ORDER_STATUS TEXT, PRIMARY KEY (PLANT_CD, PRODT_ORDER_NO));
