@@ -645,8 +645,7 @@ namespace MES_APP_Z30
             dbConn.QueryOpen(sql, ref TempDs);
             dbConn.DBClose();
 
-            DataSet ds = new DataSet();
-            ds = TempDs.Copy();
+            DataSet ds = TempDs.Copy();
 
        
 
@@ -656,15 +655,15 @@ namespace MES_APP_Z30
             if (ds.Tables[2].Rows.Count > 0)
             {
                 //행 바꾸기-----------------------
-                int Rows = ds.Tables[5].Rows.Count;
-                DataRow[] DataRow = new System.Data.DataRow[Rows];
-                ds.Tables[5].Rows.CopyTo(DataRow, 0);
+                int gridRowCount = ds.Tables[5].Rows.Count;
+                DataRow[] gridRows = new DataRow[gridRowCount];
+                ds.Tables[5].Rows.CopyTo(gridRows, 0);
                 if (TempDs.Tables.Count > 0)
                 {
-                    for (int i = 0; i < Rows; i++)
+                    for (int i = 0; i < gridRowCount; i++)
                     {
                         TempDs.Tables[5].Rows.Add();
-                        TempDs.Tables[5].Rows[TempDs.Tables[5].Rows.Count - 1].ItemArray = DataRow[i].ItemArray;
+                        TempDs.Tables[5].Rows[TempDs.Tables[5].Rows.Count - 1].ItemArray = gridRows[i].ItemArray;
                     }
                     //끝바꾸기-----------------------
                     if (TempDs != null)
@@ -712,22 +711,22 @@ namespace MES_APP_Z30
                                 tR_UPPER.Value = CovertDataValue(TempDs.Tables[3].Rows[0]["R_UPPER"].ToString());
                                 tR_Cl.Value = CovertDataValue(TempDs.Tables[3].Rows[0]["R_CL"].ToString());
 
-                                string a = "";
+                                string groupName = "";
 
                                 // Each GROUP_I value in table 7 becomes a grid column name, and
                                 // also a new decimal column on table 7 itself. If a GROUP_I value
                                 // repeats or matches an existing column name, Columns.Add throws a
                                 // DuplicateNameException.
-                                int length1 = TempDs.Tables[7].Rows.Count;
+                                int groupCount = TempDs.Tables[7].Rows.Count;
 
-                                for (int i = 0; i < length1; i++)
+                                for (int i = 0; i < groupCount; i++)
                                 {
 
-                                    a = TempDs.Tables[7].Rows[i]["GROUP_I"].ToString();
-                                    TempDs.Tables[7].Columns.Add(a, Type.GetType("System.Decimal"));
-                                    Grid1.Columns.Add(SetColumnEdit(a, a, 50));
-                                    Grid1.Columns[a].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                                    Grid1.Columns[a].DefaultCellStyle.Format = "N3";
+                                    groupName = TempDs.Tables[7].Rows[i]["GROUP_I"].ToString();
+                                    TempDs.Tables[7].Columns.Add(groupName, Type.GetType("System.Decimal"));
+                                    Grid1.Columns.Add(SetColumnEdit(groupName, groupName, 50));
+                                    Grid1.Columns[groupName].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                                    Grid1.Columns[groupName].DefaultCellStyle.Format = "N3";
                                 }
 
                                 // Every grid column after ROW_NAME is looked up by name in ds
@@ -784,18 +783,18 @@ namespace MES_APP_Z30
                                 tR_UPPER.Value = CovertDataValue(TempDs.Tables[3].Rows[0]["R_UPPER"].ToString());
                                 tR_Cl.Value = CovertDataValue(TempDs.Tables[3].Rows[0]["R_CL"].ToString());
 
-                                string a = "";
+                                string groupName = "";
 
-                                int length1 = TempDs.Tables[7].Rows.Count;
+                                int groupCount = TempDs.Tables[7].Rows.Count;
 
-                                for (int i = 0; i < length1; i++)
+                                for (int i = 0; i < groupCount; i++)
                                 {
 
-                                    a = TempDs.Tables[7].Rows[i]["GROUP_I"].ToString();
-                                    TempDs.Tables[7].Columns.Add(a, Type.GetType("System.Decimal"));
-                                    Grid1.Columns.Add(SetColumnEdit(a, a, 50));
-                                    Grid1.Columns[a].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                                    Grid1.Columns[a].DefaultCellStyle.Format = "N3";
+                                    groupName = TempDs.Tables[7].Rows[i]["GROUP_I"].ToString();
+                                    TempDs.Tables[7].Columns.Add(groupName, Type.GetType("System.Decimal"));
+                                    Grid1.Columns.Add(SetColumnEdit(groupName, groupName, 50));
+                                    Grid1.Columns[groupName].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                                    Grid1.Columns[groupName].DefaultCellStyle.Format = "N3";
                                 }
 
                                 for (int i = 0; i < ds.Tables[5].Rows.Count; i++)
@@ -828,11 +827,9 @@ namespace MES_APP_Z30
         /// </summary>
         public string CovertDataValue(string pValue)
         {
-            string resultValue = string.Empty;
             decimal cvtValue = 0;
             decimal.TryParse(pValue, out cvtValue);
-            resultValue = cvtValue.ToString("N3");
-            return resultValue.ToString();
+            return cvtValue.ToString("N3");
         }
 
 
@@ -940,29 +937,26 @@ namespace MES_APP_Z30
             }
             
 
-            // The names are swapped in use: min collects the largest value and max the smallest,
-            // because min starts at 0 and max at decimal.MaxValue. For counts 3, 7 and 5, min ends
-            // as 7 and max as 3. CHART_Set receives them in that order.
-            decimal min = 0;
-            decimal max = decimal.MaxValue;
-            decimal ymin = 0;
+            decimal maxValue = 0;
+            decimal minValue = decimal.MaxValue;
+            decimal yValue = 0;
 
             for (int i = 0; i < _dt11.Rows.Count; i++)
             {
                 // Column 1 is the bin count. A DBNull there becomes an empty string, and
                 // Convert.ToDecimal throws on it.
-                ymin = Convert.ToDecimal(_dt11.Rows[i][1].ToString());
+                yValue = Convert.ToDecimal(_dt11.Rows[i][1].ToString());
 
-                if (min < ymin)
+                if (maxValue < yValue)
                 {
-                    min = ymin;
+                    maxValue = yValue;
                 }
-                if (max > ymin)
+                if (minValue > yValue)
                 {
-                    max = ymin;
+                    minValue = yValue;
                 }
             }
-            CHART_Set(ultraChart1, min, max, "YY2");
+            CHART_Set(ultraChart1, maxValue, minValue, "YY2");
 
             return true;
         }
@@ -1009,45 +1003,45 @@ namespace MES_APP_Z30
                         });
                     }
                 }
-                decimal min = 0;
-                decimal max = decimal.MaxValue;
-                decimal ymin = 0;
-                decimal ymin1 = 0;
+                decimal maxValue = 0;
+                decimal minValue = decimal.MaxValue;
+                decimal yValue = 0;
+                decimal yAvgValue = 0;
                 for (int i = 0; i < _dt12.Rows.Count; i++)
                 {
                     // For the X chart, column 1 is the upper control limit and column 2 the group
                     // average.
-                    ymin = Convert.ToDecimal(_dt12.Rows[i][1].ToString());
+                    yValue = Convert.ToDecimal(_dt12.Rows[i][1].ToString());
                     // The group average plus 5 is used only for rows whose upper limit is zero.
                     // For example, an average of 42.1 with no upper limit gives 47.1 as the bound.
-                    ymin1 = Convert.ToDecimal(_dt12.Rows[i][2].ToString()) + 5;
+                    yAvgValue = Convert.ToDecimal(_dt12.Rows[i][2].ToString()) + 5;
 
                     // Rows with a negative upper limit are skipped by both branches, so they do
                     // not affect the range.
-                    if (ymin > 0)
+                    if (yValue > 0)
                     {
-                        if (min < ymin)
+                        if (maxValue < yValue)
                         {
-                            min = ymin;
+                            maxValue = yValue;
                         }
-                        if (max > ymin)
+                        if (minValue > yValue)
                         {
-                            max = ymin;
+                            minValue = yValue;
                         }
                     }
-                    if (ymin == 0)
+                    if (yValue == 0)
                     {
-                        if (min < ymin1)
+                        if (maxValue < yAvgValue)
                         {
-                            min = ymin1;
+                            maxValue = yAvgValue;
                         }
-                        if (max > ymin1)
+                        if (minValue > yAvgValue)
                         {
-                            max = ymin1;
+                            minValue = yAvgValue;
                         }
                     }
                 }
-                CHART_Set(ultraChart2, min, max, "YY2");
+                CHART_Set(ultraChart2, maxValue, minValue, "YY2");
 
 
             }
@@ -1091,24 +1085,24 @@ namespace MES_APP_Z30
                         });
                     }
                 }
-                decimal min = 0;
-                decimal max = decimal.MaxValue;
-                decimal ymin = 0;
+                decimal maxValue = 0;
+                decimal minValue = decimal.MaxValue;
+                decimal yValue = 0;
 
                 for (int i = 0; i < _dt13.Rows.Count; i++)
                 {
                     // Column 1 is the upper range limit, which sets the range of the R chart.
-                    ymin = Convert.ToDecimal(_dt13.Rows[i][1].ToString());
-                    if (min < ymin)
+                    yValue = Convert.ToDecimal(_dt13.Rows[i][1].ToString());
+                    if (maxValue < yValue)
                     {
-                        min = ymin;
+                        maxValue = yValue;
                     }
-                    if (max > ymin)
+                    if (minValue > yValue)
                     {
-                        max = ymin;
+                        minValue = yValue;
                     }
                 }
-                CHART_Set(ultraChart3, min, max, "YY2");
+                CHART_Set(ultraChart3, maxValue, minValue, "YY2");
 
 
             }
