@@ -521,7 +521,7 @@ namespace MES_SYS_B00
         {
             if (sWK_ORD_NO != "")
             {
-                POP_B0008P1 POP_B0008P1 = new POP_B0008P1();
+                POP_B0008P1 P_MES_B0008P1 = new POP_B0008P1();
                 DataTable Param = new DataTable("PassData");
                 Param.Columns.Add("PLANT_CD");
                 Param.Columns.Add("ITEM_CD");
@@ -530,10 +530,10 @@ namespace MES_SYS_B00
                 // The routing view is keyed by the item code currently displayed, not by the work
                 // order. It is empty if the query found no row.
                 Param.Rows[0]["ITEM_CD"] = lbl_ITEM_CD.Value;
-                POP_B0008P1.ResultData.Tables.Add(Param);
-                POP_B0008P1.MainForm = this.MainForm;
-                POP_B0008P1.Start();
-                POP_B0008P1.ShowDialog();
+                P_MES_B0008P1.ResultData.Tables.Add(Param);
+                P_MES_B0008P1.MainForm = this.MainForm;
+                P_MES_B0008P1.Start();
+                P_MES_B0008P1.ShowDialog();
             }
         }
     }
