@@ -43,8 +43,8 @@ namespace PririRix {
 
          // ReadWrite access with FileShare.Read lets others read while this reader runs but stops
          // them writing to the file.
-         FileStream sr = new FileStream(this.sFilePath, FileMode.Open, FileAccess.ReadWrite, FileShare.Read);
-         using (StreamReader st = new StreamReader(sr)) {
+         FileStream fs = new FileStream(this.sFilePath, FileMode.Open, FileAccess.ReadWrite, FileShare.Read);
+         using (StreamReader st = new StreamReader(fs)) {
              while ((line = st.ReadLine()) != null) {
                  // The match is a case-insensitive search anywhere in the line. The first matching
                  // line starts the section, and the inner loop then reads every line to the end of
@@ -96,8 +96,8 @@ namespace PririRix {
          isClosed = IsFileClosed(this.sFilePath);
       }
 
-      FileStream sr = new FileStream(this.sFilePath, FileMode.Open, FileAccess.ReadWrite, FileShare.Read);
-      using (StreamReader st = new StreamReader(sr))
+      FileStream fs = new FileStream(this.sFilePath, FileMode.Open, FileAccess.ReadWrite, FileShare.Read);
+      using (StreamReader st = new StreamReader(fs))
       {
          // Reads the whole file to keep only its last line. An empty file leaves line as
          // string.Empty.
@@ -172,8 +172,8 @@ namespace PririRix {
           isClosed = IsFileClosed(this.sFilePath);
        }
 
-       FileStream sr = new FileStream(this.sFilePath, FileMode.Open, FileAccess.ReadWrite, FileShare.Read);
-       using (StreamReader st = new StreamReader(sr)) {
+       FileStream fs = new FileStream(this.sFilePath, FileMode.Open, FileAccess.ReadWrite, FileShare.Read);
+       using (StreamReader st = new StreamReader(fs)) {
            while ((line = st.ReadLine()) != null) {
                if (line.ToUpper().Contains( pStartWord.ToUpper() )) {
                    string[] oneLine = getData(line);

@@ -440,7 +440,7 @@ namespace PririRix
         public static string GetDataSql(string p_SQL, ref System.Data.DataTable p_DataTable, ref int nCnt)
         {
             // Returns "OK" on success, or "99" followed by the last error message.
-            string nRtn = "";
+            string szRtn = "";
             DataSet dSet = new DataSet();
             if (QueryOpen(p_SQL, ref dSet))
             {
@@ -450,14 +450,14 @@ namespace PririRix
                 {
                     p_DataTable = dSet.Tables[0];
                 }
-                nRtn = "OK";
+                szRtn = "OK";
             }
             else
             {
-                nRtn = "99" + s_ErrMgs.ToString();
+                szRtn = "99" + s_ErrMgs;
             }
 
-            return nRtn;
+            return szRtn;
         }
 
         //
@@ -467,18 +467,18 @@ namespace PririRix
         //
         public static string GetDataSql(string p_SQL)
         {
-            string nRtn = "";
+            string szRtn = "";
             if (QueryExec(p_SQL))
             {
-                nRtn = "OK";
+                szRtn = "OK";
             }
             else
             {
                 // A statement that changes no rows also ends up here, with s_ErrMgs still holding
                 // the message of an earlier error, or empty if there was none.
-                nRtn = "99" + s_ErrMgs.ToString();
+                szRtn = "99" + s_ErrMgs;
             }
-            return nRtn;
+            return szRtn;
         }
     }
 }

@@ -31,9 +31,7 @@ namespace PririRix
                 using (SqlCeConnection conn = new SqlCeConnection(sConnectionString))
                 {
                     conn.Open();
-                    string commText = pSQL;
-
-                    SqlCeDataAdapter adapter = new SqlCeDataAdapter(commText, conn);
+                    SqlCeDataAdapter adapter = new SqlCeDataAdapter(pSQL, conn);
 
                     adapter.Fill(dt);
 
@@ -77,7 +75,7 @@ namespace PririRix
             catch (SqlCeException ex)
             {
                 iResult = -1;
-                msg = ex.Message.ToString();
+                msg = ex.Message;
             }
 
             return msg;

@@ -142,9 +142,9 @@ namespace PririRix
                 dsTmp.Tables.Clear();
                 dsTmp.Clear();
 
-                System.Data.OleDb.OleDbDataAdapter myCommand = new System.Data.OleDb.OleDbDataAdapter();
-                myCommand.SelectCommand = new System.Data.OleDb.OleDbCommand(szSQLTmp, sCon, sTrans);
-                myCommand.Fill(dsTmp);
+                System.Data.OleDb.OleDbDataAdapter myAdapter = new System.Data.OleDb.OleDbDataAdapter();
+                myAdapter.SelectCommand = new System.Data.OleDb.OleDbCommand(szSQLTmp, sCon, sTrans);
+                myAdapter.Fill(dsTmp);
 
                 return true;
             }
@@ -235,9 +235,9 @@ namespace PririRix
                 dsTmp.Tables.Clear();
                 dsTmp.Clear();
 
-                System.Data.OleDb.OleDbDataAdapter myCommand = new System.Data.OleDb.OleDbDataAdapter();
-                myCommand.SelectCommand = new System.Data.OleDb.OleDbCommand(szSQLTmp, sCon);
-                myCommand.Fill(dsTmp);
+                System.Data.OleDb.OleDbDataAdapter myAdapter = new System.Data.OleDb.OleDbDataAdapter();
+                myAdapter.SelectCommand = new System.Data.OleDb.OleDbCommand(szSQLTmp, sCon);
+                myAdapter.Fill(dsTmp);
 
                 return true;
             }
@@ -320,7 +320,7 @@ namespace PririRix
         {
             try
             {
-                string[] szParaValue = pSP.Split((char)8);
+                string[] szSPValue = pSP.Split((char)8);
                 string[] szParaID = pParaID.Split((char)8);
                 string[] szParaType = pParaType.Split((char)8);
                 string[] szParaSValue = pParaValue.Split((char)8);
@@ -328,7 +328,7 @@ namespace PririRix
                 string[] szParaOutputType = pParaOutputType.Split((char)8);
                 string[] szParaOutputSValue = pParaOutputValue.Split((char)8);
                 int nMsgPosition = -1;
-                string szProc = szParaValue[0];
+                string szProc = szSPValue[0];
 
                 System.Data.OleDb.OleDbCommand storedProcCommand = new System.Data.OleDb.OleDbCommand(szProc, sCon);
                 storedProcCommand.CommandType = CommandType.StoredProcedure;
@@ -336,7 +336,7 @@ namespace PririRix
                 string[] splitVal = new string[0];
                 string szPType = "";
                 string szPLength = "";
-                int xOf = 0;
+                int nOutputPos = 0;
                 int nOutputCount = 0;
                 bool ynOut = false;
                 string OutputParameter = "";
@@ -351,10 +351,10 @@ namespace PririRix
                     if (splitVal.Length == 2)
                     {
                         szPType = splitVal[0];
-                        // The check is xOf > 0, not >= 0, so "OUTPUT" counts only when something
+                        // The check is nOutputPos > 0, not >= 0, so "OUTPUT" counts only when something
                         // comes before it in the size text, as in "20) OUTPUT".
-                        xOf = splitVal[1].ToUpper().IndexOf("OUTPUT");
-                        if (xOf > 0)
+                        nOutputPos = splitVal[1].ToUpper().IndexOf("OUTPUT");
+                        if (nOutputPos > 0)
                         {
                             ynOut = true;
                             szPLength = splitVal[1].Replace(")", "").ToUpper().Replace("OUTPUT", "").Trim();
@@ -469,9 +469,9 @@ namespace PririRix
                 storedProcCommand.CommandTimeout = 0;
 
                 string szExecType = "N";
-                if (szParaValue.Length == 2)
+                if (szSPValue.Length == 2)
                 {
-                    szExecType = szParaValue[1].ToUpper();
+                    szExecType = szSPValue[1].ToUpper();
                 }
 
                 if (szExecType == "N")
@@ -537,8 +537,8 @@ namespace PririRix
                     // In fill mode the output values are read after Fill has consumed the results.
                     // The message check comes last, so dsTmp may already be filled when false is
                     // returned.
-                    OleDbDataAdapter myCommand = new OleDbDataAdapter(storedProcCommand);
-                    myCommand.Fill(dsTmp);
+                    OleDbDataAdapter myAdapter = new OleDbDataAdapter(storedProcCommand);
+                    myAdapter.Fill(dsTmp);
 
                     if (nMsgPosition >= 0)
                     {
@@ -573,7 +573,7 @@ namespace PririRix
         /// </summary>
         private OleDbParameter AddParameter(string pParametaName, string pType, string pLen)
         {
-            string[] szSplitVal = pLen.Split((char)44); ;
+            string[] szSplitVal = pLen.Split(Global.Separation.COMMA);
             OleDbParameter myParam = new OleDbParameter();
             myParam.ParameterName = pParametaName;
             switch (pType.ToUpper())
@@ -665,14 +665,14 @@ namespace PririRix
                 }
                 else
                 {
-                    szRtt = "99" + dBase.szErrMgs.ToString();
+                    szRtt = "99" + dBase.szErrMgs;
                 }
 
                 dBase.DBClose();
             }
             else
             {
-                p_SQL = "CM99" + p_SQL;
+                p_SQL = nsWorkCode.WorkCode.WorkCd.SQLQUERY + p_SQL;
                 szRtt = FuncUtil.GetDataSql(p_MainForm, p_SQL, ref p_DataTable, ref nCnt, Global.workinfo.szServerIP, Global.workinfo.szPortNo);
             }
 
@@ -691,7 +691,7 @@ namespace PririRix
 
             if (Global.szDBConnectStr != "")
             {
-                string[] szProcValue = p_SQL_Procedur.Split((char)4);
+                string[] szProcValue = p_SQL_Procedur.Split(Global.Separation.COLUMNS);
                 if (szProcValue.Length != 7)
                 {
                     szRtt = "99잘못된 프로시져 문자열 입니다!";
@@ -721,14 +721,14 @@ namespace PririRix
                 }
                 else
                 {
-                    szRtt = "99" + dBase.szErrMgs.ToString();
+                    szRtt = "99" + dBase.szErrMgs;
                 }
 
                 dBase.DBClose();
             }
             else
             {
-                p_SQL_Procedur = "CM98" + p_SQL_Procedur;
+                p_SQL_Procedur = nsWorkCode.WorkCode.WorkCd.SQLPROCEDURE + p_SQL_Procedur;
                 szRtt = FuncUtil.GetDataSql(p_MainForm, p_SQL_Procedur, ref p_DataTable, ref nCnt, Global.workinfo.szServerIP, Global.workinfo.szPortNo);
             }
 

@@ -84,7 +84,7 @@ namespace PririRix
                 {
                     if (pGrid.Rows[i].Visible)
                     {
-                        pGrid.Rows[i].Height = Convert.ToInt32(iGridHeight);
+                        pGrid.Rows[i].Height = iGridHeight;
                     }
                 }
                 return;

@@ -137,18 +137,18 @@ namespace PririRix.nsGlobal
             set
             {
                 sDBConnectStr = value;
-                int a = sDBConnectStr.IndexOf("Initial Catalog=");
+                int nCatalogPos = sDBConnectStr.IndexOf("Initial Catalog=");
                 // The key is matched only after position 0. A string that starts with "Initial
                 // Catalog=" leaves DB_NM unchanged; with no ';' after it the name runs to the end.
-                if (a > 0)
+                if (nCatalogPos > 0)
                 {
-                    int b = sDBConnectStr.IndexOf(";", a);
-                    if (b < 0) b = sDBConnectStr.Length;
+                    int nCatalogEnd = sDBConnectStr.IndexOf(";", nCatalogPos);
+                    if (nCatalogEnd < 0) nCatalogEnd = sDBConnectStr.Length;
 
-                    if (b > 0)
+                    if (nCatalogEnd > 0)
                     {
-                        a += 16;
-                        MIRAVIO.DB_NM = sDBConnectStr.Substring(a, b - a);
+                        nCatalogPos += 16;
+                        MIRAVIO.DB_NM = sDBConnectStr.Substring(nCatalogPos, nCatalogEnd - nCatalogPos);
                     }
                 }
             }
