@@ -271,8 +271,7 @@ namespace BranoVia
             {
                 // Font is immutable, so a new Font is built that copies every other attribute of
                 // the current one.
-                Font NewFont = new Font(this.Font.FontFamily, (float)value, this.Font.Style, this.Font.Unit, this.Font.GdiCharSet, this.Font.GdiVerticalFont);
-                this.Font = NewFont;
+                this.Font = new Font(this.Font.FontFamily, value, this.Font.Style, this.Font.Unit, this.Font.GdiCharSet, this.Font.GdiVerticalFont);
                 this.Refresh();
             }
         }
@@ -284,8 +283,7 @@ namespace BranoVia
             }
             set
             {
-                Font NewFont = new Font(this.Font.FontFamily, this.Font.Size, value, this.Font.Unit, this.Font.GdiCharSet, this.Font.GdiVerticalFont);
-                this.Font = NewFont;
+                this.Font = new Font(this.Font.FontFamily, this.Font.Size, value, this.Font.Unit, this.Font.GdiCharSet, this.Font.GdiVerticalFont);
                 this.Refresh();
             }
         }

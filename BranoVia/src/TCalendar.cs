@@ -121,14 +121,11 @@ namespace BranoVia
             // This is the 1-based index of the cell holding the month's last day; cells past it
             // belong to the next month. For example, a 30-day month starting on Wednesday gives 3
             // + 30 = 33, so cells 34 to 42 show the next month.
-            int iDaysInMonth = DateTime.DaysInMonth(g_Day.Year, g_Day.Month) + iFirstPrevDay;
-            // Negated so AddDays steps backwards. The type is double only because AddDays takes a
-            // double.
-            double iPrevDay = iFirstPrevDay * -1;
+            int iLastDayCell = DateTime.DaysInMonth(g_Day.Year, g_Day.Month) + iFirstPrevDay;
             // This is the date of cell 1, the Sunday on or before the 1st. For example, a 1st
             // falling on Wednesday puts the Sunday three days earlier in cell 1. Near the lower
             // end of the DateTime range this step can throw ArgumentOutOfRangeException.
-            DateTime datInit = day.AddDays(iPrevDay);
+            DateTime datInit = day.AddDays(-iFirstPrevDay);
             // The grid is six weeks of seven cells. The worst case, 6 leading cells plus a 31-day
             // month, fills 37, so every month fits.
             for (int i = 1; i <= 42; i++)
@@ -393,7 +390,7 @@ namespace BranoVia
                         // 28-day February starting on Sunday puts March 1 in cell 29. Trailing
                         // days get the lighter shade: Salmon here and in cell 36, Gray in the
                         // middle columns, CornflowerBlue in the Saturday column.
-                        if (i > iDaysInMonth) this.labDay29.ForeColor = System.Drawing.Color.Salmon;
+                        if (i > iLastDayCell) this.labDay29.ForeColor = System.Drawing.Color.Salmon;
                         else this.labDay29.ForeColor = System.Drawing.Color.Red;
                         if (datInit == g_Day) this.labDay29.BackColor = Color.GreenYellow;
                         else this.labDay29.BackColor = System.Drawing.Color.White;
@@ -403,7 +400,7 @@ namespace BranoVia
                         labDay30.Tag = datInit;
                         if (datInit == DateTime.Today) this.labDay30.BackColor = System.Drawing.Color.OrangeRed;
                         else this.labDay30.BackColor = System.Drawing.Color.White;
-                        if (i > iDaysInMonth) this.labDay30.ForeColor = System.Drawing.Color.Gray;
+                        if (i > iLastDayCell) this.labDay30.ForeColor = System.Drawing.Color.Gray;
                         else this.labDay30.ForeColor = System.Drawing.Color.Black;
                         if (datInit == g_Day) this.labDay30.BackColor = Color.GreenYellow;
                         else this.labDay30.BackColor = System.Drawing.Color.White;
@@ -413,7 +410,7 @@ namespace BranoVia
                         labDay31.Tag = datInit;
                         if (datInit == DateTime.Today) this.labDay31.BackColor = System.Drawing.Color.OrangeRed;
                         else this.labDay31.BackColor = System.Drawing.Color.White;
-                        if (i > iDaysInMonth) this.labDay31.ForeColor = System.Drawing.Color.Gray;
+                        if (i > iLastDayCell) this.labDay31.ForeColor = System.Drawing.Color.Gray;
                         else this.labDay31.ForeColor = System.Drawing.Color.Black;
                         if (datInit == g_Day) this.labDay31.BackColor = Color.GreenYellow;
                         else this.labDay31.BackColor = System.Drawing.Color.White;
@@ -423,7 +420,7 @@ namespace BranoVia
                         labDay32.Tag = datInit;
                         if (datInit == DateTime.Today) this.labDay32.BackColor = System.Drawing.Color.OrangeRed;
                         else this.labDay32.BackColor = System.Drawing.Color.White;
-                        if (i > iDaysInMonth) this.labDay32.ForeColor = System.Drawing.Color.Gray;
+                        if (i > iLastDayCell) this.labDay32.ForeColor = System.Drawing.Color.Gray;
                         else this.labDay32.ForeColor = System.Drawing.Color.Black;
                         if (datInit == g_Day) this.labDay32.BackColor = Color.GreenYellow;
                         else this.labDay32.BackColor = System.Drawing.Color.White;
@@ -433,7 +430,7 @@ namespace BranoVia
                         labDay33.Tag = datInit;
                         if (datInit == DateTime.Today) this.labDay33.BackColor = System.Drawing.Color.OrangeRed;
                         else this.labDay33.BackColor = System.Drawing.Color.White;
-                        if (i > iDaysInMonth) this.labDay33.ForeColor = System.Drawing.Color.Gray;
+                        if (i > iLastDayCell) this.labDay33.ForeColor = System.Drawing.Color.Gray;
                         else this.labDay33.ForeColor = System.Drawing.Color.Black;
                         if (datInit == g_Day) this.labDay33.BackColor = Color.GreenYellow;
                         else this.labDay33.BackColor = System.Drawing.Color.White;
@@ -443,7 +440,7 @@ namespace BranoVia
                         labDay34.Tag = datInit;
                         if (datInit == DateTime.Today) this.labDay34.BackColor = System.Drawing.Color.OrangeRed;
                         else this.labDay34.BackColor = System.Drawing.Color.White;
-                        if (i > iDaysInMonth) this.labDay34.ForeColor = System.Drawing.Color.Gray;
+                        if (i > iLastDayCell) this.labDay34.ForeColor = System.Drawing.Color.Gray;
                         else this.labDay34.ForeColor = System.Drawing.Color.Black;
                         if (datInit == g_Day) this.labDay34.BackColor = Color.GreenYellow;
                         else this.labDay34.BackColor = System.Drawing.Color.White;
@@ -455,7 +452,7 @@ namespace BranoVia
                         else this.labDay35.BackColor = System.Drawing.Color.White;
                         // In the Saturday column, CornflowerBlue marks a day after the month and
                         // Blue a day within it.
-                        if (i > iDaysInMonth) this.labDay35.ForeColor = System.Drawing.Color.CornflowerBlue;
+                        if (i > iLastDayCell) this.labDay35.ForeColor = System.Drawing.Color.CornflowerBlue;
                         else this.labDay35.ForeColor = System.Drawing.Color.Blue;
                         if (datInit == g_Day) this.labDay35.BackColor = Color.GreenYellow;
                         else this.labDay35.BackColor = System.Drawing.Color.White;
@@ -465,7 +462,7 @@ namespace BranoVia
                         labDay36.Tag = datInit;
                         if (datInit == DateTime.Today) this.labDay36.BackColor = System.Drawing.Color.OrangeRed;
                         else this.labDay36.BackColor = System.Drawing.Color.White;
-                        if (i > iDaysInMonth) this.labDay36.ForeColor = System.Drawing.Color.Salmon;
+                        if (i > iLastDayCell) this.labDay36.ForeColor = System.Drawing.Color.Salmon;
                         else this.labDay36.ForeColor = System.Drawing.Color.Red;
                         if (datInit == g_Day) this.labDay36.BackColor = Color.GreenYellow;
                         else this.labDay36.BackColor = System.Drawing.Color.White;
@@ -475,7 +472,7 @@ namespace BranoVia
                         labDay37.Tag = datInit;
                         if (datInit == DateTime.Today) this.labDay37.BackColor = System.Drawing.Color.OrangeRed;
                         else this.labDay37.BackColor = System.Drawing.Color.White;
-                        if (i > iDaysInMonth) this.labDay37.ForeColor = System.Drawing.Color.Gray;
+                        if (i > iLastDayCell) this.labDay37.ForeColor = System.Drawing.Color.Gray;
                         else this.labDay37.ForeColor = System.Drawing.Color.Black;
                         if (datInit == g_Day) this.labDay37.BackColor = Color.GreenYellow;
                         else this.labDay37.BackColor = System.Drawing.Color.White;
@@ -485,7 +482,7 @@ namespace BranoVia
                         labDay38.Tag = datInit;
                         if (datInit == DateTime.Today) this.labDay38.BackColor = System.Drawing.Color.OrangeRed;
                         else this.labDay38.BackColor = System.Drawing.Color.White;
-                        if (i > iDaysInMonth) this.labDay38.ForeColor = System.Drawing.Color.Gray;
+                        if (i > iLastDayCell) this.labDay38.ForeColor = System.Drawing.Color.Gray;
                         else this.labDay38.ForeColor = System.Drawing.Color.Black;
                         if (datInit == g_Day) this.labDay38.BackColor = Color.GreenYellow;
                         else this.labDay38.BackColor = System.Drawing.Color.White;
@@ -495,7 +492,7 @@ namespace BranoVia
                         labDay39.Tag = datInit;
                         if (datInit == DateTime.Today) this.labDay39.BackColor = System.Drawing.Color.OrangeRed;
                         else this.labDay39.BackColor = System.Drawing.Color.White;
-                        if (i > iDaysInMonth) this.labDay39.ForeColor = System.Drawing.Color.Gray;
+                        if (i > iLastDayCell) this.labDay39.ForeColor = System.Drawing.Color.Gray;
                         else this.labDay39.ForeColor = System.Drawing.Color.Black;
                         if (datInit == g_Day) this.labDay39.BackColor = Color.GreenYellow;
                         else this.labDay39.BackColor = System.Drawing.Color.White;
@@ -505,7 +502,7 @@ namespace BranoVia
                         labDay40.Tag = datInit;
                         if (datInit == DateTime.Today) this.labDay40.BackColor = System.Drawing.Color.OrangeRed;
                         else this.labDay40.BackColor = System.Drawing.Color.White;
-                        if (i > iDaysInMonth) this.labDay40.ForeColor = System.Drawing.Color.Gray;
+                        if (i > iLastDayCell) this.labDay40.ForeColor = System.Drawing.Color.Gray;
                         else this.labDay40.ForeColor = System.Drawing.Color.Black;
                         if (datInit == g_Day) this.labDay40.BackColor = Color.GreenYellow;
                         else this.labDay40.BackColor = System.Drawing.Color.White;
@@ -515,7 +512,7 @@ namespace BranoVia
                         labDay41.Tag = datInit;
                         if (datInit == DateTime.Today) this.labDay41.BackColor = System.Drawing.Color.OrangeRed;
                         else this.labDay41.BackColor = System.Drawing.Color.White;
-                        if (i > iDaysInMonth) this.labDay41.ForeColor = System.Drawing.Color.Gray;
+                        if (i > iLastDayCell) this.labDay41.ForeColor = System.Drawing.Color.Gray;
                         else this.labDay41.ForeColor = System.Drawing.Color.Black;
                         if (datInit == g_Day) this.labDay41.BackColor = Color.GreenYellow;
                         else this.labDay41.BackColor = System.Drawing.Color.White;
@@ -525,7 +522,7 @@ namespace BranoVia
                         labDay42.Tag = datInit;
                         if (datInit == DateTime.Today) this.labDay42.BackColor = System.Drawing.Color.OrangeRed;
                         else this.labDay42.BackColor = System.Drawing.Color.White;
-                        if (i > iDaysInMonth) this.labDay42.ForeColor = System.Drawing.Color.CornflowerBlue;
+                        if (i > iLastDayCell) this.labDay42.ForeColor = System.Drawing.Color.CornflowerBlue;
                         else this.labDay42.ForeColor = System.Drawing.Color.Blue;
                         if (datInit == g_Day) this.labDay42.BackColor = Color.GreenYellow;
                         else this.labDay42.BackColor = System.Drawing.Color.White;

@@ -821,8 +821,8 @@ namespace BranoVia
                 }
             }
 
-            int bottomMargin = 0;
-            int rightMargin = 0;
+            int rightInset = 0;
+            int leftInset = 0;
 
             if (isClicked)
             {
@@ -831,8 +831,8 @@ namespace BranoVia
                 int shadowHeight = (sHeight - 6) / 10 * 6;
                 int graybackHeight = (sHeight - 6) - shadowHeight;
 
-                Rectangle rect01 = new Rectangle(sX + rightMargin + 3, sY + 3, sWidth - rightMargin - bottomMargin - 6, shadowHeight);
-                Rectangle rect02 = new Rectangle(sX + rightMargin + 3, sY + shadowHeight + 3, sWidth - rightMargin - bottomMargin - 6, graybackHeight);
+                Rectangle rect01 = new Rectangle(sX + leftInset + 3, sY + 3, sWidth - leftInset - rightInset - 6, shadowHeight);
+                Rectangle rect02 = new Rectangle(sX + leftInset + 3, sY + shadowHeight + 3, sWidth - leftInset - rightInset - 6, graybackHeight);
                 // LinearGradientBrush throws ArgumentException on a rectangle with zero width or
                 // height, hence the size test before each fill.
                 if (rect01.Width > 0 && rect01.Height > 0)
@@ -854,8 +854,8 @@ namespace BranoVia
                 int halfHeight = (sHeight - 6) / 2;
                 int graybackHeight = (sHeight - 6) - halfHeight;
 
-                Rectangle rect01 = new Rectangle(sX + rightMargin + 3, sY + 3, sWidth - rightMargin - bottomMargin - 6, halfHeight);
-                Rectangle rect02 = new Rectangle(sX + rightMargin + 3, sY + halfHeight + 3, sWidth - rightMargin - bottomMargin - 6, graybackHeight);
+                Rectangle rect01 = new Rectangle(sX + leftInset + 3, sY + 3, sWidth - leftInset - rightInset - 6, halfHeight);
+                Rectangle rect02 = new Rectangle(sX + leftInset + 3, sY + halfHeight + 3, sWidth - leftInset - rightInset - 6, graybackHeight);
                 if (isOn)
                 {
                     if (rect01.Width > 0 && rect01.Height > 0)
@@ -886,7 +886,7 @@ namespace BranoVia
                 }
             }
 
-            Rectangle r = new Rectangle(sX + rightMargin, sY, sWidth - rightMargin - bottomMargin, sHeight);
+            Rectangle r = new Rectangle(sX + leftInset, sY, sWidth - leftInset - rightInset, sHeight);
             if (r.Width > 0 && r.Height > 0)
             {
                 Brush sBrush = Brushes.Red;

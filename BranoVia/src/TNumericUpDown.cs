@@ -185,8 +185,7 @@ namespace BranoVia
             set
             {
                 // Font is immutable, so a new one is built that differs only in size.
-                System.Drawing.Font nFont = new Font(this.textBox1.Font.FontFamily, value, this.textBox1.Font.Style, this.textBox1.Font.Unit, this.textBox1.Font.GdiCharSet, this.textBox1.Font.GdiVerticalFont);
-                this.textBox1.Font = nFont;
+                this.textBox1.Font = new Font(this.textBox1.Font.FontFamily, value, this.textBox1.Font.Style, this.textBox1.Font.Unit, this.textBox1.Font.GdiCharSet, this.textBox1.Font.GdiVerticalFont);
                 // Pending messages are processed before re-centring, which reads textBox1.Height.
                 Application.DoEvents();
                 TNumericUpDown_Resize(null, null);
@@ -198,8 +197,7 @@ namespace BranoVia
             get { return this.textBox1.Font.Style; }
             set
             {
-                System.Drawing.Font nFont = new Font(this.textBox1.Font.FontFamily, this.textBox1.Font.Size, value, this.textBox1.Font.Unit, this.textBox1.Font.GdiCharSet, this.textBox1.Font.GdiVerticalFont);
-                this.textBox1.Font = nFont;
+                this.textBox1.Font = new Font(this.textBox1.Font.FontFamily, this.textBox1.Font.Size, value, this.textBox1.Font.Unit, this.textBox1.Font.GdiCharSet, this.textBox1.Font.GdiVerticalFont);
             }
         }
 
@@ -334,7 +332,7 @@ namespace BranoVia
             int nValue = 0;
             if (this.textBox1.Text == "") this.textBox1.Text = "0";
             this.textBox1.Text = this.textBox1.Text.Replace(" ", "");
-            nValue = Convert.ToInt32(this.textBox1.Text.ToString());
+            nValue = Convert.ToInt32(this.textBox1.Text);
             nValue += this.Increment;
             if (nValue > this.nMax) nValue = this.nMax;
             this.textBox1.Text = nValue.ToString();
@@ -346,7 +344,7 @@ namespace BranoVia
             int nValue = 0;
             if (this.textBox1.Text == "") this.textBox1.Text = "0";
             this.textBox1.Text = this.textBox1.Text.Replace(" ", "");
-            nValue = Convert.ToInt32(this.textBox1.Text.ToString());
+            nValue = Convert.ToInt32(this.textBox1.Text);
             nValue -= this.Increment;
             if (nValue < this.nMin) nValue =this.nMin;
             this.textBox1.Text = nValue.ToString();

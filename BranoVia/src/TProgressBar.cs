@@ -93,13 +93,13 @@ namespace BranoVia
                     g.FillRectangle(aPanelBrush, sPointX, sPointY, sWidth, sHeight);
 
                     // "N0" shows a whole-number percentage in the current culture's format.
-                    string sValue = (sValueRate * 100).ToString("N0") + "%";
+                    string sPercent = (sValueRate * 100).ToString("N0") + "%";
 
-                    SizeF aValueSize = g.MeasureString(sValue, this.Font);
+                    SizeF aValueSize = g.MeasureString(sPercent, this.Font);
                     int sValueY = 0;
                     // At or above ValueMinRate the label sits just inside the top of the fill;
                     // below it, the label goes above the fill.
-                    if (sValueRate >= Convert.ToDecimal(this.sValueMinRate))
+                    if (sValueRate >= this.sValueMinRate)
                     {
                         sValueY = sPointY + Convert.ToInt32(this.Font.Height * 0.1);
                     }
@@ -129,11 +129,11 @@ namespace BranoVia
                     aPanelBrush = new SolidBrush(this.sProgressColor);
                     g.FillRectangle(aPanelBrush, sPointX, sPointY, sWidth, sHeight);
 
-                    string sValue = (sValueRate * 100).ToString("N0") + "%";
+                    string sPercent = (sValueRate * 100).ToString("N0") + "%";
 
-                    SizeF aValueSize = g.MeasureString(sValue, this.Font);
-                    int sValueX = 0;
-                    if (sValueRate >= Convert.ToDecimal(this.sValueMinRate))
+                    SizeF aValueSize = g.MeasureString(sPercent, this.Font);
+                    int sValueY = 0;
+                    if (sValueRate >= this.sValueMinRate)
                     {
                         // The label is right-aligned inside the fill with a gap of 10% of its
                         // width; for a smaller rate it starts just right of the fill.
@@ -144,12 +144,12 @@ namespace BranoVia
                         sPointX = sWidth + Convert.ToInt32((Convert.ToDecimal(aValueSize.Width) * Convert.ToDecimal(0.1)));
                     }
 
-                    sValueX = Convert.ToInt32(Convert.ToDouble(this.Height - aValueSize.Height) / 2);
+                    sValueY = Convert.ToInt32(Convert.ToDouble(this.Height - aValueSize.Height) / 2);
 
-                    RectangleF aValueRectangle = new RectangleF(sPointX, sValueX, aValueSize.Width, aValueSize.Height);
+                    RectangleF aValueRectangle = new RectangleF(sPointX, sValueY, aValueSize.Width, aValueSize.Height);
                     aPanelBrush = new SolidBrush(this.ForeColor);
 
-                    g.DrawString(sValue, this.Font, aPanelBrush, aValueRectangle);
+                    g.DrawString(sPercent, this.Font, aPanelBrush, aValueRectangle);
                 }                
             }
             catch

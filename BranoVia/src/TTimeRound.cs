@@ -72,10 +72,10 @@ namespace BranoVia
                 // Splits at the first colon, so "5:30" gives "5" and "30", and "1:2:3" gives "1"
                 // and "2:3". A string without a colon throws ArgumentOutOfRangeException, and null
                 // throws NullReferenceException.
-                int sfIndex = value.IndexOf(":");
+                int sColonIndex = value.IndexOf(":");
 
-                tNumericUpDown1.Value = value.Substring(0, sfIndex);
-                tNumericUpDown2.Value = value.Substring(sfIndex + 1);
+                tNumericUpDown1.Value = value.Substring(0, sColonIndex);
+                tNumericUpDown2.Value = value.Substring(sColonIndex + 1);
             }
         }
         #endregion

@@ -222,42 +222,42 @@ namespace BranoVia
 
 
             // Title배경
-            Rectangle l_TopBoarderBackRect = new Rectangle(x + 1, y + 1, nWidth - 2, l_Title_Height);
+            Rectangle l_PaintRect = new Rectangle(x + 1, y + 1, nWidth - 2, l_Title_Height);
             // Equal start and end colours make the gradient brush a solid fill.
-            if (l_TopBoarderBackRect.Width > 0 && l_TopBoarderBackRect.Height > 0)
+            if (l_PaintRect.Width > 0 && l_PaintRect.Height > 0)
             {
-                l_TopBoarderBackBrush = new LinearGradientBrush(l_TopBoarderBackRect, s_BorderColor, s_BorderColor, 0.0F, true);
-                g.FillRectangle(l_TopBoarderBackBrush, l_TopBoarderBackRect);
+                l_TopBoarderBackBrush = new LinearGradientBrush(l_PaintRect, s_BorderColor, s_BorderColor, 0.0F, true);
+                g.FillRectangle(l_TopBoarderBackBrush, l_PaintRect);
             }
 
             //좌측 border
-            l_TopBoarderBackRect = new Rectangle(x + 1, y + 1 + l_Title_Height, s_Border_Width, nHeight);
-            if (l_TopBoarderBackRect.Width > 0 && l_TopBoarderBackRect.Height > 0)
+            l_PaintRect = new Rectangle(x + 1, y + 1 + l_Title_Height, s_Border_Width, nHeight);
+            if (l_PaintRect.Width > 0 && l_PaintRect.Height > 0)
             {
-                l_LeftBoarderBackBrush = new LinearGradientBrush(l_TopBoarderBackRect, s_BorderColor, s_BorderColor, 0.0F, false);
-                g.FillRectangle(l_LeftBoarderBackBrush, l_TopBoarderBackRect);
+                l_LeftBoarderBackBrush = new LinearGradientBrush(l_PaintRect, s_BorderColor, s_BorderColor, 0.0F, false);
+                g.FillRectangle(l_LeftBoarderBackBrush, l_PaintRect);
             }
             //우측 border
-            l_TopBoarderBackRect = new Rectangle(nWidth - s_Border_Width - 1, y + 1 + l_Title_Height, s_Border_Width, nHeight);
-            if (l_TopBoarderBackRect.Width > 0 && l_TopBoarderBackRect.Height > 0)
+            l_PaintRect = new Rectangle(nWidth - s_Border_Width - 1, y + 1 + l_Title_Height, s_Border_Width, nHeight);
+            if (l_PaintRect.Width > 0 && l_PaintRect.Height > 0)
             {
-                l_RightBoarderBackBrush = new LinearGradientBrush(l_TopBoarderBackRect, s_BorderColor, s_BorderColor, 0.0F, false);
-                g.FillRectangle(l_RightBoarderBackBrush, l_TopBoarderBackRect);
+                l_RightBoarderBackBrush = new LinearGradientBrush(l_PaintRect, s_BorderColor, s_BorderColor, 0.0F, false);
+                g.FillRectangle(l_RightBoarderBackBrush, l_PaintRect);
             }
             // 아래 border
-            l_TopBoarderBackRect = new Rectangle(x + 1 + s_Border_Width, nHeight - s_Border_Width, nWidth - 2 - (s_Border_Width * 2), s_Border_Width);
-            if (l_TopBoarderBackRect.Width > 0 && l_TopBoarderBackRect.Height > 0)
+            l_PaintRect = new Rectangle(x + 1 + s_Border_Width, nHeight - s_Border_Width, nWidth - 2 - (s_Border_Width * 2), s_Border_Width);
+            if (l_PaintRect.Width > 0 && l_PaintRect.Height > 0)
             {
-                l_BottomBoarderBackBrush = new LinearGradientBrush(l_TopBoarderBackRect, s_BorderColor, s_BorderColor, 0.0F, false);
-                g.FillRectangle(l_BottomBoarderBackBrush, l_TopBoarderBackRect);
+                l_BottomBoarderBackBrush = new LinearGradientBrush(l_PaintRect, s_BorderColor, s_BorderColor, 0.0F, false);
+                g.FillRectangle(l_BottomBoarderBackBrush, l_PaintRect);
             }
 
             //client 영역
-            l_TopBoarderBackRect = new Rectangle(x + 1 + (s_Border_Width) - 1, y + 1 + l_Title_Height, nWidth - 2 - (s_Border_Width * 2), nHeight - 2 - l_Title_Height - s_Border_Width);
+            l_PaintRect = new Rectangle(x + 1 + (s_Border_Width) - 1, y + 1 + l_Title_Height, nWidth - 2 - (s_Border_Width * 2), nHeight - 2 - l_Title_Height - s_Border_Width);
             // The client area is filled after the borders and the outline is drawn last, so the
             // 1-pixel DimGray frame stays on top.
-            l_TopBoarderBackBrush = new LinearGradientBrush(l_TopBoarderBackRect, this.BackColor, this.BackColor, 0.0F, false);
-            g.FillRectangle(l_TopBoarderBackBrush, l_TopBoarderBackRect);
+            l_TopBoarderBackBrush = new LinearGradientBrush(l_PaintRect, this.BackColor, this.BackColor, 0.0F, false);
+            g.FillRectangle(l_TopBoarderBackBrush, l_PaintRect);
 
             //최종 boarder
             g.DrawRectangle(new Pen(Color.DimGray, 1), x, y, nWidth - 1, nHeight - 1);
