@@ -40,18 +40,18 @@ namespace BelviZo
 													"winutil.dll" + (char)4 + "1" + (char)6 + "wincontrol.dll" + (char)4 + "1" + (char)6 +  "c1.cf.c1flexgrid.2.dll" + (char)4 + "1",
 													"172.30.1.3" +  (char)4           + "20920" + (char)4,
 													"jaltetorFiles.ini"
-												};;
+												};
 
-			bool   bRet       = false;
+			bool   bAlreadyRunning = false;
 			string szMutexKey = Assembly.GetExecutingAssembly().GetName().Name; 
 
 			// The mutex is named after the assembly, so a second copy of the same executable gets
 			// ERROR_ALREADY_EXISTS even though CreateMutex still returns a handle; both checks are
 			// needed.
 			if((CreateMutex(IntPtr.Zero, true, szMutexKey) != 0)&& (Marshal.GetLastWin32Error()==ERROR_ALREADY_EXISTS))
-				bRet = true;
+				bAlreadyRunning = true;
 			
-			if(bRet == true)
+			if(bAlreadyRunning == true)
 			{
 				MessageBox.Show("프로그램이 이미 실행 중 입니다.","확인");
 				Application.Exit();  // 실행중이면 프로세스 종료

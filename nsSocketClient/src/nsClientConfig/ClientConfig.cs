@@ -10,13 +10,13 @@ using nsSocketClient;
 namespace nsClientConfig
 {
 	/// <summary>
-	/// INI-style settings in a two-level Hashtable. Values holds keys found before any [section];
-	/// Keys maps a section name to its own table.
+	/// INI-style settings in a two-level Hashtable. RootValues holds keys found before any [section];
+	/// Sections maps a section name to its own table.
 	/// </summary>
 	public class ClientConfig
 	{
-		private Hashtable Keys  = null;
-		private Hashtable Values= null;
+		private Hashtable Sections = null;
+		private Hashtable RootValues = null;
 		
 		public  string    strConfigFile = "";
 
@@ -25,8 +25,8 @@ namespace nsClientConfig
 			// strFileName is not used; strConfigFile must be set before reading or writing.
 			String strFileName = Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName;
 
-			Keys		= new Hashtable();
-			Values		= new Hashtable();
+			Sections	= new Hashtable();
+			RootValues	= new Hashtable();
 		}
 
 		public void ConfigFileRead()
@@ -57,9 +57,9 @@ namespace nsClientConfig
 						 if ( nEpos != -1 )
 		 				 {
 						   String  strName = strLine.Substring(nSpos + 1, nEpos - nSpos - 1).Trim();
-						   if (!Keys.ContainsKey(strName))  AddKey(strName);
+						   if (!Sections.ContainsKey(strName))  AddKey(strName);
 
-						   htValues = (Hashtable)Keys[strName];
+						   htValues = (Hashtable)Sections[strName];
 
 						   do {
 						   } while(strLine.Length>++nEpos && Char.IsWhiteSpace(strLine[nEpos]));
@@ -77,7 +77,7 @@ namespace nsClientConfig
 							 String strValue = strLine.Substring(nEpos+ 1            ).Trim();
 
 							 if (htValues!=null)  htValues [strName] = strValue;
-							 else                  Values  [strName] = strValue;
+							 else                  RootValues[strName] = strValue;
 						 }
 					 
 					 }
@@ -94,14 +94,14 @@ namespace nsClientConfig
 			FileStream   objFileStream   = new FileStream(strConfigFile, FileMode.Create);
 			StreamWriter objStreamWriter = new StreamWriter(objFileStream, System.Text.Encoding.Default);
 
-			IDictionaryEnumerator objKeyEnum = Values.GetEnumerator();
+			IDictionaryEnumerator objKeyEnum = RootValues.GetEnumerator();
 
 			while(objKeyEnum.MoveNext())
 			{
 				objStreamWriter.WriteLine("{0}={1}",objKeyEnum.Key,objKeyEnum.Value);
 			}
 
-			objKeyEnum = Keys.GetEnumerator();
+			objKeyEnum = Sections.GetEnumerator();
 
 			while(objKeyEnum.MoveNext())
 			{
@@ -123,11 +123,11 @@ namespace nsClientConfig
 		/// </summary>
 		public string ConfigReadData(String Key, String ValueName, String Value)
 		{			
-			Hashtable objValue = (Hashtable)Keys[Key];
+			Hashtable objValue = (Hashtable)Sections[Key];
 			
 			if (objValue==null)  AddKey(Key);
 			
-			objValue = (Hashtable)Keys[Key];
+			objValue = (Hashtable)Sections[Key];
 
 			if (  objValue.ContainsKey(ValueName) )   return (String)  objValue[ValueName];
 			else
@@ -139,10 +139,10 @@ namespace nsClientConfig
 		
 		public void ConfigWriteData(String Key, String ValueName, String Value)
 		{
-			Hashtable objValue = (Hashtable)Keys[Key];
+			Hashtable objValue = (Hashtable)Sections[Key];
 			
 			if (objValue==null)  AddKey(Key);
-			objValue = (Hashtable)Keys[Key];
+			objValue = (Hashtable)Sections[Key];
 
 			objValue[ValueName] = Value;
 		}
@@ -150,7 +150,7 @@ namespace nsClientConfig
 		private void AddKey(String NewKey)
 		{
 			Hashtable objValue= new Hashtable();
-			Keys[NewKey]      = objValue;
+			Sections[NewKey]      = objValue;
 		}
 	}
 }

@@ -171,7 +171,7 @@ namespace nsSocketClient
 			try
 			{
 				Byte[] SendBytes = System.Text.Encoding.Default.GetBytes(SendData);
-				ClientSocket.Send(SendBytes, SendBytes.Length, 0);
+				ClientSocket.Send(SendBytes, SendBytes.Length, SocketFlags.None);
 				return true;
 			}
 			catch (SocketException se)
@@ -188,7 +188,7 @@ namespace nsSocketClient
 			try
 			{
 				Byte[] SendBytes = bTmp;
-				ClientSocket.Send(SendBytes, SendBytes.Length, 0);
+				ClientSocket.Send(SendBytes, SendBytes.Length, SocketFlags.None);
 				return true;
 			}
 			catch (SocketException se)
@@ -227,7 +227,7 @@ namespace nsSocketClient
 				Int32  RecvLength        = 0;
 
 				// Receive returns 0 when the peer closes, which also ends the loop.
-				while((RecvLength = ClientSocket.Receive(RecvData, RecvData.Length, 0))>0)
+				while((RecvLength = ClientSocket.Receive(RecvData, RecvData.Length, SocketFlags.None))>0)
 				{
 					CommArgs.CommBytes = RecvLength;
 					// Reports each chunk's byte count so the listener can update progress.
@@ -277,12 +277,12 @@ namespace nsSocketClient
 			}
 			catch (SocketException se)
 			{
-				szSocketMgs = "Socket 수신 오류\n" + se.Message.ToString();
+				szSocketMgs = "Socket 수신 오류\n" + se.Message;
 				return false;
 			}
 			catch (Exception ex)
 			{
-				szSocketMgs = "Socket 수신 오류\n" + ex.Message.ToString();
+				szSocketMgs = "Socket 수신 오류\n" + ex.Message;
 				return false;
 			}
 		}
@@ -301,7 +301,7 @@ namespace nsSocketClient
 					Byte[] RecvData   = new Byte[MAX_BUFFER_SIZE];
 					Int32  RecvLength =    0;
 
-					while((RecvLength = ClientSocket.Receive(RecvData, RecvData.Length, 0))>0)
+					while((RecvLength = ClientSocket.Receive(RecvData, RecvData.Length, SocketFlags.None))>0)
 					{
 						Byte[] JoinData = nsMyUtil.MyUtil.ConvertByte(TempData,nsMyUtil.MyUtil.ConvertByte(RecvData,0,RecvLength));
 						TempData  = new Byte[JoinData.Length];
@@ -351,7 +351,7 @@ namespace nsSocketClient
 			{
 				szRecvData    = "";
 				bRecvData     = new Byte[0];
-				szSocketMgs   = se.Message.ToString();
+				szSocketMgs   = se.Message;
 				return false;
 			}
 		}
