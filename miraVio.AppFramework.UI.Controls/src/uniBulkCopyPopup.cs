@@ -647,17 +647,17 @@ namespace miraVio.AppFramework.UI.Controls
                 }
             }
 
-            string basisName = string.Empty;
+            string strSQL = string.Empty;
 
             if (popupRunningInfo.ParentData.SQLFromStatements != null)
             {
                 popupRunningInfo = _view.AddPopupPassWhere(popupRunningInfo,_ignoreSQLWhere,_addPopupPassWhere);
-                DataSet ds = CommonPopupDataManager.CPQuery(popupRunningInfo.ParentData, "=", uniTextBox_Code.Text.Trim(), string.Empty, true, ref basisName,CommonVariable.gUseUniCode);
+                DataSet ds = CommonPopupDataManager.CPQuery(popupRunningInfo.ParentData, "=", uniTextBox_Code.Text.Trim(), string.Empty, true, ref strSQL,CommonVariable.gUseUniCode);
                 
                 if(ds == null || ds.Tables[0].Rows.Count == 0)
                 {
                     if(uniTextBox_Code.Text.Trim() != "")
-                      ds = CommonPopupDataManager.CPQuery(popupRunningInfo.ParentData,"=",string.Empty ,uniTextBox_Code.Text.Trim(),true ,ref basisName, CommonVariable.gUseUniCode);
+                      ds = CommonPopupDataManager.CPQuery(popupRunningInfo.ParentData,"=",string.Empty ,uniTextBox_Code.Text.Trim(),true ,ref strSQL, CommonVariable.gUseUniCode);
                 }
                 popupRunningInfo.PopupResult.Data = ds;
                 return;

@@ -1028,15 +1028,15 @@ namespace miraVio.AppFramework.UI.Controls
             // A month that starts on Sunday has no leading cells from the previous month.
             if (start_index != 7)
             {
-                SetAfterDay();
+                SetPrevMonthDays();
             }
             if (end_index != 49)
             {
-                SetForwardDay();
+                SetNextMonthDays();
             }
         }
 
-        private void SetAfterDay()
+        private void SetPrevMonthDays()
         {
             int days_in_count = 0;
 
@@ -1061,7 +1061,7 @@ namespace miraVio.AppFramework.UI.Controls
             }
         }
 
-        private void SetForwardDay()
+        private void SetNextMonthDays()
         {
             int days_in_count = 0;
 
@@ -1165,7 +1165,7 @@ namespace miraVio.AppFramework.UI.Controls
             _view.AllDataInputControls.Add(this);
 
             // Operation bit 1 is set by default; uni_ParticipateIn tests against these bits.
-            uni_AddOperation(1);
+            uni_AddOperation(ParticipateBits.DIRTY_CHECK);
 
             _view.DirtyCheckControls.Add(this);
             

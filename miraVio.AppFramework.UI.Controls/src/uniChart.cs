@@ -717,13 +717,13 @@ namespace miraVio.AppFramework.UI.Controls
             // tool. Exactly one tool ends up bold, including top-level and submenu items.
             menu.Tools[_currentChartType].SharedProps.AppearancesSmall.AppearanceOnMenu.FontData.Bold = Infragistics.Win.DefaultableBoolean.True;
 
-            foreach (Infragistics.Win.UltraWinToolbars.ToolBase toot in menu.Tools)
+            foreach (Infragistics.Win.UltraWinToolbars.ToolBase tool in menu.Tools)
             {
-                if (toot.Key == _currentChartType)
+                if (tool.Key == _currentChartType)
                 {
                     continue;
                 }
-                toot.SharedProps.AppearancesSmall.AppearanceOnMenu.FontData.Bold = Infragistics.Win.DefaultableBoolean.False;
+                tool.SharedProps.AppearancesSmall.AppearanceOnMenu.FontData.Bold = Infragistics.Win.DefaultableBoolean.False;
             }
         }
 
@@ -742,7 +742,7 @@ namespace miraVio.AppFramework.UI.Controls
             SetCurrentChartType();
             if (e.Button == MouseButtons.Right)
             {
-                menu.ShowPopup("PopupMenuTool", this);
+                menu.ShowPopup(menu.PopupMenuToolKey, this);
                 return;
             }
         }
@@ -907,7 +907,7 @@ namespace miraVio.AppFramework.UI.Controls
         /// Installs a ChartLabelRenderer under the key "CustomString", and the tooltip format
         /// refers to it as &lt;CustomString&gt;. The key and the format token must match.
         /// </summary>
-        private void CsutomizeToolTip(DataTable dt, int ColumnX, int ColumnY)
+        private void CustomizeToolTip(DataTable dt, int ColumnX, int ColumnY)
         {
             Hashtable hashLabels = new Hashtable();
             hashLabels.Add("CustomString", new ChartLabelRenderer(dt, ColumnX, ColumnY));
@@ -1660,7 +1660,7 @@ namespace miraVio.AppFramework.UI.Controls
 
             this.DataBind();
             // Tooltips read from the same table and columns that were just bound.
-            CsutomizeToolTip(dt, ColumnX, ColumnY);
+            CustomizeToolTip(dt, ColumnX, ColumnY);
         }
 
         /// <summary>
@@ -1727,7 +1727,7 @@ namespace miraVio.AppFramework.UI.Controls
             this.ScatterChart.ColumnX = 0;
             this.ScatterChart.ColumnY = 1;
             this.DataBind();
-            CsutomizeToolTip(_dtPrevious, 0, 1);
+            CustomizeToolTip(_dtPrevious, 0, 1);
 
         }
 

@@ -784,7 +784,7 @@ namespace miraVio.AppFramework.UI.Controls
                 }
             }
 
-            string sCurPageNo = string.Empty;
+            string strSQL = string.Empty;
 
             if (popupRunningInfo.ParentData.SQLFromStatements != null)
             {
@@ -792,7 +792,7 @@ namespace miraVio.AppFramework.UI.Controls
 
                 // The code is first searched as an exact code; if nothing comes back the trimmed
                 // text is searched in the name position instead.
-                DataSet dataSet = CommonPopupDataManager.CPQuery(popupRunningInfo.ParentData, "=", this.ActiveRow.Cells[cnp.CodeField].Value.ToString(), string.Empty, true, ref sCurPageNo, CommonVariable.gCharSQLSet.Equals("U"));
+                DataSet dataSet = CommonPopupDataManager.CPQuery(popupRunningInfo.ParentData, "=", this.ActiveRow.Cells[cnp.CodeField].Value.ToString(), string.Empty, true, ref strSQL, CommonVariable.gCharSQLSet.Equals("U"));
 
                 // Tables[0] is read without a table count check, so CPQuery must return at least
                 // one table when it returns a set.
@@ -800,7 +800,7 @@ namespace miraVio.AppFramework.UI.Controls
                 {
                     if (!string.IsNullOrEmpty(this.ActiveRow.Cells[cnp.CodeField].Value.ToString().Trim()))
                     {
-                        dataSet = CommonPopupDataManager.CPQuery(popupRunningInfo.ParentData, "=", string.Empty, this.ActiveRow.Cells[cnp.CodeField].Value.ToString().Trim(), true, ref sCurPageNo, CommonVariable.gCharSQLSet.Equals("U"));
+                        dataSet = CommonPopupDataManager.CPQuery(popupRunningInfo.ParentData, "=", string.Empty, this.ActiveRow.Cells[cnp.CodeField].Value.ToString().Trim(), true, ref strSQL, CommonVariable.gCharSQLSet.Equals("U"));
                     }
                 }
                 popupRunningInfo.PopupResult.Data = dataSet;

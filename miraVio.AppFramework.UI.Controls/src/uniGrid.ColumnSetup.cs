@@ -87,7 +87,7 @@ namespace miraVio.AppFramework.UI.Controls
 
         public void SSSetDate(string ColumnKey, string Caption, enumDef.FieldType FieldType)
         {
-            this.SSSetDate(ColumnKey, Caption, 100, FieldType, CommonVariable.gDateFormat, enumDef.HAlign.Center);
+            this.SSSetDate(ColumnKey, Caption, COLUMN_WIDTH_DATE, FieldType, CommonVariable.gDateFormat, enumDef.HAlign.Center);
         }
         public void SSSetDate(string ColumnKey, string Caption, int Width, enumDef.FieldType FieldType)
         {
@@ -95,11 +95,11 @@ namespace miraVio.AppFramework.UI.Controls
         }
         public void SSSetDate(string ColumnKey, string Caption, enumDef.FieldType FieldType, string pFormat)
         {
-            this.SSSetDate(ColumnKey, Caption, 100, FieldType, pFormat, enumDef.HAlign.Center);
+            this.SSSetDate(ColumnKey, Caption, COLUMN_WIDTH_DATE, FieldType, pFormat, enumDef.HAlign.Center);
         }
         public void SSSetDate(string ColumnKey, string Caption, enumDef.FieldType FieldType, string pFormat, enumDef.HAlign HAlign)
         {
-            this.SSSetDate(ColumnKey, Caption, 100, FieldType, pFormat, HAlign);
+            this.SSSetDate(ColumnKey, Caption, COLUMN_WIDTH_DATE, FieldType, pFormat, HAlign);
         }
         public void SSSetDate(string ColumnKey, string Caption, int Width, enumDef.FieldType FieldType, string pFormat, enumDef.HAlign HAlign)
         {
@@ -123,7 +123,7 @@ namespace miraVio.AppFramework.UI.Controls
 
         public void SSSetEdit(string ColumnKey, string Caption, enumDef.FieldType FieldType)
         {
-            this.SSSetEdit(ColumnKey, Caption, 100, FieldType, enumDef.CharCase.None, false, enumDef.HAlign.Left, int.MaxValue);
+            this.SSSetEdit(ColumnKey, Caption, COLUMN_WIDTH_EDIT, FieldType, enumDef.CharCase.None, false, enumDef.HAlign.Left, int.MaxValue);
         }
         public void SSSetEdit(string ColumnKey, string Caption, int Width, enumDef.FieldType FieldType)
         {
@@ -131,24 +131,24 @@ namespace miraVio.AppFramework.UI.Controls
         }
         public void SSSetEdit(string ColumnKey, string Caption, enumDef.FieldType FieldType, int MaxLength)
         {
-            this.SSSetEdit(ColumnKey, Caption, 100, FieldType, enumDef.CharCase.None, false, enumDef.HAlign.Left, MaxLength);
+            this.SSSetEdit(ColumnKey, Caption, COLUMN_WIDTH_EDIT, FieldType, enumDef.CharCase.None, false, enumDef.HAlign.Left, MaxLength);
         }
         public void SSSetEdit(string ColumnKey, string Caption, enumDef.FieldType FieldType, enumDef.HAlign HAlign)
         {
-            this.SSSetEdit(ColumnKey, Caption, 100, FieldType, enumDef.CharCase.None, false, HAlign, int.MaxValue);
+            this.SSSetEdit(ColumnKey, Caption, COLUMN_WIDTH_EDIT, FieldType, enumDef.CharCase.None, false, HAlign, int.MaxValue);
         }
         public void SSSetEdit(string ColumnKey, string Caption, enumDef.FieldType FieldType, bool ButtonOrNot)
         {
-            this.SSSetEdit(ColumnKey, Caption, 100, FieldType, enumDef.CharCase.None, ButtonOrNot, enumDef.HAlign.Left, int.MaxValue);
+            this.SSSetEdit(ColumnKey, Caption, COLUMN_WIDTH_EDIT, FieldType, enumDef.CharCase.None, ButtonOrNot, enumDef.HAlign.Left, int.MaxValue);
         }
 
         public void SSSetEdit(string ColumnKey, string Caption, enumDef.FieldType FieldType, bool ButtonOrNot, int MaxLength)
         {
-            this.SSSetEdit(ColumnKey, Caption, 100, FieldType, enumDef.CharCase.None, ButtonOrNot, enumDef.HAlign.Left, MaxLength);
+            this.SSSetEdit(ColumnKey, Caption, COLUMN_WIDTH_EDIT, FieldType, enumDef.CharCase.None, ButtonOrNot, enumDef.HAlign.Left, MaxLength);
         }
         public void SSSetEdit(string ColumnKey, string Caption, enumDef.FieldType FieldType, enumDef.CharCase CharCase, bool ButtonOrNot, enumDef.HAlign HAlign)
         {
-            this.SSSetEdit(ColumnKey, Caption, 100, FieldType, CharCase, ButtonOrNot, HAlign, int.MaxValue);
+            this.SSSetEdit(ColumnKey, Caption, COLUMN_WIDTH_EDIT, FieldType, CharCase, ButtonOrNot, HAlign, int.MaxValue);
         }
         public void SSSetEdit(string ColumnKey, string Caption, int Width, enumDef.FieldType FieldType, enumDef.CharCase CharCase, bool ButtonOrNot, enumDef.HAlign HAlign)
         {
@@ -202,11 +202,11 @@ namespace miraVio.AppFramework.UI.Controls
 
         public void SSSetMask(string ColumnKey, string Caption, enumDef.FieldType FieldType, string PicMask)
         {
-            this.SSSetMask(ColumnKey, Caption, 100, FieldType, PicMask, enumDef.HAlign.Center);
+            this.SSSetMask(ColumnKey, Caption, COLUMN_WIDTH_MASK, FieldType, PicMask, enumDef.HAlign.Center);
         }
         public void SSSetMask(string ColumnKey, string Caption, enumDef.FieldType FieldType, string PicMask, enumDef.HAlign HAlign)
         {
-            this.SSSetMask(ColumnKey, Caption, 100, FieldType, PicMask, HAlign);
+            this.SSSetMask(ColumnKey, Caption, COLUMN_WIDTH_MASK, FieldType, PicMask, HAlign);
         }
         public void SSSetMask(string ColumnKey, string Caption, int Width, enumDef.FieldType FieldType, string PicMask, enumDef.HAlign HAlign)
         {
@@ -230,11 +230,11 @@ namespace miraVio.AppFramework.UI.Controls
 
         public void SSSetTime(string ColumnKey, string Caption, enumDef.FieldType FieldType)
         {
-            this.SSSetTime(ColumnKey, Caption, 100, FieldType, enumDef.Time24Hour.Use24HourTime, enumDef.TimeSeconds.noSeconds, enumDef.HAlign.Center);
+            this.SSSetTime(ColumnKey, Caption, COLUMN_WIDTH_TIME, FieldType, enumDef.Time24Hour.Use24HourTime, enumDef.TimeSeconds.noSeconds, enumDef.HAlign.Center);
         }
         public void SSSetTime(string ColumnKey, string Caption, enumDef.FieldType FieldType, enumDef.Time24Hour Time24Hour, enumDef.TimeSeconds TimeSeconds, enumDef.HAlign HAlign)
         {
-            this.SSSetTime(ColumnKey, Caption, 100, FieldType, Time24Hour, TimeSeconds, HAlign);
+            this.SSSetTime(ColumnKey, Caption, COLUMN_WIDTH_TIME, FieldType, Time24Hour, TimeSeconds, HAlign);
         }
         public void SSSetTime(string ColumnKey, string Caption, int Width, enumDef.FieldType FieldType, enumDef.Time24Hour Time24Hour, enumDef.TimeSeconds TimeSeconds, enumDef.HAlign HAlign)
         {
@@ -271,17 +271,17 @@ namespace miraVio.AppFramework.UI.Controls
         {
             // When AddEmptyRow is not given, the grid's own AddEmptyRow property is used as the
             // default.
-            this.SSSetCombo(ColumnKey, Caption, 100, pTableData, FieldType, enumDef.HAlign.Left, false, this.AddEmptyRow);
+            this.SSSetCombo(ColumnKey, Caption, COLUMN_WIDTH_COMBO, pTableData, FieldType, enumDef.HAlign.Left, false, this.AddEmptyRow);
         }
 
         public void SSSetCombo(string ColumnKey, string Caption, DataTable pTableData, enumDef.FieldType FieldType, bool AddEmptyRow)
         {
-            this.SSSetCombo(ColumnKey, Caption, 100, pTableData, FieldType, enumDef.HAlign.Left, false, AddEmptyRow);
+            this.SSSetCombo(ColumnKey, Caption, COLUMN_WIDTH_COMBO, pTableData, FieldType, enumDef.HAlign.Left, false, AddEmptyRow);
         }
 
         public void SSSetCombo(string ColumnKey, string Caption, DataTable pTableData, enumDef.FieldType FieldType, enumDef.HAlign HAlign)
         {
-            this.SSSetCombo(ColumnKey, Caption, 100, pTableData, FieldType, HAlign, false, this.AddEmptyRow);
+            this.SSSetCombo(ColumnKey, Caption, COLUMN_WIDTH_COMBO, pTableData, FieldType, HAlign, false, this.AddEmptyRow);
         }
         public void SSSetCombo(string ColumnKey, string Caption, int Width, DataTable pTableData, enumDef.FieldType FieldType, enumDef.HAlign HAlign)
         {
@@ -290,7 +290,7 @@ namespace miraVio.AppFramework.UI.Controls
 
         public void SSSetCombo(string ColumnKey, string Caption, DataTable pTableData, enumDef.FieldType FieldType, enumDef.HAlign HAlign, bool AddEmptyRow)
         {
-            this.SSSetCombo(ColumnKey, Caption, 100, pTableData, FieldType, HAlign, false, AddEmptyRow);
+            this.SSSetCombo(ColumnKey, Caption, COLUMN_WIDTH_COMBO, pTableData, FieldType, HAlign, false, AddEmptyRow);
         }
 
         /// <summary>
@@ -328,11 +328,11 @@ namespace miraVio.AppFramework.UI.Controls
         {
             // Each call gets its own new CheckEditorDataFilter. The check box and the cell are
             // both centred, and there is no label text.
-            this.SSSetCheck(ColumnKey, Caption, 100, FieldType, new CheckEditorDataFilter(), "", enumDef.HAlign.Center, enumDef.HAlign.Center);
+            this.SSSetCheck(ColumnKey, Caption, COLUMN_WIDTH_CHECK, FieldType, new CheckEditorDataFilter(), "", enumDef.HAlign.Center, enumDef.HAlign.Center);
         }
         public void SSSetCheck(string ColumnKey, string Caption, enumDef.FieldType FieldType, CheckEditorDataFilter DataFilter)
         {
-            this.SSSetCheck(ColumnKey, Caption, 100, FieldType, DataFilter, "", enumDef.HAlign.Center, enumDef.HAlign.Center);
+            this.SSSetCheck(ColumnKey, Caption, COLUMN_WIDTH_CHECK, FieldType, DataFilter, "", enumDef.HAlign.Center, enumDef.HAlign.Center);
         }
         public void SSSetCheck(string ColumnKey, string Caption, int Width, enumDef.FieldType FieldType, CheckEditorDataFilter DataFilter, string CheckLabeltext, enumDef.HAlign CheckBoxHAlign, enumDef.HAlign HAlign)
         {
@@ -358,11 +358,11 @@ namespace miraVio.AppFramework.UI.Controls
 
         public void SSSetRadio(string ColumnKey, string Caption, DataTable pTableData, enumDef.FieldType FieldType)
         {
-            this.SSSetRadio(ColumnKey, Caption, 100, pTableData, FieldType, enumDef.HAlign.Left);
+            this.SSSetRadio(ColumnKey, Caption, COLUMN_WIDTH_RADIO, pTableData, FieldType, enumDef.HAlign.Left);
         }
         public void SSSetRadio(string ColumnKey, string Caption, DataTable pTableData, enumDef.FieldType FieldType, enumDef.HAlign HAlign)
         {
-            this.SSSetRadio(ColumnKey, Caption, 100, pTableData, FieldType, HAlign);
+            this.SSSetRadio(ColumnKey, Caption, COLUMN_WIDTH_RADIO, pTableData, FieldType, HAlign);
         }
         public void SSSetRadio(string ColumnKey, string Caption, int Width, DataTable pTableData, enumDef.FieldType FieldType, enumDef.HAlign HAlign)
         {
@@ -722,7 +722,7 @@ namespace miraVio.AppFramework.UI.Controls
                     {
                         info = (ColumnHelper)_htColumn[i];
 
-                        if (sourceCell.Column.Key.ToString() == info._Key)
+                        if (sourceCell.Column.Key == info._Key)
                         {
                             bAutoIncrementColumn = info._AutoIncrementColumn;
 
@@ -743,7 +743,7 @@ namespace miraVio.AppFramework.UI.Controls
                     {
                         // The IUD status column and auto-increment columns are left alone, so the
                         // new row keeps its own insert status and its own generated key.
-                        if (targetCells[sourceCell.Column.Index].Column.Key.ToString() != _IUD_ColNm && bAutoIncrementColumn == false)
+                        if (targetCells[sourceCell.Column.Index].Column.Key != _IUD_ColNm && bAutoIncrementColumn == false)
                         {
                             targetCells[sourceCell.Column.Index].Value = sourceCell.Value;
                         }

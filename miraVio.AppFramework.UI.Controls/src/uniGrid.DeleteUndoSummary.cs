@@ -103,7 +103,7 @@ namespace miraVio.AppFramework.UI.Controls
             UltraGridCell U_Cell = ugRow.Cells[_IUD_ColNm];
 
             // The IUD flag in _IUD_ColNm drives the action. "C" (newly created) rows are removed
-            // outright along with their related master rows. "" and "U" rows are only marked "D"
+            // outright along with their related detail rows. "" and "U" rows are only marked "D"
             // so the delete is sent on save. A row already "D" is left as it is.
             if (U_Cell.Value.ToString() == "C")
             {
@@ -182,25 +182,25 @@ namespace miraVio.AppFramework.UI.Controls
               return;
             }
 
-            UltraGrid ug = MasterRelation.RelativeGrid;
+            UltraGrid detailGrid = MasterRelation.RelativeGrid;
 
-            if (ug == null)
+            if (detailGrid == null)
                 return;
 
-            //Masster Grid Obj
-            String tableType = ug.DataSource.GetType().Name;
+            //Detail Grid Obj
+            String tableType = detailGrid.DataSource.GetType().Name;
 
-            DataTable masterDataTableObj;
+            DataTable detailDataTable;
 
-            // The master grid may be bound to a BindingSource wrapping a DataTable or to the
+            // The detail grid may be bound to a BindingSource wrapping a DataTable or to the
             // DataTable itself. Any other source fails the cast.
             if (tableType == "BindingSource")
             {
-                masterDataTableObj = (DataTable)((BindingSource)ug.DataSource).DataSource;
+                detailDataTable = (DataTable)((BindingSource)detailGrid.DataSource).DataSource;
             }
             else
             {
-                masterDataTableObj = (DataTable)ug.DataSource;
+                detailDataTable = (DataTable)detailGrid.DataSource;
             }
 
             //Delete Relation Rows
@@ -208,40 +208,40 @@ namespace miraVio.AppFramework.UI.Controls
             string[] DetailKeys = MasterRelation.DetailKeys.Split(',');
             string[] MasterKeys = MasterRelation.MasterKeys.Split(',');
 
-            // Deleting inside the foreach over Rows changes the collection only at the final
-            // AcceptChanges, because Delete() on an accepted row only marks its state.
-            foreach (DataRow tmpRow in masterDataTableObj.Rows)
+            // Deleting inside the foreach over Rows changes the collection only at the
+            // AcceptChanges calls after it, because Delete() on an accepted row only marks its state.
+            foreach (DataRow detailRow in detailDataTable.Rows)
             {
-                // tmpRowView is the detail row being removed. It is the same on every pass, so its
+                // masterRowView is the master row being removed. It is the same on every pass, so its
                 // key text could be built once.
-                DataRowView tmpRowView = (DataRowView)udRow.ListObject;
-                String othersdata = "";
-                String mydata = "";
+                DataRowView masterRowView = (DataRowView)udRow.ListObject;
+                String masterKeyText = "";
+                String detailKeyText = "";
                 // Keys are compared by joining their string values with no separator. "1"+"23" and
                 // "12"+"3" therefore both match "123". DetailKeys and MasterKeys must be listed in
                 // matching order.
                 for (int i = 0; i < DetailKeys.Length; i++)
                 {
-                    mydata += tmpRow[DetailKeys[i]].ToString();
+                    detailKeyText += detailRow[DetailKeys[i]].ToString();
                 }
 
                 for (int i = 0; i < MasterKeys.Length; i++)
                 {
-                    othersdata += tmpRowView[MasterKeys[i]].ToString();
+                    masterKeyText += masterRowView[MasterKeys[i]].ToString();
                 }
 
-                if (mydata == othersdata)
+                if (detailKeyText == masterKeyText)
                 {
                     // A pending change is accepted first so that Delete() marks the row Deleted
                     // and does not just revert an Added row. The AcceptChanges calls after the loop
-                    // then remove the deleted rows from the master table for good.
-                    if (tmpRow.RowState != DataRowState.Unchanged)
+                    // then remove the deleted rows from the detail table for good.
+                    if (detailRow.RowState != DataRowState.Unchanged)
                     {
-                        tmpRow.AcceptChanges();
+                        detailRow.AcceptChanges();
 
                     }
-                    tmpRow.Delete();
-                    deletedRows.Add(tmpRow);
+                    detailRow.Delete();
+                    deletedRows.Add(detailRow);
                 }
             }
             foreach (DataRow deletedRow in deletedRows)
@@ -289,7 +289,7 @@ namespace miraVio.AppFramework.UI.Controls
         /// <param name="utRow"></param> 변경대상 row
         private void ProcessUndoOneRow(UltraGridRow utRow)
         {
-            // For a created row, its related master rows are dropped and then RejectChanges is
+            // For a created row, its related detail rows are dropped and then RejectChanges is
             // called, which detaches an Added DataRow. Other rows are reverted to their original
             // values and their status icon is cleared.
             if (utRow.Cells[_IUD_ColNm].Value.ToString() == "C")
@@ -1015,7 +1015,7 @@ namespace miraVio.AppFramework.UI.Controls
             {
                 // Re-adds each saved column as a group-by column (last argument true), keeping its
                 // descending or ascending direction.
-                this.DisplayLayout.Bands[0].SortedColumns.Add(tmpKeyValue.Key, tmpKeyValue.Value == SortIndicator.Descending ? true : false, true);
+                this.DisplayLayout.Bands[0].SortedColumns.Add(tmpKeyValue.Key, tmpKeyValue.Value == SortIndicator.Descending, true);
             }
 
             return;

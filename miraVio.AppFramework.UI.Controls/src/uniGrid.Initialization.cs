@@ -173,7 +173,7 @@ namespace miraVio.AppFramework.UI.Controls
                             }
 
                             ValueList drop = DisplayLayout.ValueLists.Add(htColumn._Key);
-                            ugColumn.ValueList = (IValueList)ConvertValueList(drop, htColumn._Data, htColumn._DisplayCode);
+                            ugColumn.ValueList = ConvertValueList(drop, htColumn._Data, htColumn._DisplayCode);
 
                             ugColumn.ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle.Always;
                             // The item height is kept a few pixels taller than the font so list
@@ -195,7 +195,7 @@ namespace miraVio.AppFramework.UI.Controls
                         if (htColumn._Data != null)
                         {
                             ValueList drop = DisplayLayout.ValueLists.Add(htColumn._Key);
-                            ugColumn.ValueList = (IValueList)ConvertValueList(drop, htColumn._Data, htColumn._DisplayCode);
+                            ugColumn.ValueList = ConvertValueList(drop, htColumn._Data, htColumn._DisplayCode);
 
                             ugColumn.ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle.Always;
                             drop.ItemHeight = FontHeight + 7;
@@ -215,7 +215,7 @@ namespace miraVio.AppFramework.UI.Controls
                         {
 
                             ValueList itemEditor = DisplayLayout.ValueLists.Add(htColumn._Key);
-                            ugColumn.ValueList = (IValueList)ConvertValueList(itemEditor, htColumn._Data, htColumn._DisplayCode);
+                            ugColumn.ValueList = ConvertValueList(itemEditor, htColumn._Data, htColumn._DisplayCode);
 
                             ugColumn.EditorControl = optionEditor;
                         }

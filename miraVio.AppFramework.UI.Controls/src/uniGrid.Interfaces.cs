@@ -44,7 +44,7 @@ namespace miraVio.AppFramework.UI.Controls
         {
             // The position is read before the base handler runs, because OnAfterColPosChanged
             // needs the old slot to restore the dragged header.
-            _beforeColPosition = DisplayLayout.Bands[0].Columns[e.ColumnHeaders[0].Column.Key.ToString()].Header.VisiblePosition;
+            _beforeColPosition = DisplayLayout.Bands[0].Columns[e.ColumnHeaders[0].Column.Key].Header.VisiblePosition;
 
             base.OnBeforeColPosChanged(e);
 
@@ -275,7 +275,7 @@ namespace miraVio.AppFramework.UI.Controls
             // take part in the view's dirty check.
             if (Search == miraVio.AppFramework.UI.Variables.enumDef.IsSearch.False && _operationBits == 0)
             {
-                uni_AddOperation(1);
+                uni_AddOperation(ParticipateBits.DIRTY_CHECK);
                 _view.DirtyCheckControls.Add(this);
             }
             SetupContextMenu();
@@ -287,7 +287,7 @@ namespace miraVio.AppFramework.UI.Controls
         public bool uni_ParticipateIn(int bits)
         {
             // This is true when any of the given bits is set, not only when all of them are.
-            return ((_operationBits & bits) > 0 ? true : false);
+            return (_operationBits & bits) > 0;
         }
 
         public void uni_AddOperation(int bits)

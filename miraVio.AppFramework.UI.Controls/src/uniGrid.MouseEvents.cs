@@ -498,7 +498,7 @@ namespace miraVio.AppFramework.UI.Controls
                     CheckBoxOnHeader_CreationFilter chk = (CheckBoxOnHeader_CreationFilter)base.CreationFilter;
                     if (chk.Select_Header)
                     {
-                        ((CheckBoxOnHeader_CreationFilter)base.CreationFilter).Select_Header = false;
+                        chk.Select_Header = false;
                         EventHandler ev = (EventHandler)this.Events[EVENT_HeaderCheckBox];
                         if (ev != null)
                         {

@@ -218,9 +218,9 @@ namespace miraVio.AppFramework.UI.Controls
         {
             _view = view;
             _view.AllControls.Add(this);
-            // Labels join with operation bit 4 only; which operation that bit selects is defined
+            // Labels join with the drill-down label bit only; which operation that bit selects is defined
             // by the view.
-            uni_AddOperation(4);
+            uni_AddOperation(ParticipateBits.DRILL_DOWN_LABEL);
 
         }
 

@@ -942,7 +942,7 @@ namespace miraVio.AppFramework.UI.Controls
                     return;
                 }
             }
-            string errStr = string.Empty;
+            string strSQL = string.Empty;
 
             if (popupRunningInfo.ParentData.SQLFromStatements != null)     //Open 전
             {
@@ -950,7 +950,7 @@ namespace miraVio.AppFramework.UI.Controls
 
 				//유니코드여부포함
                 DataSet results = CommonPopupDataManager.CPQuery(popupRunningInfo.ParentData, "=", this.uniTextBox_Code.Text.Trim(),
-                    string.Empty, true, ref errStr, CommonVariable.gUseUniCode);
+                    string.Empty, true, ref strSQL, CommonVariable.gUseUniCode);
 
                 //Open 후..
                 if (results == null || results.Tables[0].Rows.Count == 0)
@@ -959,7 +959,7 @@ namespace miraVio.AppFramework.UI.Controls
                     {  //유니코드여부포함
 
                         results = CommonPopupDataManager.CPQuery(popupRunningInfo.ParentData, "=", string.Empty,
-                            this.uniTextBox_Code.Text.Trim(), true, ref errStr, CommonVariable.gUseUniCode);
+                            this.uniTextBox_Code.Text.Trim(), true, ref strSQL, CommonVariable.gUseUniCode);
                     }
                 }
 

@@ -336,11 +336,11 @@ namespace miraVio.AppFramework.UI.Controls
 				// also clears the popup's name box.
 				if (base.Parent != null && base.Parent is uniOpenPopup)
 				{
-					uniOpenPopup uniOpenPopup = (uniOpenPopup)base.Parent;
-					flag = _view == null || _view.AuthenticateControlValue(uniOpenPopup.Name, base.Text, uniOpenPopup.uniALT);
+					uniOpenPopup parentPopup = (uniOpenPopup)base.Parent;
+					flag = _view == null || _view.AuthenticateControlValue(parentPopup.Name, base.Text, parentPopup.uniALT);
 					if (!flag)
 					{
-						uniOpenPopup.uniTextBox_Name.Text = "";
+						parentPopup.uniTextBox_Name.Text = "";
 					}
 				}
 				else
@@ -355,13 +355,8 @@ namespace miraVio.AppFramework.UI.Controls
 					Focus();
 					return;
 				}
-				int num = 0;
-				if (IsValueChanged())
-				{
-					num = 1;
-				}
 				// Raised only when the value differs from the entry snapshot.
-				if (num != 0)
+				if (IsValueChanged())
 				{
 					ValueChangedEventHandler valueChangedEventHandler = (ValueChangedEventHandler)base.Events[EVENT_ValueChanged];
 					ValueChangedEventArgs e = new ValueChangedEventArgs(args);

@@ -1715,7 +1715,7 @@ namespace miraVio.AppFramework.UI.Controls
                 {
                     // The popup key must match the popup tool that uniContextMenu builds.
                     // Otherwise nothing is shown.
-                    menu.ShowPopup("PopupMenuTool", this);
+                    menu.ShowPopup(menu.PopupMenuToolKey, this);
                 }
             }
         }

@@ -137,7 +137,7 @@ namespace miraVio.AppFramework.UI.Controls.Popup
             string[] gridCellCodeNew = new string[nColCount];
             string valueAfterParam;
 
-            string checkCount = string.Empty;
+            string pageCountSQL = string.Empty;
 
             //1. DataSet ds : 자료 query
             DataSet ds = new DataSet();
@@ -224,16 +224,16 @@ namespace miraVio.AppFramework.UI.Controls.Popup
                 rownum = string.Empty;
                 string[] strLastPhase = ParentData.GridCellCodeAlias[0].Split(',');
 
-                bool i = true;
+                bool isFirst = true;
                 foreach (string stTemp in strLastPhase)
                 {
                     
                     string[] subTemp = stTemp.Split('.');
 
-                    if (i == true)
+                    if (isFirst == true)
                     {
                         rownum = subTemp[subTemp.Length - 1] ;
-                        i = false;
+                        isFirst = false;
                     }
                     else
                     {
@@ -247,15 +247,15 @@ namespace miraVio.AppFramework.UI.Controls.Popup
             {
                 rownum = string.Empty;
                 string[] strLastPhase = ParentData.SQLOrderBy.Split(',');
-                bool i = true;
+                bool isFirst = true;
                 foreach (string stTemp in strLastPhase)
                 {
                     string[] subTemp = stTemp.Split('.');
 
-                    if (i == true)
+                    if (isFirst == true)
                     {
                         rownum = subTemp[subTemp.Length - 1];
-                        i = false;
+                        isFirst = false;
                     }
                     else
                     {
@@ -291,12 +291,12 @@ SELECT a.*
 
             if (nPageNumber == 1)
             {
-                checkCount = @"
+                pageCountSQL = @"
 SELECT (COUNT(*) + " + (nRowsOfPage - 1).ToString() + @") / " + nRowsOfPage.ToString() + @"
   FROM (" + SQL.ToString() + @") a";
 
                 // 화면 로딩시 한번만 touch 하도로 한다. (전체 갯수)
-                tempDs = GeneralDataAccessControler.CommonQuerySQL(checkCount);
+                tempDs = GeneralDataAccessControler.CommonQuerySQL(pageCountSQL);
                 if (tempDs == null || tempDs.Tables.Count == 0 || tempDs.Tables[0].Rows.Count == 0)
                 {
                     nMaxPage = 0;
@@ -454,7 +454,7 @@ SELECT (COUNT(*) + " + (nRowsOfPage - 1).ToString() + @") / " + nRowsOfPage.ToSt
             string[] gridCellCodeNew = new string[nColCount];
             string valueAfterParam;
 
-            string checkCount = string.Empty;
+            string pageCountSQL = string.Empty;
 
             //1. DataSet ds : 자료 query
             DataSet ds = new DataSet();
@@ -555,16 +555,16 @@ SELECT (COUNT(*) + " + (nRowsOfPage - 1).ToString() + @") / " + nRowsOfPage.ToSt
                     strLastPhase = ParentData.GridCellCodeAlias[0].Split(',');
                 }
 
-                bool i = true;
+                bool isFirst = true;
                 foreach (string stTemp in strLastPhase)
                 {
                     
                     string[] subTemp = stTemp.Split('.');
 
-                    if (i == true)
+                    if (isFirst == true)
                     {
                         rownum = subTemp[subTemp.Length - 1] ;
-                        i = false;
+                        isFirst = false;
                     }
                     else
                     {
@@ -578,15 +578,15 @@ SELECT (COUNT(*) + " + (nRowsOfPage - 1).ToString() + @") / " + nRowsOfPage.ToSt
             {
                 rownum = string.Empty;
                 string[] strLastPhase = ParentData.SQLOrderBy.Split(',');
-                bool i = true;
+                bool isFirst = true;
                 foreach (string stTemp in strLastPhase)
                 {
                     string[] subTemp = stTemp.Split('.');
 
-                    if (i == true)
+                    if (isFirst == true)
                     {
                         rownum = subTemp[subTemp.Length - 1];
-                        i = false;
+                        isFirst = false;
                     }
                     else
                     {
@@ -622,12 +622,12 @@ SELECT a.*
 
             if (nPageNumber == 1)
             {
-                checkCount = @"
+                pageCountSQL = @"
 SELECT (COUNT(*) + " + (nRowsOfPage - 1).ToString() + @") / " + nRowsOfPage.ToString() + @"
   FROM (" + SQL.ToString() + @") a";
 
                 // 화면 로딩시 한번만 touch 하도로 한다. (전체 갯수)
-                tempDs = GeneralDataAccessControler.CommonQuerySQL(checkCount);
+                tempDs = GeneralDataAccessControler.CommonQuerySQL(pageCountSQL);
                 if (tempDs == null || tempDs.Tables.Count == 0 || tempDs.Tables[0].Rows.Count == 0)
                 {
                     nMaxPage = 0;
@@ -660,7 +660,7 @@ SELECT (COUNT(*) + " + (nRowsOfPage - 1).ToString() + @") / " + nRowsOfPage.ToSt
                 {
                     tmpStr = ParentData.GridCellCode[i];
                     ParentData.GridCellCodeAlias[i] = tmpStr;
-                    if (isValidTocken(tmpStr))
+                    if (isValidToken(tmpStr))
                     {
                         splitStr = tmpStr.Split('.');
                         if (splitStr.Length > 1)
@@ -684,7 +684,7 @@ SELECT (COUNT(*) + " + (nRowsOfPage - 1).ToString() + @") / " + nRowsOfPage.ToSt
         /// <summary>
         /// 문자가 허용범위 이내의 것인지 체크한다.(문자체류에 대한 체크만.)
         /// </summary>
-        private static bool isValidTocken(string pString)
+        private static bool isValidToken(string pString)
         {
             if (string.IsNullOrEmpty(pString))
             {
