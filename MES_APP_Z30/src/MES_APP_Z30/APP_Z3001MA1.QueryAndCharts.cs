@@ -47,9 +47,9 @@ namespace MES_APP_Z30
         private string sWC_NM = "";
 
         //LINE형 그래프의 sample Graph
-        private System.Data.DataTable _dt11 = new System.Data.DataTable("막대");
-        private System.Data.DataTable _dt12 = new System.Data.DataTable("점선");
-        private System.Data.DataTable _dt13 = new System.Data.DataTable("점선");
+        private System.Data.DataTable _dtHistogram = new System.Data.DataTable("막대");
+        private System.Data.DataTable _dtXChart = new System.Data.DataTable("점선");
+        private System.Data.DataTable _dtRChart = new System.Data.DataTable("점선");
 
         public APP_Z3001MA1()
         {
@@ -183,45 +183,45 @@ namespace MES_APP_Z30
             if (sWORKER_CD == "") sWORKER_CD = PririRix.nsGlobal.Global.workinfo.szOperatorCD;
             if (sWC_NM == "") sWC_NM = PririRix.nsGlobal.Global.workinfo.szWorkSpaceNM;
             //---------------------------------
-            _dt11.Clear();
-            _dt11.Columns.Clear();
+            _dtHistogram.Clear();
+            _dtHistogram.Columns.Clear();
             // The histogram table has an unnamed label column and an unnamed value column. The
             // DataTable names them Column1 and Column2 itself. The placeholder row of zeros keeps
             // the chart bound before the first query.
-            _dt11.Columns.Add("", typeof(string));
-            _dt11.Columns.Add("", typeof(decimal));
+            _dtHistogram.Columns.Add("", typeof(string));
+            _dtHistogram.Columns.Add("", typeof(decimal));
             ultraChart1.Axis.X.Labels.ItemFormat = Infragistics.UltraChart.Shared.Styles.AxisItemLabelFormat.None;
-            _dt11.Rows.Add(new object[] { 0, 0 });
-            ultraChart1.Data.DataSource = _dt11;
+            _dtHistogram.Rows.Add(new object[] { 0, 0 });
+            ultraChart1.Data.DataSource = _dtHistogram;
             ultraChart1.Data.DataBind();
             ultraChart1.Axis.Y2.Visible = false;
 
-            _dt12.Clear();
-            _dt12.Columns.Clear();
-            _dt12.Columns.Add("", typeof(string));
-            _dt12.Columns.Add("상한", typeof(decimal));
-            _dt12.Columns.Add("평균(X)", typeof(decimal));
-            _dt12.Columns.Add("총평균", typeof(decimal));
-            _dt12.Columns.Add("하한", typeof(decimal));
+            _dtXChart.Clear();
+            _dtXChart.Columns.Clear();
+            _dtXChart.Columns.Add("", typeof(string));
+            _dtXChart.Columns.Add("상한", typeof(decimal));
+            _dtXChart.Columns.Add("평균(X)", typeof(decimal));
+            _dtXChart.Columns.Add("총평균", typeof(decimal));
+            _dtXChart.Columns.Add("하한", typeof(decimal));
             ultraChart2.Axis.X.Labels.ItemFormat = Infragistics.UltraChart.Shared.Styles.AxisItemLabelFormat.Custom;
             // The placeholder row must have one value per column: five for the X chart, four for
             // the R chart below.
-            _dt12.Rows.Add(new object[] { 0, 0, 0, 0, 0 });
-            ultraChart2.Data.DataSource = _dt12;
+            _dtXChart.Rows.Add(new object[] { 0, 0, 0, 0, 0 });
+            ultraChart2.Data.DataSource = _dtXChart;
             ultraChart2.Data.DataBind();
             ultraChart2.Axis.Y2.Visible = false;
 
-            _dt13.Clear();
-            _dt13.Columns.Clear();
-            _dt13.Columns.Add("", typeof(string));
-            _dt13.Columns.Add("상한", typeof(decimal));
-            _dt13.Columns.Add("범위(R)", typeof(decimal));
-            _dt13.Columns.Add("총평균", typeof(decimal));
+            _dtRChart.Clear();
+            _dtRChart.Columns.Clear();
+            _dtRChart.Columns.Add("", typeof(string));
+            _dtRChart.Columns.Add("상한", typeof(decimal));
+            _dtRChart.Columns.Add("범위(R)", typeof(decimal));
+            _dtRChart.Columns.Add("총평균", typeof(decimal));
             ultraChart3.Axis.X.Labels.ItemFormat = Infragistics.UltraChart.Shared.Styles.AxisItemLabelFormat.Custom;
             // This row gives three values for four columns. The missing fourth column is filled
             // with DBNull.
-            _dt13.Rows.Add(new object[] { 0, 0, 0 });
-            ultraChart3.Data.DataSource = _dt13;
+            _dtRChart.Rows.Add(new object[] { 0, 0, 0 });
+            ultraChart3.Data.DataSource = _dtRChart;
             ultraChart3.Data.DataBind();
             ultraChart3.Axis.Y2.Visible = false;
         }
@@ -841,7 +841,7 @@ namespace MES_APP_Z30
 		***************************************************************************************/
         private Boolean CHART_HistoGram(DataSet rDataSet)
         {
-            _dt11.Rows.Clear();
+            _dtHistogram.Rows.Clear();
 
             int ChartRows = rDataSet.Tables[6].Rows.Count;
 
@@ -851,73 +851,73 @@ namespace MES_APP_Z30
                 // Table 6 is read at rows 1 and 2, so it needs at least three rows when it is not
                 // empty. Row 1 gives the bin label and row 2 the count for each of the twelve
                 // columns C01 to C12. A table with only one or two rows throws.
-                _dt11.Rows.Add(new object[]
+                _dtHistogram.Rows.Add(new object[]
                 {
                     rDataSet.Tables[6].Rows[1]["C01"],
                     rDataSet.Tables[6].Rows[2]["C01"]
                 });
-                _dt11.Rows.Add(new object[]
+                _dtHistogram.Rows.Add(new object[]
                 {
                     rDataSet.Tables[6].Rows[1]["C02"],
                     rDataSet.Tables[6].Rows[2]["C02"]
                 });
 
-                _dt11.Rows.Add(new object[]
+                _dtHistogram.Rows.Add(new object[]
                 {
                     rDataSet.Tables[6].Rows[1]["C03"],
                     rDataSet.Tables[6].Rows[2]["C03"]
                 });
 
 
-                _dt11.Rows.Add(new object[]
+                _dtHistogram.Rows.Add(new object[]
                 {
                     rDataSet.Tables[6].Rows[1]["C04"],
                     rDataSet.Tables[6].Rows[2]["C04"]
                 });
 
-                _dt11.Rows.Add(new object[]
+                _dtHistogram.Rows.Add(new object[]
                 {
                     rDataSet.Tables[6].Rows[1]["C05"],
                     rDataSet.Tables[6].Rows[2]["C05"]
                 });
 
-                _dt11.Rows.Add(new object[]
+                _dtHistogram.Rows.Add(new object[]
                 {
                     rDataSet.Tables[6].Rows[1]["C06"],
                     rDataSet.Tables[6].Rows[2]["C06"]
                 });
 
-                _dt11.Rows.Add(new object[]
+                _dtHistogram.Rows.Add(new object[]
                 {
                     rDataSet.Tables[6].Rows[1]["C07"],
                     rDataSet.Tables[6].Rows[2]["C07"]
                 });
 
-                _dt11.Rows.Add(new object[]
+                _dtHistogram.Rows.Add(new object[]
                 {
                     rDataSet.Tables[6].Rows[1]["C08"],
                     rDataSet.Tables[6].Rows[2]["C08"]
                 });
 
-                _dt11.Rows.Add(new object[]
+                _dtHistogram.Rows.Add(new object[]
                 {
                     rDataSet.Tables[6].Rows[1]["C09"],
                     rDataSet.Tables[6].Rows[2]["C09"]
                 });
 
-                _dt11.Rows.Add(new object[]
+                _dtHistogram.Rows.Add(new object[]
                 {
                     rDataSet.Tables[6].Rows[1]["C10"],
                     rDataSet.Tables[6].Rows[2]["C10"]
                 });
 
-                _dt11.Rows.Add(new object[]
+                _dtHistogram.Rows.Add(new object[]
                 {
                     rDataSet.Tables[6].Rows[1]["C11"],
                     rDataSet.Tables[6].Rows[2]["C11"]
                 });
 
-                _dt11.Rows.Add(new object[]
+                _dtHistogram.Rows.Add(new object[]
                 {
                     rDataSet.Tables[6].Rows[1]["C12"],
                     rDataSet.Tables[6].Rows[2]["C12"]
@@ -929,7 +929,7 @@ namespace MES_APP_Z30
                 // keep the chart bound to data.
                 if (ChartRows == 0)
                 {
-                    _dt11.Rows.Add(new object[]
+                    _dtHistogram.Rows.Add(new object[]
                     {
                         0,0
                     });
@@ -941,11 +941,11 @@ namespace MES_APP_Z30
             decimal minValue = decimal.MaxValue;
             decimal yValue = 0;
 
-            for (int i = 0; i < _dt11.Rows.Count; i++)
+            for (int i = 0; i < _dtHistogram.Rows.Count; i++)
             {
                 // Column 1 is the bin count. A DBNull there becomes an empty string, and
                 // Convert.ToDecimal throws on it.
-                yValue = Convert.ToDecimal(_dt11.Rows[i][1].ToString());
+                yValue = Convert.ToDecimal(_dtHistogram.Rows[i][1].ToString());
 
                 if (maxValue < yValue)
                 {
@@ -971,7 +971,7 @@ namespace MES_APP_Z30
         {
             try
             {
-                _dt12.Rows.Clear();
+                _dtXChart.Rows.Clear();
 
                 // The X chart plots one point per row of table 4. The same control limits from
                 // table 3 row 0 are repeated on every row, so they draw as flat lines.
@@ -982,7 +982,7 @@ namespace MES_APP_Z30
 
                     for (int i = 0; i < ChartRows; i++)
                     {
-                        _dt12.Rows.Add(new object[]
+                        _dtXChart.Rows.Add(new object[]
                         {
                             rDataSet.Tables[4].Rows[i]["GROUP_I"],
                             rDataSet.Tables[3].Rows[0]["X_UPPER"],
@@ -997,7 +997,7 @@ namespace MES_APP_Z30
                 {
                     if (ChartRows == 0)
                     {
-                        _dt12.Rows.Add(new object[]
+                        _dtXChart.Rows.Add(new object[]
                         {
                             0,0,0,0,0
                         });
@@ -1007,14 +1007,14 @@ namespace MES_APP_Z30
                 decimal minValue = decimal.MaxValue;
                 decimal yValue = 0;
                 decimal yAvgValue = 0;
-                for (int i = 0; i < _dt12.Rows.Count; i++)
+                for (int i = 0; i < _dtXChart.Rows.Count; i++)
                 {
                     // For the X chart, column 1 is the upper control limit and column 2 the group
                     // average.
-                    yValue = Convert.ToDecimal(_dt12.Rows[i][1].ToString());
+                    yValue = Convert.ToDecimal(_dtXChart.Rows[i][1].ToString());
                     // The group average plus 5 is used only for rows whose upper limit is zero.
                     // For example, an average of 42.1 with no upper limit gives 47.1 as the bound.
-                    yAvgValue = Convert.ToDecimal(_dt12.Rows[i][2].ToString()) + 5;
+                    yAvgValue = Convert.ToDecimal(_dtXChart.Rows[i][2].ToString()) + 5;
 
                     // Rows with a negative upper limit are skipped by both branches, so they do
                     // not affect the range.
@@ -1057,7 +1057,7 @@ namespace MES_APP_Z30
         {
             try
             {
-                _dt13.Rows.Clear();
+                _dtRChart.Rows.Clear();
 
                 int ChartRows = rDataSet.Tables[4].Rows.Count;
 
@@ -1066,7 +1066,7 @@ namespace MES_APP_Z30
 
                     for (int i = 0; i < ChartRows; i++)
                     {
-                        _dt13.Rows.Add(new object[]
+                        _dtRChart.Rows.Add(new object[]
                         {
                             rDataSet.Tables[4].Rows[i]["GROUP_I"],
                             rDataSet.Tables[3].Rows[0]["R_UPPER"],
@@ -1079,7 +1079,7 @@ namespace MES_APP_Z30
                 {
                     if (ChartRows == 0)
                     {
-                        _dt13.Rows.Add(new object[]
+                        _dtRChart.Rows.Add(new object[]
                         {
                             0,0,0
                         });
@@ -1089,10 +1089,10 @@ namespace MES_APP_Z30
                 decimal minValue = decimal.MaxValue;
                 decimal yValue = 0;
 
-                for (int i = 0; i < _dt13.Rows.Count; i++)
+                for (int i = 0; i < _dtRChart.Rows.Count; i++)
                 {
                     // Column 1 is the upper range limit, which sets the range of the R chart.
-                    yValue = Convert.ToDecimal(_dt13.Rows[i][1].ToString());
+                    yValue = Convert.ToDecimal(_dtRChart.Rows[i][1].ToString());
                     if (maxValue < yValue)
                     {
                         maxValue = yValue;
