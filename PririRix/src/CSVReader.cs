@@ -135,10 +135,10 @@ namespace PririRix {
        string[] oneLine = new string[0];
 
        using (MemoryStream mStream = new MemoryStream()) {
-           // The line is turned back into bytes with Encoding.Default because TextFieldParser
-           // reads from a stream. Non-ASCII text needs that encoding to match the one
-           // TextFieldParser reads with.
-           byte[] data = Encoding.Default.GetBytes(pLine);
+           // The line is turned back into bytes because TextFieldParser reads from a stream.
+           // UTF-8 is the encoding TextFieldParser reads a stream with, so non-ASCII text
+           // comes back as it was.
+           byte[] data = Encoding.UTF8.GetBytes(pLine);
            mStream.Write(data, 0, data.Length);
            mStream.Seek(0, SeekOrigin.Begin);
 
@@ -196,7 +196,7 @@ namespace PririRix {
 
    /// <summary>
    /// The file counts as free only when an exclusive open succeeds, meaning no other handle is open
-   /// on it. A missing file also raises an IOException subtype, so it reads as not closed.
+   /// on it. A missing file is held by no one, so it reads as closed and the open after it throws.
    /// </summary>
    public bool IsFileClosed(string filename)
    {
@@ -208,7 +208,7 @@ namespace PririRix {
       }
       catch (IOException)
       {
-         return false;
+         return !File.Exists(filename);
       }
    }
  }

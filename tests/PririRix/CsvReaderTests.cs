@@ -1,5 +1,7 @@
+using System;
 using System.Data;
 using System.IO;
+using System.Threading.Tasks;
 using PririRix;
 using Xunit;
 
@@ -48,6 +50,10 @@ namespace Tests.PririRix
 			Assert.Empty(oReader.LastDataLine().Rows);
 			Assert.Empty(oReader.getDataFromHeaderTitle("[data]", false).Rows);
 			File.Delete(szFile);
+			// A missing file is not waited for: the open throws.
+			Task tRead = Task.Run(() => oReader.LastDataLine());
+			AggregateException e = Assert.Throws<AggregateException>(() => tRead.Wait(TimeSpan.FromSeconds(10)));
+			Assert.IsType<FileNotFoundException>(e.InnerException);
 		}
 
 		[Fact]
