@@ -98,7 +98,10 @@ namespace BranoVia {
                 return textBox1.Text;
             }
             set {
+                // The name is shown in place of the value, which Tag keeps.
+                string sValue = Value;
                 textBox1.Text = value.ToString();
+                textBox1.Tag = sValue;
             }
         }
 
@@ -360,8 +363,8 @@ namespace BranoVia {
 
         private void textBox1_TextChanged(object sender, EventArgs e) {
             // Every text change, whether typed, set in code or coming from a popup, copies the
-            // text into Tag and raises ValueChanged, so Value and ValueName end up holding the
-            // same string. The sender is the inner TextBox, not this control.
+            // text into Tag and raises ValueChanged; only the ValueName setter puts the value back
+            // after it. The sender is the inner TextBox, not this control.
             textBox1.Tag = textBox1.Text;
             if (valueChanged != null) valueChanged.Invoke(sender, e);
         }

@@ -336,6 +336,10 @@ namespace Tests.BranoVia
 			Touch.Key(Touch.Find<TextBox>(oCombo, "textBox1"), Keys.Return);
 			Assert.Equal(1, nEnters);
 			Assert.Equal("AB-1", oCombo.ValueName);
+			// The name shown keeps the value apart.
+			oCombo.ValueName = "배관 AB";
+			Assert.Equal("AB-1", oCombo.Value);
+			Assert.Equal("배관 AB", oCombo.ValueName);
 		}
 
 		[Fact]
