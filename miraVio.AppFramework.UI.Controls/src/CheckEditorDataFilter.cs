@@ -47,12 +47,11 @@ namespace miraVio.AppFramework.UI.Controls
         {
             switch (args.Direction)
             {
-                // When we are converting a value from the data source.
-                case ConversionDirection.DataToEditor:
+                // When we are converting the editor's CheckState to the code stored in the data.
+                case ConversionDirection.EditorToData:
                     args.Handled = true;	// We handled the conversion.
 
-                    // In a grid cell the value arrives as text that must parse as a CheckState
-                    // name. Any other text makes Enum.Parse throw.
+                    // In a grid cell the CheckState is read back from its name.
                     if (args.Context.ToString().Contains("UltraGridCell"))
                     {
                         System.Windows.Forms.CheckState cs = (System.Windows.Forms.CheckState)Enum.Parse(typeof(CheckState), args.Value.ToString());
@@ -72,7 +71,7 @@ namespace miraVio.AppFramework.UI.Controls
                     }
                     else
                     {
-                        // Boolean sources map directly: true gives the check code, false gives the
+                        // Boolean values map directly: true gives the check code, false gives the
                         // uncheck code.
                         if (args.Value.GetType() == typeof(bool))
                         {
@@ -89,7 +88,7 @@ namespace miraVio.AppFramework.UI.Controls
                         }
                         else
                         {
-                            // A database null shows as unchecked. Any other non-bool value must be
+                            // A database null gives the uncheck code. Any other non-bool value must be
                             // a CheckState, or the cast throws.
                             if (!object.ReferenceEquals(args.Value, DBNull.Value))
                             {
@@ -121,18 +120,18 @@ namespace miraVio.AppFramework.UI.Controls
                     throw new Exception("Invalid value passed into CheckEditorDataFilter.Convert()");
 
 
-                // When we are converting the value from the editor.
-                case ConversionDirection.EditorToData:
+                // When we are converting the stored code from the data source.
+                case ConversionDirection.DataToEditor:
                     args.Handled = true;	// We handled the conversion.
 
-                    // We will just return the CheckState from the editor.
+                    // We will just return the CheckState for the editor.
                     if (object.ReferenceEquals(args.Value, DBNull.Value))
                     {
                         return CheckState.Unchecked;
                     }
 
                     // Non-string values are treated as a CheckState. Indeterminate collapses to
-                    // Unchecked, so only two states reach the data.
+                    // Unchecked, so only two states reach the editor.
                     if ((null != args.Value) && args.Value.GetType() != typeof(string))
                     {
                         if (((CheckState)args.Value) == CheckState.Indeterminate)

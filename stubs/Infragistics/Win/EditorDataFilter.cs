@@ -58,14 +58,14 @@ namespace Infragistics.Win
 			get
 			{
 				object v = _get();
-				if (_filter != null && v != null && v != DBNull.Value && !(v is bool)) v = _filter.Convert(new EditorDataFilterConvertArgs(v, ConversionDirection.EditorToData, _context));
+				if (_filter != null && v != null && v != DBNull.Value && !(v is bool)) v = _filter.Convert(new EditorDataFilterConvertArgs(v, ConversionDirection.DataToEditor, _context));
 				if (v is System.Windows.Forms.CheckState) return (System.Windows.Forms.CheckState)v;
 				return v is bool && (bool)v ? System.Windows.Forms.CheckState.Checked : System.Windows.Forms.CheckState.Unchecked;
 			}
 			set
 			{
 				object v = value == System.Windows.Forms.CheckState.Checked;
-				if (_filter != null) v = _filter.Convert(new EditorDataFilterConvertArgs(value, ConversionDirection.DataToEditor, _context));
+				if (_filter != null) v = _filter.Convert(new EditorDataFilterConvertArgs(value, ConversionDirection.EditorToData, _context));
 				_set(v);
 			}
 		}
