@@ -81,7 +81,7 @@ namespace miraVio.AppFramework.UI.Controls
             }
             else
             {
-                dtSource = this.DataSource as DataTable;
+                dtSource = this.DataSource as DataTable ?? dtSource;
             }
 
             if (dtSource == null) return;
@@ -739,7 +739,8 @@ namespace miraVio.AppFramework.UI.Controls
                 return false;
             }
 
-            // The flag marks the insert as in progress until it is cleared after the loop.
+            // The flag marks the insert as in progress until it is cleared after the loop, or at
+            // each refusal below.
             this._rowInserting = true;
 
             this.Selected.Rows.Clear(); //ROW가 추가되면 기존에 선택한 셀들을 해제한다
@@ -753,6 +754,7 @@ namespace miraVio.AppFramework.UI.Controls
                 if (this.DetailRelation.RelativeGrid.ActiveRow == null)
                 {
                     this._view.DisplayMsgBox("800489", MessageBoxButtons.OK, "Master Grid");
+                    this._rowInserting = false;
                     return false;
                 }
 
@@ -774,6 +776,7 @@ namespace miraVio.AppFramework.UI.Controls
                         if ((values[i] == null) || string.IsNullOrEmpty(values[i].ToString()))
                         {
                             this._view.DisplayMsgBox("800489", MessageBoxButtons.OK, DetailRelation.RelativeGrid.getColumnHeader(keys[i]));
+                            this._rowInserting = false;
                             return false;
                         }
 
@@ -794,6 +797,7 @@ namespace miraVio.AppFramework.UI.Controls
                     if (dt.Select(filterString).Length > 1)
                     {
                         this._view.DisplayMsgBox("970002", MessageBoxButtons.OK, "Master Data");
+                        this._rowInserting = false;
                         return false;
                     }
 

@@ -144,6 +144,16 @@ namespace Tests.MiraVio
 				specs.Rows[0]["SPEC"] = "20A-L";
 				Pick(g, "C3001");
 				g.insertRow();
+				// The new master row has no key yet: the detail row is refused, and the detail grid
+				// scrolls again afterwards.
+				Timer timer = new Timer { Interval = 50 };
+				timer.Tick += delegate { foreach (Form form in Application.OpenForms) if (form.GetType().Name == "MessageBoxForm") { form.Close(); break; } };
+				timer.Start();
+				Assert.False(detail.insertRow());
+				timer.Stop();
+				BeforeRowRegionScrollEventArgs scroll = new BeforeRowRegionScrollEventArgs();
+				typeof(uniGrid).GetMethod("OnBeforeRowRegionScroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(detail, new object[] { scroll });
+				Assert.False(scroll.Cancel);
 				g.ActiveRow.Cells["ITEM_CD"].Value = "D4001";
 				specs.Rows.Add("D4001", "30A");
 				g.deleteRow();
@@ -162,6 +172,20 @@ namespace Tests.MiraVio
 				g.insertRow();
 				Assert.Equal(new Dictionary<string, string> { { "", "C" } }, Changes(g));
 				Assert.Equal(6, g.Rows.Count);
+			}
+		}
+
+		[Fact]
+		public void ClearingTheScreenDataEmptiesAGridBoundThroughABindingSource()
+		{
+			using (Screen s = new Screen())
+			{
+				uniGrid g = Grid(s);
+				DataTable items = (DataTable)g.DataSource;
+				g.uniGridSetDataBindingWithObject(new BindingSource(items, ""));
+				g.clearSpreadData();
+				Assert.Empty(items.Rows);
+				Assert.Equal(0, g.Rows.Count);
 			}
 		}
 
