@@ -171,6 +171,17 @@ namespace miraVio.AppFramework.UI.Controls
 			base.OnKeyDown (e);
 		}
 
+		protected override void OnLeave(EventArgs e)
+		{
+			// Leaving the box with a value that differs from the snapshot raises uniValueChanged.
+			if (IsValueChanged()) {
+				ValueChangedEventHandler valueChangedEventHandler = (ValueChangedEventHandler)this.Events[EVENT_ValueChanged];
+				if (valueChangedEventHandler != null) valueChangedEventHandler(this, new ValueChangedEventArgs(new Infragistics.Win.BeforeExitEditModeEventArgs(false, true)));
+			}
+
+			base.OnLeave(e);
+		}
+
 		/// <summary>
 		/// Each pass climbs one parent, and one more if that parent is not a panel. The walk ends
 		/// at a Condition panel, at the top of the chain, or after a pass where neither step found

@@ -121,6 +121,10 @@ namespace Tests.MiraVio
 				s.Edit(s.View.txtItemNm, "와셔");
 				Assert.Equal("", s.View.txtItemNm.Text);
 				Assert.Equal(new[] { "볼트" }, changed);
+				// The remark box raises it when it is left changed.
+				s.View.rtfRemark.uniValueChanged += delegate { changed.Add(s.View.rtfRemark.Text); };
+				s.Edit(s.View.rtfRemark, "비고");
+				Assert.Equal(new[] { "볼트", "비고" }, changed);
 			}
 		}
 
