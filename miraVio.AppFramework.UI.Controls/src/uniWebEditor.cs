@@ -151,6 +151,7 @@ namespace miraVio.AppFramework.UI.Controls
             Padding = new Padding(0, 0, 0, 0);
             BorderStyle = BorderStyle.None;
             this.webBrowser1.Navigated += new WebBrowserNavigatedEventHandler(webBrowser1_Navigated);
+            this.webBrowser1.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(webBrowser1_DocumentCompleted);
 
             helper = new WebEditorHelper(this.webBrowser1); 
             // Page scripts reach the helper as window.external.
@@ -294,6 +295,14 @@ namespace miraVio.AppFramework.UI.Controls
             isLoaded = true;
         }
 
+        /// <summary>
+        /// The page is ready: text set while it loaded is pushed to the editor.
+        /// </summary>
+        private void webBrowser1_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
+        {
+            SetHtmlText(_tempValue);
+        }
+
         #region IUniControl 멤버
         public void uni_Init(miraVio.AppFramework.UI.Controls.uniControls.IUniViewControl view)
         {
@@ -329,20 +338,19 @@ namespace miraVio.AppFramework.UI.Controls
         {
             get
             {
-                // _orgValue is null only when uni_TakeVirgin copied a null set through Value; that
+                // _orgValue is null only when uni_TakeVirgin read a null text; that
                 // case never counts as dirty.
                 if (null == _orgValue) return false;
 
-                // Compares against the cached _tempValue, which only Value and SetHtmlText change,
-                // so typing in the page does not make the control dirty.
-                return !_orgValue.Equals(_tempValue);
+                // Compares against the editor's text, so typing in the page makes the control dirty.
+                return !_orgValue.Equals(GetHtmlText());
             }
         }
 
         public void uni_TakeVirgin()
         {
-            // Makes the current cached value the baseline that uni_IsDirty compares against.
-            _orgValue = _tempValue;
+            // Makes the editor's current text the baseline that uni_IsDirty compares against.
+            _orgValue = GetHtmlText();
         }
 
         public bool uni_ParticipateIn(int bits)
