@@ -168,6 +168,17 @@ namespace Tests.MesScreens
         }
 
         [Fact]
+        public void AFailedQuery_StillResetsTheWaitCursor()
+        {
+            DataBase db = new DataBase(Global.szDBConnectStr);
+            db.DBOpen();
+            Assert.True(db.QueryExec("UPDATE MES_KH_HYDROTEST_SPEC SET UPPER_SPEC = 'N/A' WHERE TEST_TYPE = '" + Field<TCombo>(screen, "cboTEST_TYPE").Value + "'"));
+            db.DBClose();
+            Assert.ThrowsAny<Exception>(() => screen.OnFncQuery());
+            Assert.Equal(Cursors.Default, Cursor.Current);
+        }
+
+        [Fact]
         public void AutoChecked_TheTimerQueriesAgain()
         {
             DataGridView grid = Field<DataGridView>(screen, "Grid1");

@@ -539,14 +539,20 @@ namespace MES_APP_Z30
         private bool DBQuery()
         {
             // Layout is suspended around the rebuild of grid columns and rows so the control is
-            // not laid out once per added column.
+            // not laid out once per added column. A failed query still resumes the layout and
+            // resets the cursor.
             this.SuspendLayout();
             LoadingForm(true);
-            FncGet_list();
-
-            LoadingForm(false);
-            this.ResumeLayout();
-            this.PerformLayout();
+            try
+            {
+                FncGet_list();
+            }
+            finally
+            {
+                LoadingForm(false);
+                this.ResumeLayout();
+                this.PerformLayout();
+            }
 
             return true;
         }
